@@ -1,0 +1,9 @@
+using System.Data.Common;
+
+namespace Dados.Base.Fabricas.Provedores
+{
+    public interface IFabricaProvedor
+    {
+        DbProviderFactory ObterFabrica();
+    }
+}

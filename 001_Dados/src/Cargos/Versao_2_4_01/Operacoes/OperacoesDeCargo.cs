@@ -1,0 +1,30 @@
+using System;
+
+namespace Dados.Cargos.Versao_2_4_01.Operacoes
+{
+  public static class OperacoesDeCargo
+  {
+    public const String Tabela = "RHeSocialEventos1030";
+
+    public const String Consulta = @"
+            Select
+                CargoeSocial,
+                InicioValidade,
+                TerminoValidade,
+                DescricaoCargo,
+                CBOeSocial,
+                AcumulacaoDeCargos,
+                ContagemTempoEspecial,
+                CargoDedicExclusiva,
+                NrLeiCargo,
+                DataLeiCargo,
+                SituacaoLeiCargo,
+                NovaValidadeIni,
+                NovaValidadeFim
+            From
+                RheSocialEventos1030
+            Where
+                EventoeSocial = :EventoeSocial
+        ";
+  }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.IO;
+using System.Xml.Serialization;
+
+namespace Dominio.Base.Configuracoes
+{
+    public class ConfiguracaoDaAplicacao
+    {
+        public ConfiguracaoDaAplicacao()
+        {
+            var XmlUserSetting = new XmlSerializer(typeof(UserSettings));
+            var ReaderUserSetting = new StreamReader(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "userSettings.config"));
+            UserSettings = (UserSettings)XmlUserSetting.Deserialize(ReaderUserSetting);
+            ReaderUserSetting.Close();
+
+            var XmlAppSetting = new XmlSerializer(typeof(AppSettings));
+            var ReaderAppSetting = new StreamReader(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "appSettings.config"));
+            AppSettings = (AppSettings)XmlAppSetting.Deserialize(ReaderAppSetting);
+            ReaderAppSetting.Close();
+        }
+
+        public AppSettings AppSettings { get; set; }
+        public UserSettings UserSettings { get; set; }
+    }
+
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+
+namespace Dominio.Base.Extensoes
+{
+    public static class ExtensaoDeAtributos
+    {
+        public static List<T> ObterAtributo<T>(this Type tipo) where T : Attribute
+        {
+            object[] atributos = tipo.GetCustomAttributes(typeof(T), true);
+            List<T> resultado = atributos.Select(r => r as T).ToList();
+            return resultado;
+        }
+        public static List<T> ObterAtributo<T>(this Enum valorDoEnum) where T : Attribute
+        {
+            Type tipo = valorDoEnum.GetType();
+            System.Reflection.MemberInfo[] memInfo = tipo.GetMember(valorDoEnum.ToString());
+            object[] atributos = memInfo[0].GetCustomAttributes(typeof(T), false);
+            if (atributos.Length <= 0)
+                return null;
+
+            return atributos.Select(s => s as T).ToList();
+        }
+        public static string ObterDescricao(this Enum Valor)
+        {
+            var Atributo = ExtensaoDeAtributos.ObterAtributo<DescriptionAttribute>(Valor).FirstOrDefault();
+            return Atributo.Description;
+        }
+    }
+}

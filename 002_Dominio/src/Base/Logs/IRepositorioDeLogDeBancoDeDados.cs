@@ -1,0 +1,9 @@
+using System;
+
+namespace Dominio.Base.Logs
+{
+    public interface IRepositorioDeLogDeBancoDeDados
+    {
+        void Adicionar(DateTime DataHora, string Log, string LogDetalhado);
+    }
+}

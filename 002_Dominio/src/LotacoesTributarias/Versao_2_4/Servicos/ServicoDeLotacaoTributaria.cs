@@ -1,0 +1,17 @@
+using Dominio.Base.Eventos.Servicos;
+using Dominio.LotacoesTributarias.Versao_2_4.Entidades;
+using Dominio.LotacoesTributarias.Versao_2_4.EntidadesDoeSocial;
+using Dominio.LotacoesTributarias.Versao_2_4.Repositorios;
+
+namespace Dominio.LotacoesTributarias.Versao_2_4.Servicos
+{
+    public class ServicoDeLotacaoTributaria
+        : ServicoDeEvento<IRepositorioDeLotacaoTributaria, EventoDeLotacaoTributaria, EventoDoeSocialDeLotacaoTributaria>
+        , IServicoDeLotacaoTributaria
+    {
+        public ServicoDeLotacaoTributaria(IRepositorioDeLotacaoTributaria repositorio)
+            : base(repositorio)
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+/*
+ * Whether the tool is installing, updating or configuring; Instalando is the default.
+ */
+namespace Alledor.Utils.Base.Entidades.Enumeradores
+{
+    public enum ModoOperante
+    {
+        Instalando,
+        Atualizando,
+        Configurando
+    }
+}

@@ -1,0 +1,12 @@
+/*
+ * Targets a permission can apply to: file, account or folder; Arquivo is the default.
+ */
+namespace Alledor.Utils.Base.Entidades.Enumeradores
+{
+    public enum TipoPermissao
+    {
+        Arquivo,
+        Conta,
+        Pasta
+    }
+}

@@ -1,0 +1,8 @@
+namespace ServicoDeAplicacao
+{
+    public interface IServicoDaAplicacao
+    {
+        void Iniciar();
+        void Parar();
+    }
+}
