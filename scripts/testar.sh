@@ -12,5 +12,6 @@ if [ ${#falta[@]} -gt 0 ]; then
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${falta[@]}" >/dev/null
 fi
 scripts/firebird.sh >/dev/null
+scripts/certificado.sh >/dev/null
 dotnet build Backend.sln -nologo -v q
 dotnet test Backend.sln --no-build -nologo

@@ -19,7 +19,7 @@ namespace ServicoeSocialWindows
     internal class ServicoeSocialWindows 
         : System.ServiceProcess.ServiceBase
     {
-        private IContainer components;
+        private System.ComponentModel.IContainer components;
 
         public ServicoeSocialWindows()
         {

@@ -20,8 +20,8 @@ namespace Dados.Base
             if (dadosDeConexao.ProviderName.ToLower().Contains("firebird"))
                 return EnumeradorDeBancoDeDados.Firebird;
             if (dadosDeConexao.ProviderName.ToLower().Contains("sqlclient"))
-                return EnumeradorDeBancoDeDados.MsSqlServer;
-            return EnumeradorDeBancoDeDados.Padrao;
+                return EnumeradorDeBancoDeDados.SQLServer;
+            return EnumeradorDeBancoDeDados.Incompativel;
         }
 
         /// <summary> Retorna o tipo de SGBD que está configurado no AppConfig </summary>

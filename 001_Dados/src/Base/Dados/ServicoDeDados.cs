@@ -63,7 +63,7 @@ namespace Dados.Base.Dados
             {
                 parametro.ToList().ForEach(x =>
                 {
-                    x.Value = valor;
+                    x.Value = ObterValorDoParametro(valor);
                 });
             }
         }
@@ -72,20 +72,7 @@ namespace Dados.Base.Dados
         {
             if (valor == null)
             {
-                if (TipoBancoDeDados == EnumeradorDeBancoDeDados.SQLServer)
-                {
-                    return System.DBNull.Value;
-                }
-
-                return System.DBNull.Value.ToString();
-            }
-
-            if (valor.GetType() == typeof(System.DateTime?))
-            {
-                if (((System.DateTime?)valor).HasValue == false)
-                {
-                    return System.DBNull.Value.ToString();
-                }
+                return System.DBNull.Value;
             }
 
             return valor;

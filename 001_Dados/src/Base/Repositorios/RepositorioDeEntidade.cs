@@ -17,7 +17,7 @@ namespace Dados.Base.Repositorios
         public abstract T ObterPorId(string id);
 
         public abstract void Editar(T entidade);
-        public abstract void Excluir(T entidade);
-        public abstract void Inserir(T entidade);
+        public virtual void Excluir(T entidade) { throw new System.NotImplementedException(); }
+        public virtual void Inserir(T entidade) { throw new System.NotImplementedException(); }
     }
 }

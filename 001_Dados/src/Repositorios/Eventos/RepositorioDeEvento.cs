@@ -72,13 +72,13 @@ namespace Dados.Repositorios.Eventos
             Evento.TipoEventoeSocial = DataRow.Campo<string>("TipoEventoeSocial").ObterEnumeradorPeloValor<EnumeradorDeTipoDeEventoeSocial>();
             Evento.TipoOperacaoeSocial = DataRow.Campo<string>("TipoOperacaoeSocial").ObterEnumeradorPeloValor<EnumeradorDeTipoDeOperacaoeSocial>();
             Evento.BloqueioEventoeSocial = DataRow.Campo<string>("BloqueioEventoeSocial").ObterEnumeradorPeloValor<EnumeradorDeBloqueioEventoeSocial>();
-            Evento.DataHoraSituacao = DataRow.Campo<DateTime>("DataHoraSituacao");
+            Evento.DataHoraSituacao = DataRow.Campo<DateTime?>("DataHoraSituacao");
             Evento.NumeroReciboeSocial = DataRow.Campo<string>("NrReciboeSocial");
             Evento.OperadorSituacao = DataRow.Campo<string>("OperadorSituacao");
             Evento.RegistroExcluidoeSocial = DataRow.Campo<int>("RegistroExcluidoeSocial");
             Evento.SituacaoeSocial = DataRow.Campo<string>("SituacaoeSocial").ObterEnumeradorPeloValor<EnumeradorDeSituacaoeSocial>();
             Evento.SituacaoProcessamentoeSocial = DataRow.Campo<string>("SituacaoProceSocial").ObterEnumeradorPeloValor<EnumeradorDeSituacaoProcessamentoeSocial?>();
-            Evento.DataHoraGeracao = DataRow.Campo<DateTime>("DataHoraGeracao");
+            Evento.DataHoraGeracao = DataRow.Campo<DateTime?>("DataHoraGeracao");
             Evento.OperadorGeracao = DataRow.Campo<string>("OperadorGeracao");
             Evento.Empresa = DataRow.Campo<string>("Empresa");
             Evento.TipoDeInscricaoDoEmpregador = DataRow.Campo<sbyte>("TipoInscrEmpregador");

@@ -609,7 +609,7 @@ namespace Dados.Repositorios.Lotes
                         NumeroInscricao = Transmissor.NumeroInscricao,
                         TipoInscricao = Transmissor.TipoInscricao
                     },
-                    SituacaoLoteeSocial = EnumeradorDeSituacaoDoLote.ProcessadoAguardandoConsulta,
+                    SituacaoLoteeSocial = EnumeradorDeSituacaoDoLote.EmProcessamento,
                     Grupo = TabelaDeEventos.Rows[0].Campo<string>("TipoEventoeSocial").ObterEnumeradorPeloValor<EnumeradorDeTipoDeEventoeSocial>().ObterAtributo<GrupoDeEventoAttribute>().FirstOrDefault().Grupo,
                     Eventos = new List<EventoDoLote>()
                 };
@@ -640,14 +640,14 @@ namespace Dados.Repositorios.Lotes
             EnumeradorDeRespostaEnvioDoLote CodigoResposta = retorno.retornoEnvioLoteEventos.status.cdResposta.ObterEnumeradorPeloValor<EnumeradorDeRespostaEnvioDoLote>();
             switch (CodigoResposta)
             {
-                case EnumeradorDeRespostaEnvioDoLote.Sucesso:
-                case EnumeradorDeRespostaEnvioDoLote.SucessoComComunicados:
+                case EnumeradorDeRespostaEnvioDoLote.LoteRecebidoComSucesso:
+                case EnumeradorDeRespostaEnvioDoLote.LoteRecebidoComAdvertencias:
                     Lote.CodigoResposta = Convert.ToString(retorno.retornoEnvioLoteEventos.status.cdResposta);
                     Lote.DescricaoResposta = retorno.retornoEnvioLoteEventos.status.descResposta;
                     Lote.NrProtocoloeSocial = retorno.retornoEnvioLoteEventos.dadosRecepcaoLote.protocoloEnvio;
                     Lote.DataHoraRecepcao = retorno.retornoEnvioLoteEventos.dadosRecepcaoLote.dhRecepcao;
                     Lote.VersaoDoAplicativoRecepcao = retorno.retornoEnvioLoteEventos.dadosRecepcaoLote.versaoAplicativoRecepcao;
-                    Lote.SituacaoLoteeSocial = EnumeradorDeSituacaoDoLote.ProcessadoAguardandoConsulta;
+                    Lote.SituacaoLoteeSocial = EnumeradorDeSituacaoDoLote.EmProcessamento;
                     Lote.TempoEstimadoConclusao = 0;
                     Lote.TempoEstimadoConsulta = DateTime.Now.AddSeconds(Lote.TempoEstimadoConclusao.Value);
                     this.Inserir(Lote);
@@ -663,7 +663,7 @@ namespace Dados.Repositorios.Lotes
                         {
                             throw new Exception("Evento " + Evento.Evento.EventoeSocial + " não encontrado.");
                         }
-                        EventoEncontrado.SituacaoeSocial = EnumeradorDeSituacaoeSocial.ProcessadoTotalmente;
+                        EventoEncontrado.SituacaoeSocial = EnumeradorDeSituacaoeSocial.Transmitido;
                         EventoEncontrado.LoteeSocial = Lote.LoteeSocial;
                         Servico.Editar(EventoEncontrado);
                     }
@@ -676,12 +676,12 @@ namespace Dados.Repositorios.Lotes
             EnumeradorDeRespostaProcessamentoDoLote CodigoResposta = retorno.retornoProcessamentoLoteEventos.status.cdResposta.ObterEnumeradorPeloValor<EnumeradorDeRespostaProcessamentoDoLote>();
             switch (CodigoResposta)
             {
-                case EnumeradorDeRespostaProcessamentoDoLote.SucessoComPendenciasDeEventos:
-                case EnumeradorDeRespostaProcessamentoDoLote.SucessoTotalmenteProcessado:
+                case EnumeradorDeRespostaProcessamentoDoLote.LoteProcessadoComAdvertencias:
+                case EnumeradorDeRespostaProcessamentoDoLote.LoteProcessadoComSucesso:
                     Lote.CodigoResposta = Convert.ToString(retorno.retornoProcessamentoLoteEventos.status.cdResposta);
                     Lote.DescricaoResposta = retorno.retornoProcessamentoLoteEventos.status.descResposta;
                     Lote.VersaoAplicativoProcessamento = retorno.retornoProcessamentoLoteEventos.dadosProcessamentoLote.versaoAplicativoProcessamentoLote;
-                    Lote.SituacaoLoteeSocial = EnumeradorDeSituacaoDoLote.ProcessadoTotalmente;
+                    Lote.SituacaoLoteeSocial = EnumeradorDeSituacaoDoLote.Processado;
                     Lote.TempoEstimadoConclusao = retorno.retornoProcessamentoLoteEventos.status.tempoEstimadoConclusao;
                     Lote.TempoEstimadoConsulta = DateTime.Now.AddSeconds(retorno.retornoProcessamentoLoteEventos.status.tempoEstimadoConclusao);
                     this.Editar(Lote);
@@ -702,12 +702,12 @@ namespace Dados.Repositorios.Lotes
                         this.PersistirRetornoDoProcessamentoDoEvento(Lote, EventoDeLote.Id, RetornoEvento);
                     }
                     break;
-                case EnumeradorDeRespostaProcessamentoDoLote.EmProcessamento:
+                case EnumeradorDeRespostaProcessamentoDoLote.LoteAguardandoProcessamento:
                     Lote.CodigoResposta = Convert.ToString(retorno.retornoProcessamentoLoteEventos.status.cdResposta);
                     Lote.DescricaoResposta = retorno.retornoProcessamentoLoteEventos.status.descResposta;
                     Lote.TempoEstimadoConclusao = retorno.retornoProcessamentoLoteEventos.status.tempoEstimadoConclusao;
                     Lote.TempoEstimadoConsulta = DateTime.Now.AddSeconds(retorno.retornoProcessamentoLoteEventos.status.tempoEstimadoConclusao);
-                    Lote.SituacaoLoteeSocial = EnumeradorDeSituacaoDoLote.ProcessadoAguardandoConsulta;
+                    Lote.SituacaoLoteeSocial = EnumeradorDeSituacaoDoLote.EmProcessamento;
                     this.Editar(Lote);
                     break;
             }
@@ -755,61 +755,24 @@ namespace Dados.Repositorios.Lotes
             switch (Retorno.retornoEvento.processamento.cdResposta.ObterEnumeradorPeloValor<EnumeradorDeRespostaProcessamentoDoEvento>())
             {
                 case EnumeradorDeRespostaProcessamentoDoEvento.Sucesso:
-                    EventoEncontrado.SituacaoeSocial = EnumeradorDeSituacaoeSocial.ProcessadoTotalmente;
-                    EventoEncontrado.SituacaoProcessamentoeSocial = EnumeradorDeSituacaoProcessamentoeSocial.ProcessadoSemInconsistencia;
+                    EventoEncontrado.SituacaoeSocial = EnumeradorDeSituacaoeSocial.Transmitido;
+                    EventoEncontrado.SituacaoProcessamentoeSocial = EnumeradorDeSituacaoProcessamentoeSocial.Aceito;
                     EventoEncontrado.LoteeSocial = Lote.LoteeSocial;
                     EventoEncontrado.NumeroReciboeSocial = Retorno.retornoEvento.recibo.nrRecibo;
                     break;
-                case EnumeradorDeRespostaProcessamentoDoEvento.SucessoComInconsistencia:
-                    EventoEncontrado.SituacaoeSocial = EnumeradorDeSituacaoeSocial.ProcessadoComInconsistencia;
-                    EventoEncontrado.SituacaoProcessamentoeSocial = EnumeradorDeSituacaoProcessamentoeSocial.ProcessadoSemInconsistencia;
+                case EnumeradorDeRespostaProcessamentoDoEvento.SucessoComAdvertencia:
+                    EventoEncontrado.SituacaoeSocial = EnumeradorDeSituacaoeSocial.Advertencia;
+                    EventoEncontrado.SituacaoProcessamentoeSocial = EnumeradorDeSituacaoProcessamentoeSocial.Aceito;
                     EventoEncontrado.LoteeSocial = Lote.LoteeSocial;
                     EventoEncontrado.NumeroReciboeSocial = Retorno.retornoEvento.recibo.nrRecibo;
                     break;
-                case EnumeradorDeRespostaProcessamentoDoEvento.ErroAmbiguidade:
-                    EventoEncontrado.SituacaoeSocial = EnumeradorDeSituacaoeSocial.ErroProcessamento;
-                    EventoEncontrado.SituacaoProcessamentoeSocial = EnumeradorDeSituacaoProcessamentoeSocial.ComErro;
-                    EventoEncontrado.MensagemInconsistencia = Retorno.retornoEvento.processamento.descResposta;
-                    EventoEncontrado.LoteeSocial = null;
-                    break;
-                case EnumeradorDeRespostaProcessamentoDoEvento.ErroPeriodoInvalido:
-                    EventoEncontrado.SituacaoeSocial = EnumeradorDeSituacaoeSocial.ErroProcessamento;
-                    EventoEncontrado.SituacaoProcessamentoeSocial = EnumeradorDeSituacaoProcessamentoeSocial.ComErro;
-                    EventoEncontrado.MensagemInconsistencia = Retorno.retornoEvento.processamento.descResposta;
-                    EventoEncontrado.LoteeSocial = null;
-                    break;
-                case EnumeradorDeRespostaProcessamentoDoEvento.ErroFatalInesperado:
-                    EventoEncontrado.SituacaoeSocial = EnumeradorDeSituacaoeSocial.ErroFatalInesperado;
-                    EventoEncontrado.SituacaoProcessamentoeSocial = EnumeradorDeSituacaoProcessamentoeSocial.ComErro;
-                    EventoEncontrado.MensagemInconsistencia = Retorno.retornoEvento.processamento.descResposta;
-                    EventoEncontrado.LoteeSocial = null;
-                    break;
-                case EnumeradorDeRespostaProcessamentoDoEvento.ErroDecisaoJudicial:
-                    EventoEncontrado.SituacaoeSocial = EnumeradorDeSituacaoeSocial.ErroDeDesisaoJudicial;
-                    EventoEncontrado.SituacaoProcessamentoeSocial = EnumeradorDeSituacaoProcessamentoeSocial.ComErro;
-                    EventoEncontrado.MensagemInconsistencia = Retorno.retornoEvento.processamento.descResposta;
-                    EventoEncontrado.LoteeSocial = null;
-                    break;
-                case EnumeradorDeRespostaProcessamentoDoEvento.ErroProcessamento:
-                    EventoEncontrado.SituacaoeSocial = EnumeradorDeSituacaoeSocial.ErroProcessamento;
-                    EventoEncontrado.SituacaoProcessamentoeSocial = EnumeradorDeSituacaoProcessamentoeSocial.ComErro;
-                    EventoEncontrado.MensagemInconsistencia = Retorno.retornoEvento.processamento.descResposta;
-                    EventoEncontrado.LoteeSocial = null;
-                    break;
-                case EnumeradorDeRespostaProcessamentoDoEvento.ErroValidacao:
-                    EventoEncontrado.SituacaoeSocial = EnumeradorDeSituacaoeSocial.ErroFatalInesperado;
-                    EventoEncontrado.SituacaoProcessamentoeSocial = EnumeradorDeSituacaoProcessamentoeSocial.ComErro;
-                    EventoEncontrado.MensagemInconsistencia = Retorno.retornoEvento.processamento.descResposta;
-                    EventoEncontrado.LoteeSocial = null;
-                    break;
-                case EnumeradorDeRespostaProcessamentoDoEvento.ErroInterno:
-                    EventoEncontrado.SituacaoeSocial = EnumeradorDeSituacaoeSocial.ErroProcessamento;
-                    EventoEncontrado.SituacaoProcessamentoeSocial = EnumeradorDeSituacaoProcessamentoeSocial.ComErro;
+                default:
+                    EventoEncontrado.SituacaoeSocial = EnumeradorDeSituacaoeSocial.Erro;
+                    EventoEncontrado.SituacaoProcessamentoeSocial = EnumeradorDeSituacaoProcessamentoeSocial.Rejeitado;
                     EventoEncontrado.MensagemInconsistencia = Retorno.retornoEvento.processamento.descResposta;
                     EventoEncontrado.LoteeSocial = null;
                     break;
             }
-            EventoEncontrado.SituacaoeSocial = EnumeradorDeSituacaoeSocial.ProcessadoTotalmente;
             Servico.Editar(EventoEncontrado);
         }
     }

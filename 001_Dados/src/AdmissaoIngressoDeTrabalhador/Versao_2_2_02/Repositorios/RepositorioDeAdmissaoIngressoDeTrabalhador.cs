@@ -317,16 +317,17 @@ namespace Dados.AdmissaoIngressoDeTrabalhador.Versao_2_2_02.Repositorios
                     nrLograd = Evento.NroLogradouroLocTrabDom,
                     complemento = Evento.ComplLogradouroLocTrabDom,
                     bairro = Evento.BairroLogradouroLocTrabDom,
-                    cep = Evento.CEPLogradouroLocTrabDom.ConverterParaString(),
+                    cep = Evento.CEPLogradouroLocTrabDom.HasValue ? Evento.CEPLogradouroLocTrabDom.Value.ToString("00000000") : null,
                     codMunic = Evento.CodigoMunicipioIBGELocTrabDom.ConverterParaString(),
                     uf = Evento.UFLocTrabDom.ObterEnumeradorPeloValor<TEnderecoBrasilUF>()
                 }
             };
 
 
-            vinculo.infoContrato.horContratual = (Evento.HorasSemanaiseSocial == null) ? null : new TDadosContratoHorContratual()
+            vinculo.infoContrato.horContratual = (Evento.HorasSemanaiseSocial == null && Evento.Horarios.Count == 0) ? null : new TDadosContratoHorContratual()
             {
-                qtdHrsSem = Evento.HorasSemanaiseSocial.Value,
+                qtdHrsSemSpecified = Evento.HorasSemanaiseSocial.HasValue,
+                qtdHrsSem = Evento.HorasSemanaiseSocial.GetValueOrDefault(),
                 tpJornada = Evento.TipoJornadaeSocial.ConverterParaSByte(),
                 dscTpJorn = Evento.DescricaoTipoJornada,
                 tmpParc = Evento.RegimeTempoParcial

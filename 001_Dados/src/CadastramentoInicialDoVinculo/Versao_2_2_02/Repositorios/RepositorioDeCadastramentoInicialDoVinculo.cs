@@ -273,15 +273,16 @@ namespace Dados.CadastramentoInicialDoVinculo.Versao_2_2_02.Repositorios {
                                                                                                                                                       nrLograd = Evento.NroLogradouroLocTrabDom,
                                                                                                                                                       complemento = Evento.ComplLogradouroLocTrabDom,
                                                                                                                                                       bairro = Evento.BairroLogradouroLocTrabDom,
-                                                                                                                                                      cep = Evento.CEPLogradouroLocTrabDom.ConverterParaString(),
+                                                                                                                                                      cep = Evento.CEPLogradouroLocTrabDom.HasValue ? Evento.CEPLogradouroLocTrabDom.Value.ToString("00000000") : null,
                                                                                                                                                       codMunic = Evento.CodigoMunicipioIBGELocTrabDom.ConverterParaString(),
                                                                                                                                                       uf = Evento.UFLocTrabDom.ObterEnumeradorPeloValor<TEnderecoBrasilUF>()
                                                                                                                                                   }
                                                                                                      };
 
-            eSocialEvtCadInicialVinculo.infoContrato.horContratual = Evento.HorasSemanaiseSocial == null
+            eSocialEvtCadInicialVinculo.infoContrato.horContratual = Evento.HorasSemanaiseSocial == null && Evento.Horarios.Count == 0
                                                                          ? null
                                                                          : new TDadosContratoHorContratual {
+                                                                                                               qtdHrsSemSpecified = Evento.HorasSemanaiseSocial != null,
                                                                                                                qtdHrsSem = Evento.HorasSemanaiseSocial.GetValueOrDefault(),
                                                                                                                tpJornada = Evento.TipoJornadaeSocial.ConverterParaSByte(),
                                                                                                                dscTpJorn = Evento.DescricaoTipoJornada,

@@ -1,5 +1,4 @@
 using System;
-using Dominio.Base.ObjetosDeValor;
 using Dados.Repositorios.Eventos;
 using Dominio.Cargos.Versao_2_4.Entidades;
 using Dominio.Cargos.Versao_2_4.EntidadesDoeSocial;
@@ -69,7 +68,7 @@ namespace Dados.Cargos.Versao_2_4.Repositorios
                         }
                     }
                 },
-                novaValidade = new TPeriodoValidade()
+                novaValidade = Evento.NovaValidadeIni == null ? null : new TPeriodoValidade()
                 {
                     iniValid = Evento.NovaValidadeIni.FormatoAnoMes(),
                     fimValid = Evento.NovaValidadeFim == null ? null : Evento.NovaValidadeFim.FormatoAnoMes()

@@ -4,7 +4,6 @@ using Dominio.Base.Extensoes;
 using Dominio.Cargos.Versao_2_4_01.Entidades;
 using Dominio.Cargos.Versao_2_4_01.EntidadesDoeSocial;
 using Dominio.Cargos.Versao_2_4_01.Repositorios;
-using Dominio.Excecoes;
 using System;
 
 namespace Dados.Cargos.Versao_2_4_01.Repositorios
@@ -180,11 +179,11 @@ namespace Dados.Cargos.Versao_2_4_01.Repositorios
                 {
                     doeSocial.evtTabCargo.infoCargo.Item = this.MapearEventoParaInclusao(Evento);
                 }
-                else if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Alteração)
+                else if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Alteracao)
                 {
                     doeSocial.evtTabCargo.infoCargo.Item = this.MapearEventoParaAlteracao(Evento);
                 }
-                else if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Exclusão)
+                else if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Exclusao)
                 {
                     doeSocial.evtTabCargo.infoCargo.Item = this.MapearEventoParaExclusao(Evento);
                 }

@@ -7,7 +7,6 @@ using Dados.Base.Extensoes;
 using Dados.Repositorios.Eventos;
 
 using Dominio.Base.Extensoes;
-using Dominio.Excecoes;
 
 namespace Dados.CarreirasPublicas.Versao_2_2_02.Repositorios
 {
@@ -55,7 +54,7 @@ namespace Dados.CarreirasPublicas.Versao_2_2_02.Repositorios
                 sitCarr = Evento.SituacaoLeiCarreira.ConverterParaSByte()
             };
 
-            var nnovaValidade = new TPeriodoValidade
+            var nnovaValidade = Evento.NovaValidadeIni == null ? null : new TPeriodoValidade
             {
                 iniValid = Evento.NovaValidadeIni.FormatoAnoMes(),
                 fimValid = Evento.NovaValidadeFim.FormatoAnoMes()
@@ -103,6 +102,7 @@ namespace Dados.CarreirasPublicas.Versao_2_2_02.Repositorios
                 TerminoValidade,
                 Descricao100,
                 LeiOrigemCarreira,
+                DataLeiCarreira,
                 SituacaoLeiCarreira,
                 NovaValidadeIni,
                 NovaValidadeFim
@@ -160,11 +160,11 @@ namespace Dados.CarreirasPublicas.Versao_2_2_02.Repositorios
                 {
                     eventoDoeSocial.evtTabCarreira.infoCarreira.Item = this.MapearEventoParaInclusao(Evento);
                 }
-                else if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Alteração)
+                else if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Alteracao)
                 {
                     eventoDoeSocial.evtTabCarreira.infoCarreira.Item = this.MapearEventoParaAlteracao(Evento);
                 }
-                else if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Exclusão)
+                else if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Exclusao)
                 {
                     eventoDoeSocial.evtTabCarreira.infoCarreira.Item = this.MapearEventoParaExclusao(Evento);
                 }

@@ -1,12 +1,10 @@
 using System;
 using Dados.Repositorios.Eventos;
-using Dominio.Base.FuncoesDeDados;
 using Dominio.CarreirasPublicas.Versao_2_4.Entidades;
 using Dominio.CarreirasPublicas.Versao_2_4.EntidadesDoeSocial;
 using Dominio.CarreirasPublicas.Versao_2_4.Repositorios;
 using Dados.Base.Extensoes;
 using Dominio.Base.Extensoes;
-using Dados.Base.FuncoesDeDados;
 
 namespace Dados.CarreirasPublicas.Versao_2_4.Repositorios
 {
@@ -53,7 +51,7 @@ namespace Dados.CarreirasPublicas.Versao_2_4.Repositorios
                     dtLeiCarr = Evento.DataLeiCarreira,
                     sitCarr = Evento.SituacaoLeiCarreira.ConverterParaSByte()
                 },
-                novaValidade = new TPeriodoValidade
+                novaValidade = Evento.NovaValidadeIni == null ? null : new TPeriodoValidade
                 {
                     iniValid = Evento.NovaValidadeIni.FormatoAnoMes(),
                     fimValid = Evento.NovaValidadeFim.FormatoAnoMes()
@@ -90,6 +88,7 @@ namespace Dados.CarreirasPublicas.Versao_2_4.Repositorios
                 TerminoValidade,
                 Descricao100,
                 LeiOrigemCarreira,
+                DataLeiCarreira,
                 SituacaoLeiCarreira,
                 NovaValidadeIni,
                 NovaValidadeFim
@@ -107,7 +106,7 @@ namespace Dados.CarreirasPublicas.Versao_2_4.Repositorios
             Evento.Descricao100 = Linha.Campo<string>("Descricao100");
             Evento.LeiOrigemCarreira = Linha.Campo<string>("LeiOrigemCarreira");
             Evento.DataLeiCarreira = Linha.Campo<DateTime>("DataLeiCarreira");
-            Evento.SituacaoLeiCarreira = Linha.Campo<int>("SituacaoeSocial");
+            Evento.SituacaoLeiCarreira = Linha.Campo<int>("SituacaoLeiCarreira");
             Evento.NovaValidadeIni = Linha.Campo<DateTime?>("NovaValidadeIni");
             Evento.NovaValidadeFim = Linha.Campo<DateTime?>("NovaValidadeFim");
 

@@ -32,7 +32,9 @@ namespace Dados.Estabelecimentos.Versao_2_2_02.Repositorios
             var  aliqGilrat = new TDadosEstabAliqGilrat
             {
                 aliqRat = evento.AliquotaRATEstab.ToString(),
+                fapSpecified = evento.AliquotaFAP.HasValue,
                 fap = evento.AliquotaFAP.GetValueOrDefault(),
+                aliqRatAjustSpecified = evento.AliqRatAjustada.HasValue,
                 aliqRatAjust = evento.AliqRatAjustada.GetValueOrDefault()
             };
             evtTabEstabInfoEstabInclusao.dadosEstab.aliqGilrat = aliqGilrat;
@@ -128,7 +130,9 @@ namespace Dados.Estabelecimentos.Versao_2_2_02.Repositorios
             var aliqGilrat = new TDadosEstabAliqGilrat
             {
                 aliqRat = evento.AliquotaRATEstab.ToString(),
+                fapSpecified = evento.AliquotaFAP.HasValue,
                 fap = evento.AliquotaFAP.GetValueOrDefault(),
+                aliqRatAjustSpecified = evento.AliqRatAjustada.HasValue,
                 aliqRatAjust = evento.AliqRatAjustada.GetValueOrDefault()
             };
             evtTabEstabInfoEstabAlteracao.dadosEstab.aliqGilrat = aliqGilrat;

@@ -36,7 +36,9 @@ namespace Dados.Estabelecimentos.Versao_2_4.Repositorios
             solicitacao.dadosEstab.aliqGilrat = new TDadosEstabAliqGilrat
             {
                 aliqRat = evento.AliquotaRATEstab.ToString(),
+                fapSpecified = evento.AliquotaFAP.HasValue,
                 fap = evento.AliquotaFAP.GetValueOrDefault(0),
+                aliqRatAjustSpecified = evento.AliqRatAjustada.HasValue,
                 aliqRatAjust = evento.AliqRatAjustada.GetValueOrDefault(0)
             };
 
@@ -115,7 +117,9 @@ namespace Dados.Estabelecimentos.Versao_2_4.Repositorios
             solicitacao.dadosEstab.aliqGilrat = new TDadosEstabAliqGilrat
             {
                 aliqRat = evento.AliquotaRATEstab.ToString(),
+                fapSpecified = evento.AliquotaFAP.HasValue,
                 fap = evento.AliquotaFAP.GetValueOrDefault(0),
+                aliqRatAjustSpecified = evento.AliqRatAjustada.HasValue,
                 aliqRatAjust = evento.AliqRatAjustada.GetValueOrDefault(0)
             };
 

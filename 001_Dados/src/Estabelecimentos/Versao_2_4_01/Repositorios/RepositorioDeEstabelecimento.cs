@@ -1,7 +1,6 @@
 using Dados.Base.Extensoes;
 using Dados.Repositorios.Eventos;
 using Dominio.Base.Extensoes;
-using Dominio.Base.Interfaces;
 using Dominio.Estabelecimentos.Versao_2_4_01.Entidades;
 using Dominio.Estabelecimentos.Versao_2_4_01.EntidadesDoeSocial;
 using Dominio.Estabelecimentos.Versao_2_4_01.Repositorios;

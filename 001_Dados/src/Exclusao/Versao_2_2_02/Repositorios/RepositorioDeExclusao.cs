@@ -1,7 +1,6 @@
 using Dados.Base.Extensoes;
 using Dados.Repositorios.Eventos;
 using Dominio.Base.Extensoes;
-using Dominio.Base.Interfaces;
 using Dominio.Exclusao.Versao_2_2_02.Entidades;
 using Dominio.Exclusao.Versao_2_2_02.EntidadesDoeSocial;
 using Dominio.Exclusao.Versao_2_2_02.Repositorios;
@@ -94,7 +93,7 @@ namespace Dados.Exclusao.Versao_2_2_02.Repositorios
             catch (Exception ex)
             {
                 throw new Exception(
-                    $"Erro ao mapear {Evento.TipoOperacaoeSocial.ObterDescricao()} do evento S-2300 - Trabalhador Sem Vínculo de Emprego/Estatutário - Início. EventoeSocial: {Evento.EventoeSocial}.",
+                    $"Erro ao mapear {Evento.TipoOperacaoeSocial.ObterDescricao()} do evento S-3000 - Exclusão de Eventos. EventoeSocial: {Evento.EventoeSocial}.",
                     ex);
             }
 

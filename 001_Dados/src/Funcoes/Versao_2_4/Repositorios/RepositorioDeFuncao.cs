@@ -46,7 +46,7 @@ namespace Dados.Funcoes.Versao_2_4.Repositorios
                     dscFuncao = Evento.DescricaoFuncao
                 },
 
-                novaValidade = new TPeriodoValidade()
+                novaValidade = Evento.NovaValidadeIni == null ? null : new TPeriodoValidade()
                 {
                     iniValid = Evento.NovaValidadeIni.FormatoAnoMes(),
                     fimValid = Evento.NovaValidadeFim.FormatoAnoMes()

@@ -85,7 +85,7 @@ namespace Dados.Horarios.Versao_2_4.Repositorios
                 }
             }
 
-            infoHorContratual.novaValidade = new TPeriodoValidade()
+            infoHorContratual.novaValidade = evento.NovaValidadeIni == null ? null : new TPeriodoValidade()
             {
                 iniValid = evento.NovaValidadeIni.FormatoAnoMes(),
                 fimValid = evento.NovaValidadeFim.FormatoAnoMes()

@@ -203,7 +203,7 @@ namespace Dados.Horarios.Versao_2_4_01.Repositorios
             };
             try
             {
-                if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Envio)
+                if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Inclusao)
                 {
                     //Mapear dados de inclusão        
                     evento.evtTabHorTur.infoHorContratual.Item = MapearEventoParaInclusao(Evento);

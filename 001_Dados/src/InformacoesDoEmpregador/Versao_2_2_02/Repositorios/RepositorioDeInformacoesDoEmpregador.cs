@@ -50,9 +50,11 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
                                                                 dtEmisCertif = Evento.DtEmissaoCertIsencao.Value,
                                                                 dtVencCertif = Evento.DtVenctoCertIsencao.Value,
                                                                 nrProtRenov = Evento.NrProtRenovacaoCert,
-                                                                dtProtRenov = Evento.DtProtRenovacaoCert.Value,
-                                                                dtDou = Evento.DtPublicacaoDOU.Value,
-                                                                pagDou = Evento.PaginaPublicacaoDOU.ToString()
+                                                                dtProtRenov = Evento.DtProtRenovacaoCert.GetValueOrDefault(),
+                                                                dtProtRenovSpecified = Evento.DtProtRenovacaoCert.HasValue,
+                                                                dtDou = Evento.DtPublicacaoDOU.GetValueOrDefault(),
+                                                                dtDouSpecified = Evento.DtPublicacaoDOU.HasValue,
+                                                                pagDou = Evento.PaginaPublicacaoDOU.ConverterParaString()
                                                             };
 
             #endregion
@@ -176,9 +178,11 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
                                                             dtEmisCertif = Evento.DtEmissaoCertIsencao.Value,
                                                             dtVencCertif = Evento.DtVenctoCertIsencao.Value,
                                                             nrProtRenov = Evento.NrProtRenovacaoCert,
-                                                            dtProtRenov = Evento.DtProtRenovacaoCert.Value,
-                                                            dtDou = Evento.DtPublicacaoDOU.Value,
-                                                            pagDou = Evento.PaginaPublicacaoDOU.ToString()
+                                                            dtProtRenov = Evento.DtProtRenovacaoCert.GetValueOrDefault(),
+                                                            dtProtRenovSpecified = Evento.DtProtRenovacaoCert.HasValue,
+                                                            dtDou = Evento.DtPublicacaoDOU.GetValueOrDefault(),
+                                                            dtDouSpecified = Evento.DtPublicacaoDOU.HasValue,
+                                                            pagDou = Evento.PaginaPublicacaoDOU.ConverterParaString()
                                                         };
 
             #endregion
@@ -457,11 +461,11 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
             {
                 #region Monta o evento(Inclusão, Alteração e Exclusão - Precisa verificar o tipo de evento antes de montar a estrutura)
 
-                if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Inclusão)
+                if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Inclusao)
                     BeneficioeSocial.evtInfoEmpregador.infoEmpregador.Item = MapearEventoParaInclusao(Evento);
-                else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Alteração)
+                else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Alteracao)
                     BeneficioeSocial.evtInfoEmpregador.infoEmpregador.Item = MapearEventoParaAlteracao(Evento);
-                else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Exclusão)
+                else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Exclusao)
                     BeneficioeSocial.evtInfoEmpregador.infoEmpregador.Item = MapearEventoParaExclusao(Evento);
 
                 #endregion

@@ -1,5 +1,4 @@
 using Dados.Base.Extensoes;
-using Dominio.Base.Entidades;
 using Dominio.Base.Extensoes;
 using Dominio.Base.TiposComplexos;
 using Dominio.InformacoesDoEmpregador.Versao_2_3.Entidades;
@@ -9,7 +8,6 @@ using Dados.Repositorios.Eventos;
 using System;
 using System.Collections.Generic;
 using Dominio.Base.Eventos.Repositorios;
-using Dominio.Base.ServicosDeIntegracao;
 
 namespace Dados.InformacoesDoEmpregador.Versao_2_3.Repositorios
 {
@@ -56,9 +54,11 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_3.Repositorios
                 dtEmisCertif = Evento.DtEmissaoCertIsencao.Value,
                 dtVencCertif = Evento.DtVenctoCertIsencao.Value,
                 nrProtRenov = Evento.NrProtRenovacaoCert,
-                dtProtRenov = Evento.DtProtRenovacaoCert.Value,
-                dtDou = Evento.DtPublicacaoDOU.Value,
-                pagDou = Evento.PaginaPublicacaoDOU.ToString(),
+                dtProtRenov = Evento.DtProtRenovacaoCert.GetValueOrDefault(),
+                dtProtRenovSpecified = Evento.DtProtRenovacaoCert.HasValue,
+                dtDou = Evento.DtPublicacaoDOU.GetValueOrDefault(),
+                dtDouSpecified = Evento.DtPublicacaoDOU.HasValue,
+                pagDou = Evento.PaginaPublicacaoDOU.ConverterParaString(),
             };
             evento.infoCadastro.contato = new TInfoEmpregadorContato
             {
@@ -153,9 +153,11 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_3.Repositorios
                 dtEmisCertif = Evento.DtEmissaoCertIsencao.Value,
                 dtVencCertif = Evento.DtVenctoCertIsencao.Value,
                 nrProtRenov = Evento.NrProtRenovacaoCert,
-                dtProtRenov = Evento.DtProtRenovacaoCert.Value,
-                dtDou = Evento.DtPublicacaoDOU.Value,
-                pagDou = Evento.PaginaPublicacaoDOU.ToString(),
+                dtProtRenov = Evento.DtProtRenovacaoCert.GetValueOrDefault(),
+                dtProtRenovSpecified = Evento.DtProtRenovacaoCert.HasValue,
+                dtDou = Evento.DtPublicacaoDOU.GetValueOrDefault(),
+                dtDouSpecified = Evento.DtPublicacaoDOU.HasValue,
+                pagDou = Evento.PaginaPublicacaoDOU.ConverterParaString(),
             };
             evento.infoCadastro.contato = new TInfoEmpregadorContato
             {

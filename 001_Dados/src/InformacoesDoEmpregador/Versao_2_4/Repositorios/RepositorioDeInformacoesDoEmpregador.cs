@@ -51,9 +51,11 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_4.Repositorios
                 dtEmisCertif = Evento.DtEmissaoCertIsencao.Value,
                 dtVencCertif = Evento.DtVenctoCertIsencao.Value,
                 nrProtRenov = Evento.NrProtRenovacaoCert,
-                dtProtRenov = Evento.DtProtRenovacaoCert.Value,
-                dtDou = Evento.DtPublicacaoDOU.Value,
-                pagDou = Evento.PaginaPublicacaoDOU.ToString(),
+                dtProtRenov = Evento.DtProtRenovacaoCert.GetValueOrDefault(),
+                dtProtRenovSpecified = Evento.DtProtRenovacaoCert.HasValue,
+                dtDou = Evento.DtPublicacaoDOU.GetValueOrDefault(),
+                dtDouSpecified = Evento.DtPublicacaoDOU.HasValue,
+                pagDou = Evento.PaginaPublicacaoDOU.ConverterParaString(),
             };
 
             evtInfoEmpregadorInfoEmpregadorInclusao.infoCadastro.contato = new TInfoEmpregadorContato()
@@ -147,9 +149,11 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_4.Repositorios
                 dtEmisCertif = Evento.DtEmissaoCertIsencao.Value,
                 dtVencCertif = Evento.DtVenctoCertIsencao.Value,
                 nrProtRenov = Evento.NrProtRenovacaoCert,
-                dtProtRenov = Evento.DtProtRenovacaoCert.Value,
-                dtDou = Evento.DtPublicacaoDOU.Value,
-                pagDou = Evento.PaginaPublicacaoDOU.ToString(),
+                dtProtRenov = Evento.DtProtRenovacaoCert.GetValueOrDefault(),
+                dtProtRenovSpecified = Evento.DtProtRenovacaoCert.HasValue,
+                dtDou = Evento.DtPublicacaoDOU.GetValueOrDefault(),
+                dtDouSpecified = Evento.DtPublicacaoDOU.HasValue,
+                pagDou = Evento.PaginaPublicacaoDOU.ConverterParaString(),
             };
 
             evtInfoEmpregadorInfoEmpregadorAlteracao.infoCadastro.contato = new TInfoEmpregadorContato()
@@ -378,11 +382,11 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_4.Repositorios
 
             try
             {
-                if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Incluir)
+                if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Inclusao)
                     eventoDoeSocial.evtInfoEmpregador.infoEmpregador.Item = MapearEventoParaInclusao(Evento);
-                else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Alterar)
+                else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Alteracao)
                     eventoDoeSocial.evtInfoEmpregador.infoEmpregador.Item = MapearEventoParaAlteracao(Evento);
-                else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Excluir)
+                else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Exclusao)
                     eventoDoeSocial.evtInfoEmpregador.infoEmpregador.Item = MapearEventoParaExclusao(Evento);
             }
             catch (Exception ex)

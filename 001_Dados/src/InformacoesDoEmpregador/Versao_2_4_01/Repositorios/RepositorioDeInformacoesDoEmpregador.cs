@@ -49,9 +49,11 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_4_01.Repositorios
                     dtEmisCertif = Evento.DtEmissaoCertIsencao.Value,
                     dtVencCertif = Evento.DtVenctoCertIsencao.Value,
                     nrProtRenov = Evento.NrProtRenovacaoCert,
-                    dtProtRenov = Evento.DtProtRenovacaoCert.Value,
-                    dtDou = Evento.DtPublicacaoDOU.Value,
-                    pagDou = Evento.PaginaPublicacaoDOU.ToString()
+                    dtProtRenov = Evento.DtProtRenovacaoCert.GetValueOrDefault(),
+                    dtProtRenovSpecified = Evento.DtProtRenovacaoCert.HasValue,
+                    dtDou = Evento.DtPublicacaoDOU.GetValueOrDefault(),
+                    dtDouSpecified = Evento.DtPublicacaoDOU.HasValue,
+                    pagDou = Evento.PaginaPublicacaoDOU.ConverterParaString()
                 };
 
             #endregion
@@ -169,9 +171,11 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_4_01.Repositorios
                     dtEmisCertif = Evento.DtEmissaoCertIsencao.Value,
                     dtVencCertif = Evento.DtVenctoCertIsencao.Value,
                     nrProtRenov = Evento.NrProtRenovacaoCert,
-                    dtProtRenov = Evento.DtProtRenovacaoCert.Value,
-                    dtDou = Evento.DtPublicacaoDOU.Value,
-                    pagDou = Evento.PaginaPublicacaoDOU.ToString()
+                    dtProtRenov = Evento.DtProtRenovacaoCert.GetValueOrDefault(),
+                    dtProtRenovSpecified = Evento.DtProtRenovacaoCert.HasValue,
+                    dtDou = Evento.DtPublicacaoDOU.GetValueOrDefault(),
+                    dtDouSpecified = Evento.DtPublicacaoDOU.HasValue,
+                    pagDou = Evento.PaginaPublicacaoDOU.ConverterParaString()
                 };
 
             #endregion

@@ -136,7 +136,7 @@ namespace Dados.LotacoesTributarias.Versao_2_2_02.Repositorios
                 };
             }
 
-            infoAlteracao.novaValidade = new TPeriodoValidade
+            infoAlteracao.novaValidade = evento.NovaValidadeIni == null ? null : new TPeriodoValidade
             {
                 iniValid = evento.NovaValidadeIni.FormatoAnoMes(),
                 fimValid = evento.NovaValidadeFim.FormatoAnoMes()

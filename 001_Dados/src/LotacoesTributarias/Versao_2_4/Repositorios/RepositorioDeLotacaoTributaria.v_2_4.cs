@@ -37,14 +37,14 @@ namespace Dados.LotacoesTributarias.Versao_2_4.Repositorios
                 nrInsc = evento.InscricaoLotacao
             };
 
-            eventoInclusao.dadosLotacao.fpasLotacao = evento.ProcessosTerceiros.Count > 0 ? new TDadosLotacaoFpasLotacao()
+            eventoInclusao.dadosLotacao.fpasLotacao = new TDadosLotacaoFpasLotacao()
             {
                 fpas = evento.CodigoFPAS,
                 codTercs = evento.CodigoTerceiros,
                 codTercsSusp = evento.CodigoTerceirosSusp,
-            } : null;
+            };
 
-            if (eventoInclusao.dadosLotacao.fpasLotacao != null)
+            if (evento.ProcessosTerceiros.Count > 0)
             {
                 eventoInclusao.dadosLotacao.fpasLotacao.infoProcJudTerceiros = new List<TDadosLotacaoFpasLotacaoProcJudTerceiro>();
                 foreach (var procesoTerceiro in evento.ProcessosTerceiros)
@@ -95,14 +95,7 @@ namespace Dados.LotacoesTributarias.Versao_2_4.Repositorios
                 codTercsSusp = evento.CodigoTerceirosSusp,
             };
 
-            eventoAlteracao.dadosLotacao.fpasLotacao = evento.ProcessosTerceiros.Count > 0 ? new TDadosLotacaoFpasLotacao()
-            {
-                fpas = evento.CodigoFPAS,
-                codTercs = evento.CodigoTerceiros,
-                codTercsSusp = evento.CodigoTerceirosSusp,
-            } : null;
-
-            if (eventoAlteracao.dadosLotacao.fpasLotacao != null)
+            if (evento.ProcessosTerceiros.Count > 0)
             {
                 eventoAlteracao.dadosLotacao.fpasLotacao.infoProcJudTerceiros = new List<TDadosLotacaoFpasLotacaoProcJudTerceiro>();
                 foreach (var procesoTerceiro in evento.ProcessosTerceiros)
@@ -124,7 +117,7 @@ namespace Dados.LotacoesTributarias.Versao_2_4.Repositorios
                 nrInscProp = evento.InscricaoProprietario
             };
 
-            eventoAlteracao.novaValidade = new TPeriodoValidade()
+            eventoAlteracao.novaValidade = evento.NovaValidadeIni == null ? null : new TPeriodoValidade()
             {
                 iniValid = evento.NovaValidadeIni.FormatoAnoMes(),
                 fimValid = evento.NovaValidadeFim.FormatoAnoMes()

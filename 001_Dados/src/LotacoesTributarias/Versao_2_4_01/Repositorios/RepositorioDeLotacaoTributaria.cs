@@ -272,15 +272,15 @@ namespace Dados.LotacoesTributarias.Versao_2_4_01.Repositorios
 
             try
             {
-                if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.KinclusaoVL)
+                if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Inclusao)
                 {
                     eventoDoeSocial.evtTabLotacao.infoLotacao.Item = MapearEventoParaInclusao(Evento);
                 }
-                else if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.KalteraVL)
+                else if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Alteracao)
                 {
                     eventoDoeSocial.evtTabLotacao.infoLotacao.Item = MapearEventoParaAlteracao(Evento);
                 }
-                else if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.KexclusaoVL)
+                else if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Exclusao)
                 {
                     eventoDoeSocial.evtTabLotacao.infoLotacao.Item = MapearEventoParaExclusao(Evento);
                 }

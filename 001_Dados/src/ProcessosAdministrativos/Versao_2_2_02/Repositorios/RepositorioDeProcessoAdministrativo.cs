@@ -106,7 +106,7 @@ namespace Dados.ProcessosAdministrativos.Versao_2_2_02.Repositorios
                 }
             }
            
-            alteracao.novaValidade = new TPeriodoValidade()
+            alteracao.novaValidade = evento.NovaValidadeIni == null ? null : new TPeriodoValidade()
             {
                 iniValid = evento.NovaValidadeIni.FormatoAnoMes(),
                 fimValid = evento.NovaValidadeFim.FormatoAnoMes()
@@ -168,6 +168,8 @@ namespace Dados.ProcessosAdministrativos.Versao_2_2_02.Repositorios
             retorno.UFVara = outrasInfos.Campo<string>("UFVara");
             retorno.CodigoMunicipioIBGE = outrasInfos.Campo<string>("CodigoMunicipioIBGE");
             retorno.IdentificacaoVara = outrasInfos.Campo<string>("IdentificacaoVara");
+            retorno.NovaValidadeIni = outrasInfos.Campo<DateTime?>("NovaValidadeIni");
+            retorno.NovaValidadeFim = outrasInfos.Campo<DateTime?>("NovaValidadeFim");
 
             ServicoDeDados.AdicionarParametro("EventoeSocial", EventoeSocial);
             var sqlInfSusp = ServicoDeDados.ExecutarConsulta(@"

@@ -5,8 +5,6 @@ using Dados.Base.Extensoes;
 using Dados.Repositorios.Eventos;
 using Dominio.Base.Eventos.Entidades;
 using Dominio.Base.Extensoes;
-using Dominio.Base.Memoria;
-using Dominio.Base.ServicosDeDominio;
 using Dominio.Base.TiposComplexos;
 using Dominio.ProcessosAdministrativos.Versao_2_4.Entidades;
 using Dominio.ProcessosAdministrativos.Versao_2_4.EntidadesDoeSocial;
@@ -103,7 +101,7 @@ namespace Dados.ProcessosAdministrativos.Versao_2_4.Repositorios
                     });
                 }
             }
-            eSocialEvtTabProcessoInfoProcessoAlteracao.novaValidade = new TPeriodoValidade
+            eSocialEvtTabProcessoInfoProcessoAlteracao.novaValidade = evento.NovaValidadeIni == null ? null : new TPeriodoValidade
             {
                 iniValid = evento.NovaValidadeIni.FormatoAnoMes(),
                 fimValid = evento.NovaValidadeFim.FormatoAnoMes()
@@ -161,6 +159,8 @@ namespace Dados.ProcessosAdministrativos.Versao_2_4.Repositorios
             retorno.UFVara = dtRetorno.Campo<string>("UFVara");
             retorno.CodigoMunicipioIBGE = dtRetorno.Campo<string>("CodigoMunicipioIBGE");
             retorno.IdentificacaoVara = dtRetorno.Campo<string>("IdentificacaoVara");
+            retorno.NovaValidadeIni = dtRetorno.Campo<DateTime?>("NovaValidadeIni");
+            retorno.NovaValidadeFim = dtRetorno.Campo<DateTime?>("NovaValidadeFim");
 
             ServicoDeDados.AdicionarParametro("EventoeSocial", EventoeSocial);
             var drInformacoesDeSuspensao = ServicoDeDados.ExecutarConsulta(@"
@@ -221,11 +221,11 @@ namespace Dados.ProcessosAdministrativos.Versao_2_4.Repositorios
 
             try
             {
-                if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.INCLUSAO)
+                if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Inclusao)
                     EventoDoeSocialDeProcessoAdministrativo.evtTabProcesso.infoProcesso.Item = MapearEventoParaInclusao(Evento);
-                else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.ALTERACAO)
+                else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Alteracao)
                     EventoDoeSocialDeProcessoAdministrativo.evtTabProcesso.infoProcesso.Item = MapearEventoParaAlteracao(Evento);
-                else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.EXCLUSAO)
+                else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Exclusao)
                     EventoDoeSocialDeProcessoAdministrativo.evtTabProcesso.infoProcesso.Item = MapearEventoParaExclusao(Evento);
             }
             catch (Exception ex)

@@ -210,7 +210,8 @@ namespace Dados.RemuneracaoDeServidor.Versao_2_2_02.Repositorios
 
             var demonstrativos = ServicoDeDados.ExecutarConsulta(@"
             Select
-                IdentificadorRecibo
+                IdentificadorRecibo,
+                NroOrdemRecibo
             From
                 RheSocialEventos1202ApuRec
             Where
@@ -233,7 +234,8 @@ namespace Dados.RemuneracaoDeServidor.Versao_2_2_02.Repositorios
             Select
                 TipoInscricaoLotacao,
                 InscricaoLotacao,
-                NroOrdemRecibo
+                NroOrdemRecibo,
+                NroOrdemLotacao
             From
                 RheSocialEventos1202ApuLot
             Where
@@ -260,7 +262,8 @@ namespace Dados.RemuneracaoDeServidor.Versao_2_2_02.Repositorios
                 MatriculaeSocial,
                 CategoriaTrabalhador, 
                 NroOrdemRecibo,
-                NroOrdemLotacao
+                NroOrdemLotacao,
+                NroOrdemRemuneracao
             From
                 RheSocialEventos1202ApuRem
             Where
@@ -282,7 +285,7 @@ namespace Dados.RemuneracaoDeServidor.Versao_2_2_02.Repositorios
                                     ServicoDeDados.AdicionarParametro("EventoeSocial", EventoeSocial);
                                     ServicoDeDados.AdicionarParametro("NroOrdemRecibo", coluna.Campo<int>("NroOrdemRecibo"));
                                     ServicoDeDados.AdicionarParametro("NroOrdemLotacao", coluna.Campo<int>("NroOrdemLotacao"));
-                                    ServicoDeDados.AdicionarParametro("NroOrdemRemuneracao", coluna.Campo<int>("NroOrdemRemuneracao"));
+                                    ServicoDeDados.AdicionarParametro("NroOrdemRemuneracao", linhaApuracao.Campo<int>("NroOrdemRemuneracao"));
 
                                     var rubricas = ServicoDeDados.ExecutarConsulta(@"
             Select
@@ -293,7 +296,7 @@ namespace Dados.RemuneracaoDeServidor.Versao_2_2_02.Repositorios
                 ValorUnitarioRubrica,
                 ValorTotalRubrica 
             From
-                RheSocialEventos1202ApuRem
+                RheSocialEventos1202ApuRub
             Where
                 EventoeSocial = :EventoeSocial And
                 NroOrdemRecibo = :NroOrdemRecibo And
@@ -333,7 +336,8 @@ namespace Dados.RemuneracaoDeServidor.Versao_2_2_02.Repositorios
 
             var demonstrativosAnterior = ServicoDeDados.ExecutarConsulta(@"
             Select
-                IdentificadorRecibo
+                IdentificadorRecibo,
+                NroOrdemRecibo
             From
                 RheSocialEventos1202AntRec
             Where

@@ -663,7 +663,7 @@ namespace Dados.RemuneracaoDeTrabalhador.Versao_2_2_02.Repositorios
 						nmTrab = Evento.NomeTrabalhador,
 						dtNascto = (DateTime)Evento.Nascimento,
 						natAtividadeSpecified = !String.IsNullOrEmpty(Evento.NaturezaAtividade),
-						codCBO = Evento.CBOeSocial.ConverterParaString(),
+						codCBO = Evento.CBOeSocial?.ToString("000000"),
 						qtdDiasTrabSpecified = false
 					};
 					if (eventoDoC.evtRemun.ideTrabalhador.infoComplem.natAtividadeSpecified)

@@ -170,9 +170,11 @@ namespace Dados.Rubricas.Versao_2_2_02.Repositorios
                 }
             }
 
-            retorno.novaValidade = new TPeriodoValidade();
-            retorno.novaValidade.iniValid = evento.NovaValidadeIni.Value.FormatoAnoMes();
-            retorno.novaValidade.fimValid = evento.NovaValidadeFim.FormatoAnoMes();
+            retorno.novaValidade = evento.NovaValidadeIni == null ? null : new TPeriodoValidade
+            {
+                iniValid = evento.NovaValidadeIni.Value.FormatoAnoMes(),
+                fimValid = evento.NovaValidadeFim.FormatoAnoMes()
+            };
 
             return retorno;
         }

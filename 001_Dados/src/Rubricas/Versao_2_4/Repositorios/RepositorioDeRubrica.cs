@@ -185,7 +185,7 @@ namespace Dados.Rubricas.Versao_2_4.Repositorios
                 }
             }
 
-            informacoesDoEvento.novaValidade = new TPeriodoValidade
+            informacoesDoEvento.novaValidade = evento.NovaValidadeIni == null ? null : new TPeriodoValidade
             {
                 iniValid = evento.NovaValidadeIni.Value.FormatoAnoMes(),
                 fimValid = evento.NovaValidadeFim.FormatoAnoMes()

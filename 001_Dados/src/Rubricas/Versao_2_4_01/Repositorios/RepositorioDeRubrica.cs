@@ -274,7 +274,8 @@ namespace Dados.Rubricas.Versao_2_4_01.Repositorios
             Select
                 TipoProcessoCP,
                 NRProcessoeSocialCP,
-                ExtensaoDecisaoCP
+                ExtensaoDecisaoCP,
+                CodigoIndicSuspProc
             From
                 RheSocialEventos1010ProcCP
             Where
@@ -304,7 +305,8 @@ namespace Dados.Rubricas.Versao_2_4_01.Repositorios
 
             var processosIrrf = ServicoDeDados.ExecutarConsulta(@"
             Select
-                NrProcessoeSocialIRRF
+                NrProcessoeSocialIRRF,
+                CodigoIndicSuspProc
             From
                 RheSocialEventos1010ProcIRRF
             Where
@@ -332,7 +334,8 @@ namespace Dados.Rubricas.Versao_2_4_01.Repositorios
 
             var processosFgts = ServicoDeDados.ExecutarConsulta(@"
             Select
-                NrProcessoeSocialFGTS
+                NrProcessoeSocialFGTS,
+                CodigoIndicSuspProc
             From
                 RheSocialEventos1010ProcFGTS
             Where
@@ -360,7 +363,8 @@ namespace Dados.Rubricas.Versao_2_4_01.Repositorios
 
             var processosSind = ServicoDeDados.ExecutarConsulta(@"
             Select
-                NrProcessoeSocialSIND
+                NrProcessoeSocialSIND,
+                CodigoIndicSuspProc
             From
                 RheSocialEventos1010ProcSIND
             Where

@@ -22,6 +22,7 @@ namespace Dados.TrabalhadorSemVinculoInicio.Versao_2_2_02.Repositorios
                 nmTrab = Evento.NomeCompleto,
                 sexo = Evento.Sexo,
                 racaCor = Evento.RacaCoreSocial.ConverterParaSByte(),
+                estCivSpecified = !string.IsNullOrEmpty(Evento.EstadoCivileSocial),
                 estCiv = Evento.EstadoCivileSocial.ConverterParaSByte(),
                 grauInstr = Evento.GrauInstrucaoeSocial,
                 nascimento = new eSocialEvtTSVInicioTrabalhadorNascimento
@@ -109,7 +110,7 @@ namespace Dados.TrabalhadorSemVinculoInicio.Versao_2_2_02.Repositorios
                     nrLograd = Evento.NroLogradouro,
                     complemento = Evento.ComplementoLogradouro,
                     bairro = Evento.BairroLogradouro,
-                    cep = Evento.CEPLogradouro.ConverterParaString(),
+                    cep = Evento.CEPLogradouro?.ToString("00000000"),
                     codMunic = Evento.CodigoMunicipioIBGE.ConverterParaString(),
                     uf = Evento.UF.ObterEnumeradorPeloValor<TEnderecoBrasilUF>()
                 };
@@ -270,7 +271,7 @@ namespace Dados.TrabalhadorSemVinculoInicio.Versao_2_2_02.Repositorios
                         dscLograd = Evento.DescLogradInstEnsino,
                         nrLograd = Evento.NroLogradInstEnsino,
                         bairro = Evento.BairroInstEnsino,
-                        cep = Evento.CEPInstEnsino.ConverterParaString(),
+                        cep = Evento.CEPInstEnsino?.ToString("00000000"),
                         codMunic = Evento.CodMunicipInstEnsino.ConverterParaString(),
                         ufSpecified = Evento.UFInstEnsino != null
                     };
@@ -287,7 +288,7 @@ namespace Dados.TrabalhadorSemVinculoInicio.Versao_2_2_02.Repositorios
                             dscLograd = Evento.DescLogradAgIntegr,
                             nrLograd = Evento.NroLogradAgIntegr,
                             bairro = Evento.BairroAgIntegr,
-                            cep = Evento.CEPAgIntegr.ConverterParaString(),
+                            cep = Evento.CEPAgIntegr?.ToString("00000000"),
                             codMunic = Evento.CodMunicipAgIntegr.ConverterParaString(),
                             uf = Evento.UFAgIntegr.ObterEnumeradorPeloValor<eSocialEvtTSVInicioInfoTSVInicioInfoComplementaresInfoEstagiarioAgeIntegracaoUF>()
                         };

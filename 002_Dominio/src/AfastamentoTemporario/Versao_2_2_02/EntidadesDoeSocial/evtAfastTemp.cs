@@ -451,4 +451,281 @@ namespace Dominio.AfastamentoTemporario.Versao_2_2_02.EntidadesDoeSocial {
             }
         }
     }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtAfastTemp/v02_02_02")]
+    public partial class eSocialEvtAfastTempInfoAfastamentoAltAfastamento {
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtAfastTemp/v02_02_02")]
+    public partial class eSocialEvtAfastTempInfoAfastamentoFimAfastamento {
+
+        private string codMotAfastField;
+
+        private string infoMesmoMtvField;
+
+        private System.DateTime dtTermAfastField;
+
+        /// <remarks/>
+        public string codMotAfast {
+            get {
+                return this.codMotAfastField;
+            }
+            set {
+                this.codMotAfastField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string infoMesmoMtv {
+            get {
+                return this.infoMesmoMtvField;
+            }
+            set {
+                this.infoMesmoMtvField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "date")]
+        public System.DateTime dtTermAfast {
+            get {
+                return this.dtTermAfastField;
+            }
+            set {
+                this.dtTermAfastField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtAfastTemp/v02_02_02")]
+    public partial class eSocialEvtAfastTempInfoAfastamentoIniAfastamentoInfoCessao {
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtAfastTemp/v02_02_02")]
+    public partial class eSocialEvtAfastTempInfoAfastamentoIniAfastamentoInfoMandSind {
+
+        private string cnpjSindField;
+
+        private sbyte infOnusRemunField;
+
+        /// <remarks/>
+        public string cnpjSind {
+            get {
+                return this.cnpjSindField;
+            }
+            set {
+                this.cnpjSindField = value;
+            }
+        }
+
+        /// <remarks/>
+        public sbyte infOnusRemun {
+            get {
+                return this.infOnusRemunField;
+            }
+            set {
+                this.infOnusRemunField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtAfastTemp/v02_02_02")]
+    public partial class eSocialEvtAfastTempInfoAfastamentoIniAfastamentoInfoAtestadoEmitente {
+
+        private string nmEmitField;
+
+        private sbyte ideOCField;
+
+        private string nrOcField;
+
+        private eSocialEvtAfastTempInfoAfastamentoIniAfastamentoInfoAtestadoEmitenteUfOC ufOCField;
+
+        private bool ufOCFieldSpecified;
+
+        /// <remarks/>
+        public string nmEmit {
+            get {
+                return this.nmEmitField;
+            }
+            set {
+                this.nmEmitField = value;
+            }
+        }
+
+        /// <remarks/>
+        public sbyte ideOC {
+            get {
+                return this.ideOCField;
+            }
+            set {
+                this.ideOCField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string nrOc {
+            get {
+                return this.nrOcField;
+            }
+            set {
+                this.nrOcField = value;
+            }
+        }
+
+        /// <remarks/>
+        public eSocialEvtAfastTempInfoAfastamentoIniAfastamentoInfoAtestadoEmitenteUfOC ufOC {
+            get {
+                return this.ufOCField;
+            }
+            set {
+                this.ufOCField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ufOCSpecified {
+            get {
+                return this.ufOCFieldSpecified;
+            }
+            set {
+                this.ufOCFieldSpecified = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtAfastTemp/v02_02_02")]
+    public enum eSocialEvtAfastTempInfoAfastamentoIniAfastamentoInfoAtestadoEmitenteUfOC {
+
+        /// <remarks/>
+        [ValorDoEnumerador("AC")]
+        AC,
+
+        /// <remarks/>
+        [ValorDoEnumerador("AL")]
+        AL,
+
+        /// <remarks/>
+        [ValorDoEnumerador("AM")]
+        AM,
+
+        /// <remarks/>
+        [ValorDoEnumerador("AP")]
+        AP,
+
+        /// <remarks/>
+        [ValorDoEnumerador("BA")]
+        BA,
+
+        /// <remarks/>
+        [ValorDoEnumerador("CE")]
+        CE,
+
+        /// <remarks/>
+        [ValorDoEnumerador("DF")]
+        DF,
+
+        /// <remarks/>
+        [ValorDoEnumerador("ES")]
+        ES,
+
+        /// <remarks/>
+        [ValorDoEnumerador("GO")]
+        GO,
+
+        /// <remarks/>
+        [ValorDoEnumerador("MA")]
+        MA,
+
+        /// <remarks/>
+        [ValorDoEnumerador("MG")]
+        MG,
+
+        /// <remarks/>
+        [ValorDoEnumerador("MS")]
+        MS,
+
+        /// <remarks/>
+        [ValorDoEnumerador("MT")]
+        MT,
+
+        /// <remarks/>
+        [ValorDoEnumerador("PA")]
+        PA,
+
+        /// <remarks/>
+        [ValorDoEnumerador("PB")]
+        PB,
+
+        /// <remarks/>
+        [ValorDoEnumerador("PE")]
+        PE,
+
+        /// <remarks/>
+        [ValorDoEnumerador("PI")]
+        PI,
+
+        /// <remarks/>
+        [ValorDoEnumerador("PR")]
+        PR,
+
+        /// <remarks/>
+        [ValorDoEnumerador("RJ")]
+        RJ,
+
+        /// <remarks/>
+        [ValorDoEnumerador("RN")]
+        RN,
+
+        /// <remarks/>
+        [ValorDoEnumerador("RO")]
+        RO,
+
+        /// <remarks/>
+        [ValorDoEnumerador("RR")]
+        RR,
+
+        /// <remarks/>
+        [ValorDoEnumerador("RS")]
+        RS,
+
+        /// <remarks/>
+        [ValorDoEnumerador("SC")]
+        SC,
+
+        /// <remarks/>
+        [ValorDoEnumerador("SE")]
+        SE,
+
+        /// <remarks/>
+        [ValorDoEnumerador("SP")]
+        SP,
+
+        /// <remarks/>
+        [ValorDoEnumerador("TO")]
+        TO
+    }
 }

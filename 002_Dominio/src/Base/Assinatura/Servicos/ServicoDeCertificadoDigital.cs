@@ -108,7 +108,7 @@ namespace Dominio.Base.Assinatura.Servicos
             {
                 var ProvedorDaMemoria = new RSACryptoServiceProvider();
                 ProvedorDaMemoria.FromXmlString(ProvedorPadrao.ToXmlString(true));
-                ProvedorDaMemoria.PersistKeyInCsp = true;
+                ProvedorDaMemoria.PersistKeyInCsp = false;
 
                 return ProvedorDaMemoria;
             }

@@ -16,6 +16,8 @@ namespace Dominio.Base.Xml.Servicos {
         /// <returns> Objeto </returns>
         object Formatar(object Objeto);
 
+        string RemoverCaracteresInvalidos(string Texto);
+
         /// <summary> Procura e formata todos os atributos string </summary>
         /// <param name="Objeto"> Objeto a ser procurado </param>
         void FormatarValores(ref object Objeto);

@@ -40,8 +40,6 @@ namespace Dominio.Base.Xml.Servicos {
                 else
                     texto = RemoverCaracteresInvalidos(texto);
 
-                texto = texto.Replace("\"", "$quot;");
-                texto = texto.Replace("'", "$apos;");
                 return texto;
             }
             else

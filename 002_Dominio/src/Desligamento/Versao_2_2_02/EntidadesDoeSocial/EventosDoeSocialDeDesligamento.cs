@@ -12,7 +12,7 @@ namespace Dominio.Desligamento.Versao_2_2_02.EntidadesDoeSocial
     [GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
     [SerializableAttribute]
     [DesignerCategoryAttribute("code")]
-    [ValidacaoXml("Dominio.Versao_2_2_02.Desligamento.Schemas.evtTabCarreira.xsd")]
+    [ValidacaoXml("Dominio.Versao_2_2_02.Desligamento.Schemas.evtDeslig.xsd")]
     [XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtDeslig/v02_02_02")]
     [XmlRootAttribute(ElementName = "eSocial", Namespace = "http://www.esocial.gov.br/schema/evt/evtDeslig/v02_02_02", IsNullable = false)]
     public class EventoDoeSocialDeDesligamento : EventoDoeSocial
@@ -917,6 +917,124 @@ namespace Dominio.Desligamento.Versao_2_2_02.EntidadesDoeSocial
             set
             {
                 this.vrRubrField = value;
+            }
+        }
+    }
+
+    [GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [SerializableAttribute]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace = "http://www.esocial.gov.br/schema/evt/evtDeslig/v02_02_02")]
+    [XmlRootAttribute(Namespace = "http://www.esocial.gov.br/schema/evt/evtDeslig/v02_02_02", IsNullable = true)]
+    public class TIdeEveTrab
+    {
+        private sbyte indRetifField;
+
+        private string nrReciboField;
+
+        private sbyte tpAmbField;
+
+        private sbyte procEmiField;
+
+        private string verProcField;
+
+        public TIdeEveTrab()
+        {
+        }
+
+        public sbyte indRetif
+        {
+            get
+            {
+                return this.indRetifField;
+            }
+            set
+            {
+                this.indRetifField = value;
+            }
+        }
+
+        public string nrRecibo
+        {
+            get
+            {
+                return this.nrReciboField;
+            }
+            set
+            {
+                this.nrReciboField = value;
+            }
+        }
+
+        public sbyte tpAmb
+        {
+            get
+            {
+                return this.tpAmbField;
+            }
+            set
+            {
+                this.tpAmbField = value;
+            }
+        }
+
+        public sbyte procEmi
+        {
+            get
+            {
+                return this.procEmiField;
+            }
+            set
+            {
+                this.procEmiField = value;
+            }
+        }
+
+        public string verProc
+        {
+            get
+            {
+                return this.verProcField;
+            }
+            set
+            {
+                this.verProcField = value;
+            }
+        }
+    }
+
+    [GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [SerializableAttribute]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtDeslig/v02_02_02")]
+    public class eSocialEvtDesligInfoDesligQuarentena
+    {
+        public eSocialEvtDesligInfoDesligQuarentena()
+        {
+        }
+    }
+
+    [GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [SerializableAttribute]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtDeslig/v02_02_02")]
+    public class eSocialEvtDesligInfoDesligVerbasRescDmDevIdeEstabLotInfoAgNocivo
+    {
+        private sbyte grauExpField;
+
+        public eSocialEvtDesligInfoDesligVerbasRescDmDevIdeEstabLotInfoAgNocivo()
+        {
+        }
+
+        public sbyte grauExp
+        {
+            get
+            {
+                return this.grauExpField;
+            }
+            set
+            {
+                this.grauExpField = value;
             }
         }
     }

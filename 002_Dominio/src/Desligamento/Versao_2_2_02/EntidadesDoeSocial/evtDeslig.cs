@@ -139,6 +139,15 @@ namespace Dominio.Desligamento.Versao_2_2_02.EntidadesDoeSocial
     [System.ComponentModel.DesignerCategory("code")]
     [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.6.1055.0")]
     [System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtDeslig/v02_02_02")]
+    public class eSocialEvtDesligInfoDesligVerbasRescDmDevIdeADCIdePeriodoIdeEstabLotInfoSimples
+    {
+        public sbyte indSimples { get; set; }
+    }
+
+    [System.Serializable]
+    [System.ComponentModel.DesignerCategory("code")]
+    [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.6.1055.0")]
+    [System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtDeslig/v02_02_02")]
     public class eSocialEvtDesligInfoDesligVerbasRescProcJudTrab
     {
         public sbyte tpTrib { get; set; }

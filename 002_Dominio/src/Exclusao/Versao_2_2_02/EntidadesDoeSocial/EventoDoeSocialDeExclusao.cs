@@ -27,6 +27,107 @@ namespace Dominio.Exclusao.Versao_2_2_02.EntidadesDoeSocial
         }
     }
 
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.esocial.gov.br/schema/evt/evtExclusao/v02_02_02")]
+    public class eSocialEvtExclusao {
+        
+        private eSocialEvtExclusaoIdeEvento ideEventoField;
+        
+        private TEmpregador ideEmpregadorField;
+        
+        private eSocialEvtExclusaoInfoExclusao infoExclusaoField;
+        
+        private string idField;
+        
+        /// <remarks/>
+        public eSocialEvtExclusaoIdeEvento ideEvento {
+            get {
+                return this.ideEventoField;
+            }
+            set {
+                this.ideEventoField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TEmpregador ideEmpregador {
+            get {
+                return this.ideEmpregadorField;
+            }
+            set {
+                this.ideEmpregadorField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public eSocialEvtExclusaoInfoExclusao infoExclusao {
+            get {
+                return this.infoExclusaoField;
+            }
+            set {
+                this.infoExclusaoField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="ID")]
+        public string Id {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.esocial.gov.br/schema/evt/evtExclusao/v02_02_02")]
+    public class eSocialEvtExclusaoIdeEvento {
+        
+        private sbyte tpAmbField;
+        
+        private sbyte procEmiField;
+        
+        private string verProcField;
+        
+        /// <remarks/>
+        public sbyte tpAmb {
+            get {
+                return this.tpAmbField;
+            }
+            set {
+                this.tpAmbField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public sbyte procEmi {
+            get {
+                return this.procEmiField;
+            }
+            set {
+                this.procEmiField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string verProc {
+            get {
+                return this.verProcField;
+            }
+            set {
+                this.verProcField = value;
+            }
+        }
+    }
+
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]

@@ -1,0 +1,81 @@
+namespace Dominio.AdmissaoIngressoDeTrabalhador.Versao_2_2_02.EntidadesDoeSocial
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtAdmissao/v02_02_02")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class eSocialEvtAdmissao
+    {
+
+        private TIdeEveTrab ideEventoField;
+
+        private TEmpregador ideEmpregadorField;
+
+        private eSocialEvtAdmissaoTrabalhador trabalhadorField;
+
+        private eSocialEvtAdmissaoVinculo vinculoField;
+
+        private string IdField;
+
+        public TIdeEveTrab ideEvento
+        {
+            get
+            {
+                return this.ideEventoField;
+            }
+            set
+            {
+                this.ideEventoField = value;
+            }
+        }
+
+        public TEmpregador ideEmpregador
+        {
+            get
+            {
+                return this.ideEmpregadorField;
+            }
+            set
+            {
+                this.ideEmpregadorField = value;
+            }
+        }
+
+        public eSocialEvtAdmissaoTrabalhador trabalhador
+        {
+            get
+            {
+                return this.trabalhadorField;
+            }
+            set
+            {
+                this.trabalhadorField = value;
+            }
+        }
+
+        public eSocialEvtAdmissaoVinculo vinculo
+        {
+            get
+            {
+                return this.vinculoField;
+            }
+            set
+            {
+                this.vinculoField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "ID")]
+        public string Id
+        {
+            get
+            {
+                return this.IdField;
+            }
+            set
+            {
+                this.IdField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+namespace Dominio.AdmissaoIngressoDeTrabalhador.Versao_2_2_02.EntidadesDoeSocial
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtAdmissao/v02_02_02")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class eSocialEvtAdmissaoTrabalhadorEndereco
+    {
+
+        private object ItemField;
+
+        [System.Xml.Serialization.XmlElementAttribute("brasil", typeof(TEnderecoBrasil))]
+        [System.Xml.Serialization.XmlElementAttribute("exterior", typeof(TEnderecoExterior))]
+        public object Item
+        {
+            get
+            {
+                return this.ItemField;
+            }
+            set
+            {
+                this.ItemField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,108 @@
+namespace Dominio.AdmissaoIngressoDeTrabalhador.Versao_2_2_02.EntidadesDoeSocial
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtAdmissao/v02_02_02")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class eSocialEvtAdmissaoTrabalhadorInfoDeficiencia
+    {
+
+        private string defFisicaField;
+
+        private string defVisualField;
+
+        private string defAuditivaField;
+
+        private string defMentalField;
+
+        private string defIntelectualField;
+
+        private string reabReadapField;
+
+        private string infoCotaField;
+
+        public string defFisica
+        {
+            get
+            {
+                return this.defFisicaField;
+            }
+            set
+            {
+                this.defFisicaField = value;
+            }
+        }
+
+        public string defVisual
+        {
+            get
+            {
+                return this.defVisualField;
+            }
+            set
+            {
+                this.defVisualField = value;
+            }
+        }
+
+        public string defAuditiva
+        {
+            get
+            {
+                return this.defAuditivaField;
+            }
+            set
+            {
+                this.defAuditivaField = value;
+            }
+        }
+
+        public string defMental
+        {
+            get
+            {
+                return this.defMentalField;
+            }
+            set
+            {
+                this.defMentalField = value;
+            }
+        }
+
+        public string defIntelectual
+        {
+            get
+            {
+                return this.defIntelectualField;
+            }
+            set
+            {
+                this.defIntelectualField = value;
+            }
+        }
+
+        public string reabReadap
+        {
+            get
+            {
+                return this.reabReadapField;
+            }
+            set
+            {
+                this.reabReadapField = value;
+            }
+        }
+
+        public string infoCota
+        {
+            get
+            {
+                return this.infoCotaField;
+            }
+            set
+            {
+                this.infoCotaField = value;
+            }
+        }
+    }
+}

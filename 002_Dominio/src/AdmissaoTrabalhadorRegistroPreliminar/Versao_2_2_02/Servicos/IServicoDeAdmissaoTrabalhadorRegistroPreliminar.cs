@@ -1,0 +1,11 @@
+using Dominio.AdmissaoTrabalhadorRegistroPreliminar.Versao_2_2_02.Entidades;
+using Dominio.AdmissaoTrabalhadorRegistroPreliminar.Versao_2_2_02.EntidadesDoeSocial;
+using Dominio.AdmissaoTrabalhadorRegistroPreliminar.Versao_2_2_02.Repositorios;
+using Dominio.Base.Eventos.Servicos;
+
+namespace Dominio.AdmissaoTrabalhadorRegistroPreliminar.Versao_2_2_02.Servicos
+{
+    public interface IServicoDeAdmissaoTrabalhadorRegistroPreliminar : IServicoDeEvento<IRepositorioDeAdmissaoTrabalhadorRegistroPreliminar, EventoDeAdmissaoTrabalhadorRegistroPreliminar, EventoDoeSocialDeAdmissaoTrabalhadorRegistroPreliminar>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Dominio.Base.Logs
+{
+    public interface IAgenteDeLogBancoDeDados : IAgenteDeLog
+    {
+    }
+}

@@ -1,0 +1,24 @@
+namespace Dominio.CadastramentoInicialDoVinculo.Versao_2_2_02.EntidadesDoeSocial
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtCadInicial/v02_02_02")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class eSocialEvtCadInicialTrabalhadorAposentadoria
+    {
+
+        private string trabAposentField;
+
+        public string trabAposent
+        {
+            get
+            {
+                return this.trabAposentField;
+            }
+            set
+            {
+                this.trabAposentField = value;
+            }
+        }
+    }
+}

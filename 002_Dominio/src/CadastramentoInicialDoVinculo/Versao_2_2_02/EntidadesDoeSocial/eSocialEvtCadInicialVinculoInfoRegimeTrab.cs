@@ -1,0 +1,26 @@
+namespace Dominio.CadastramentoInicialDoVinculo.Versao_2_2_02.EntidadesDoeSocial
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtCadInicial/v02_02_02")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class eSocialEvtCadInicialVinculoInfoRegimeTrab
+    {
+
+        private object ItemField;
+
+        [System.Xml.Serialization.XmlElementAttribute("infoCeletista", typeof(eSocialEvtCadInicialVinculoInfoRegimeTrabInfoCeletista))]
+        [System.Xml.Serialization.XmlElementAttribute("infoEstatutario", typeof(eSocialEvtCadInicialVinculoInfoRegimeTrabInfoEstatutario))]
+        public object Item
+        {
+            get
+            {
+                return this.ItemField;
+            }
+            set
+            {
+                this.ItemField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Dominio.CadastramentoInicialDoVinculo.Versao_2_2_02.Entidades;
+using Dominio.CadastramentoInicialDoVinculo.Versao_2_2_02.EntidadesDoeSocial;
+using Dominio.CadastramentoInicialDoVinculo.Versao_2_2_02.Repositorios;
+using Dominio.Base.Eventos.Servicos;
+
+namespace Dominio.CadastramentoInicialDoVinculo.Versao_2_2_02.Servicos
+{
+    public class ServicoDeCadastramentoInicialDoVinculo
+        : ServicoDeEvento<IRepositorioDeCadastramentoInicialDoVinculo, EventoDeCadastramentoInicialDoVinculo, EventoDoeSocialDeCadastramentoInicialDoVinculo>, IServicoDeCadastramentoInicialDoVinculo
+    {
+        public ServicoDeCadastramentoInicialDoVinculo(IRepositorioDeCadastramentoInicialDoVinculo repositorio)
+            : base(repositorio)
+        { }
+    }
+}

@@ -1,0 +1,11 @@
+using Dominio.Base.Eventos.Servicos;
+using Dominio.CarreirasPublicas.Versao_2_2_02.Entidades;
+using Dominio.CarreirasPublicas.Versao_2_2_02.EntidadesDoeSocial;
+using Dominio.CarreirasPublicas.Versao_2_2_02.Repositorios;
+
+namespace Dominio.CarreirasPublicas.Versao_2_2_02.Servicos
+{
+    public interface IServicoDeCarreiraPublica : IServicoDeEvento<IRepositorioDeCarreiraPublica, EventoDeCarreiraPublica, EventoDoeSocialDeCarreiraPublica>
+    {
+    }
+}

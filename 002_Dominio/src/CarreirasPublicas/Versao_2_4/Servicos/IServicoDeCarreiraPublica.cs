@@ -1,0 +1,11 @@
+using Dominio.Base.Eventos.Servicos;
+using Dominio.CarreirasPublicas.Versao_2_4.Entidades;
+using Dominio.CarreirasPublicas.Versao_2_4.EntidadesDoeSocial;
+using Dominio.CarreirasPublicas.Versao_2_4.Repositorios;
+
+namespace Dominio.CarreirasPublicas.Versao_2_4.Servicos
+{
+    public interface IServicoDeCarreiraPublica : IServicoDeEvento<IRepositorioDeCarreiraPublica, EventoDeCarreiraPublica, EventoDoeSocialDeCarreiraPublica>
+    {
+    }
+}

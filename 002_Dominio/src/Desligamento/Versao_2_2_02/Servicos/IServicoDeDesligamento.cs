@@ -1,0 +1,11 @@
+using Dominio.Base.Eventos.Servicos;
+using Dominio.Desligamento.Versao_2_2_02.Entidades;
+using Dominio.Desligamento.Versao_2_2_02.EntidadesDoeSocial;
+using Dominio.Desligamento.Versao_2_2_02.Repositorios;
+
+namespace Dominio.Desligamento.Versao_2_2_02.Servicos
+{
+    public interface IServicoDeDesligamento : IServicoDeEvento<IRepositorioDeDesligamento, EventoDeDesligamento, EventoDoeSocialDeDesligamento>
+    {
+    }
+}

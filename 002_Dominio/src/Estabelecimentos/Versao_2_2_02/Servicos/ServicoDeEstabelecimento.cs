@@ -1,0 +1,11 @@
+namespace Dominio.Estabelecimentos.Versao_2_2_02.Servicos {
+    using Base.Eventos.Servicos;
+    using Dominio.Estabelecimentos.Versao_2_2_02.Repositorios;
+
+    public class ServicoDeEstabelecimento : ServicoDeEvento<IRepositorioDeEstabelecimento, Entidades.EventoDeEstabelecimento, EntidadesDoeSocial.EventoDoeSocialDeEstabelecimento>, IServicoDeEstabelecimento
+    {
+        public ServicoDeEstabelecimento(IRepositorioDeEstabelecimento repositorio) : base(repositorio)
+        {
+        }
+    }
+}

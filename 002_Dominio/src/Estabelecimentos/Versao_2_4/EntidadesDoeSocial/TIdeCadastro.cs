@@ -1,0 +1,37 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace Dominio.Estabelecimentos.Versao_2_4.EntidadesDoeSocial
+{
+    [GeneratedCode("System.Xml", "4.6.1055.0")]
+    [Serializable]
+    [DesignerCategory("code")]
+    [XmlType(Namespace = "http://www.esocial.gov.br/schema/evt/evtTabEstab/v02_04_00")]
+    [XmlRoot(Namespace = "http://www.esocial.gov.br/schema/evt/evtTabEstab/v02_04_00", IsNullable = true)]
+    public class TIdeCadastro
+    {
+        private sbyte tpAmbField;
+        private sbyte procEmiField;
+        private string verProcField;
+
+        public sbyte tpAmb
+        {
+            get { return this.tpAmbField; }
+            set { this.tpAmbField = value; }
+        }
+
+        public sbyte procEmi
+        {
+            get { return this.procEmiField; }
+            set { this.procEmiField = value; }
+        }
+
+        public string verProc
+        {
+            get { return this.verProcField; }
+            set { this.verProcField = value; }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace Dominio.Estabelecimentos.Versao_2_4.EntidadesDoeSocial
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.esocial.gov.br/schema/evt/evtTabEstab/v02_04_00")]
+    public class eSocialEvtTabEstabInfoEstabInclusao {
+        
+        private TIdeEstab ideEstabField;
+        
+        private TDadosEstab dadosEstabField;
+        
+        /// <remarks/>
+        public TIdeEstab ideEstab {
+            get {
+                return this.ideEstabField;
+            }
+            set {
+                this.ideEstabField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TDadosEstab dadosEstab {
+            get {
+                return this.dadosEstabField;
+            }
+            set {
+                this.dadosEstabField = value;
+            }
+        }
+    }
+}

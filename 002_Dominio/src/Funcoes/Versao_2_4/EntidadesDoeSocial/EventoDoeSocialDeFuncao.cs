@@ -1,0 +1,27 @@
+namespace Dominio.Funcoes.Versao_2_4.EntidadesDoeSocial
+{
+    using Dominio.Base.Atributos;
+    using Dominio.Base.Eventos.Entidades;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.esocial.gov.br/schema/evt/evtTabFuncao/v02_04_00")]
+    [ValidacaoXml("Dominio.Funcoes.Versao_2_4.Schemas.evtTabFuncao.xsd")]
+    [System.Xml.Serialization.XmlRootAttribute("eSocial", Namespace="http://www.esocial.gov.br/schema/evt/evtTabFuncao/v02_04_00", IsNullable=false)]
+    public class EventoDoeSocialDeFuncao : EventoDoeSocial {
+
+        private eSocialEvtTabFuncao evtTabFuncaoField;
+
+        /// <remarks/>
+        public eSocialEvtTabFuncao evtTabFuncao {
+            get {
+                return this.evtTabFuncaoField;
+            }
+            set {
+                this.evtTabFuncaoField = value;
+            }
+        }
+    }
+}

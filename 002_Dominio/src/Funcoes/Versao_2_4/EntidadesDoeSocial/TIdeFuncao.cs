@@ -1,0 +1,55 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace Dominio.Funcoes.Versao_2_4.EntidadesDoeSocial
+{
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.6.1055.0"), Serializable(), DesignerCategory("code"), XmlType(Namespace = "http://www.esocial.gov.br/schema/evt/evtTabFuncao/v02_04_00"), XmlRoot(Namespace = "http://www.esocial.gov.br/schema/evt/evtTabFuncao/v02_04_00", IsNullable = true)]
+    public class TIdeFuncao
+    {
+        private string codFuncaoField;
+        private string iniValidField;
+        private string fimValidField;
+
+        /// <remarks/>
+        public string codFuncao
+        {
+            get
+            {
+                return this.codFuncaoField;
+            }
+            set
+            {
+                this.codFuncaoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string iniValid
+        {
+            get
+            {
+                return this.iniValidField;
+            }
+            set
+            {
+                this.iniValidField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string fimValid
+        {
+            get
+            {
+                return this.fimValidField;
+            }
+            set
+            {
+                this.fimValidField = value;
+            }
+        }
+    }
+}

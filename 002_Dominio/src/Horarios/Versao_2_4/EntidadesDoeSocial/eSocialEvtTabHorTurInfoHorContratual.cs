@@ -1,0 +1,30 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace Dominio.Horarios.Versao_2_4.EntidadesDoeSocial
+{
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.6.1055.0"), Serializable(), DesignerCategory("code"), XmlType(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtTabHorTur/v02_04_00")]
+    public class eSocialEvtTabHorTurInfoHorContratual
+    {
+        private object itemField;
+
+        /// <remarks/>
+        [XmlElement("alteracao", typeof(eSocialEvtTabHorTurInfoHorContratualAlteracao))]
+        [XmlElement("exclusao", typeof(eSocialEvtTabHorTurInfoHorContratualExclusao))]
+        [XmlElement("inclusao", typeof(eSocialEvtTabHorTurInfoHorContratualInclusao))]
+        public object Item
+        {
+            get
+            {
+                return this.itemField;
+            }
+            set
+            {
+                this.itemField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Dominio.Base.Eventos.Servicos;
+using Dominio.Horarios.Versao_2_4.Entidades;
+using Dominio.Horarios.Versao_2_4.EntidadesDoeSocial;
+using Dominio.Horarios.Versao_2_4.Repositorios;
+
+namespace Dominio.Horarios.Versao_2_4.Servicos
+{
+    public interface IServicoDeHorario : IServicoDeEvento<IRepositorioDeHorario, EventoDeHorario, EventoDoeSocialDeHorario>
+    {
+    }
+}

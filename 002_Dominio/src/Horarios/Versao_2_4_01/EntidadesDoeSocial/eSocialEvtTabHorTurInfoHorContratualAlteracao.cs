@@ -1,0 +1,55 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace Dominio.Horarios.Versao_2_4_01.EntidadesDoeSocial
+{
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.6.1055.0"), Serializable(), DesignerCategory("code"), XmlType(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtTabHorTur/v02_04_01")]
+    public class eSocialEvtTabHorTurInfoHorContratualAlteracao
+    {
+        private TIdeHorContratual ideHorContratualField;
+        private TDadosHorContratual dadosHorContratualField;
+        private TPeriodoValidade novaValidadeField;
+
+        /// <remarks/>
+        public TIdeHorContratual ideHorContratual
+        {
+            get
+            {
+                return this.ideHorContratualField;
+            }
+            set
+            {
+                this.ideHorContratualField = value;
+            }
+        }
+
+        /// <remarks/>
+        public TDadosHorContratual dadosHorContratual
+        {
+            get
+            {
+                return this.dadosHorContratualField;
+            }
+            set
+            {
+                this.dadosHorContratualField = value;
+            }
+        }
+
+        /// <remarks/>
+        public TPeriodoValidade novaValidade
+        {
+            get
+            {
+                return this.novaValidadeField;
+            }
+            set
+            {
+                this.novaValidadeField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using Dominio.Base.Eventos.Servicos;
+using Dominio.Base.Xml;
+using Dominio.Base.Xml.Entidades;
+using Dominio.InformacoesDoEmpregador.Versao_2_3.Entidades;
+using Dominio.InformacoesDoEmpregador.Versao_2_3.EntidadesDoeSocial;
+using Dominio.InformacoesDoEmpregador.Versao_2_3.Repositorios;
+
+namespace Dominio.InformacoesDoEmpregador.Versao_2_3.Servicos
+{
+    public class ServicoDeInformacoesDoEmpregador : ServicoDeEvento<IRepositorioDeInformacoesDoEmpregador, EventoDeInformacoesDoEmpregador, EventoDoeSocialDeInformacoesDoEmpregador>, IServicoDeInformacoesDoEmpregador
+    {
+		public ServicoDeInformacoesDoEmpregador(IRepositorioDeInformacoesDoEmpregador repositorio) : base(repositorio) { }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace Dominio.LotacoesTributarias.Versao_2_2_02.EntidadesDoeSocial
+{
+    [GeneratedCode("System.Xml", "4.6.1055.0"), Serializable(), DesignerCategory("code"), XmlType(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtTabLotacao/v02_02_02")]
+    public class eSocialEvtTabLotacaoInfoLotacao
+    {
+        private object itemField;
+
+        /// <remarks/>
+        [XmlElement("inclusao", typeof(eSocialEvtTabLotacaoInfoLotacaoInclusao))]
+        [XmlElement("exclusao", typeof(eSocialEvtTabLotacaoInfoLotacaoExclusao))]
+        [XmlElement("alteracao", typeof(eSocialEvtTabLotacaoInfoLotacaoAlteracao))]
+        public object Item
+        {
+            get
+            {
+                return this.itemField;
+            }
+            set
+            {
+                this.itemField = value;
+            }
+        }
+    }
+}

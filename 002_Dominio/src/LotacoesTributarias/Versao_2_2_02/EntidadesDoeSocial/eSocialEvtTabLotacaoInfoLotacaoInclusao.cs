@@ -1,0 +1,40 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace Dominio.LotacoesTributarias.Versao_2_2_02.EntidadesDoeSocial
+{
+    [GeneratedCode("System.Xml", "4.6.1055.0"), Serializable(), DesignerCategory("code"), XmlType(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtTabLotacao/v02_02_02")]
+    public class eSocialEvtTabLotacaoInfoLotacaoInclusao
+    {
+        private TIdeLotacao ideLotacaoField;
+        private TDadosLotacao dadosLotacaoField;
+
+        /// <remarks/>
+        public TIdeLotacao ideLotacao
+        {
+            get
+            {
+                return this.ideLotacaoField;
+            }
+            set
+            {
+                this.ideLotacaoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public TDadosLotacao dadosLotacao
+        {
+            get
+            {
+                return this.dadosLotacaoField;
+            }
+            set
+            {
+                this.dadosLotacaoField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Dominio.Base.Eventos.Servicos;
+using Dominio.LotacoesTributarias.Versao_2_2_02.Entidades;
+using Dominio.LotacoesTributarias.Versao_2_2_02.EntidadesDoeSocial;
+using Dominio.LotacoesTributarias.Versao_2_2_02.Repositorios;
+
+namespace Dominio.LotacoesTributarias.Versao_2_2_02.Servicos
+{
+    public interface IServicoDeLotacaoTributaria : IServicoDeEvento<IRepositorioDeLotacaoTributaria, EventoDeLotacaoTributaria, EventoDoeSocialDeLotacaoTributaria>
+    {
+    }
+}

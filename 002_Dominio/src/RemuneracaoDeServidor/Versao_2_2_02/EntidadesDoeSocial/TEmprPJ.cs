@@ -1,0 +1,39 @@
+namespace Dominio.RemuneracaoDeServidor.Versao_2_2_02.EntidadesDoeSocial
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.esocial.gov.br/schema/evt/evtRmnRPPS/v02_02_02")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://www.esocial.gov.br/schema/evt/evtRmnRPPS/v02_02_02", IsNullable = true)]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class TEmprPJ
+    {
+
+        private sbyte tpInscField;
+
+        private string nrInscField;
+
+        public sbyte tpInsc
+        {
+            get
+            {
+                return this.tpInscField;
+            }
+            set
+            {
+                this.tpInscField = value;
+            }
+        }
+
+        public string nrInsc
+        {
+            get
+            {
+                return this.nrInscField;
+            }
+            set
+            {
+                this.nrInscField = value;
+            }
+        }
+    }
+}

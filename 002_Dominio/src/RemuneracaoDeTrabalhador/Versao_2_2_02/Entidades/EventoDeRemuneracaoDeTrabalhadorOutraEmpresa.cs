@@ -1,0 +1,10 @@
+namespace Dominio.RemuneracaoDeTrabalhador.Versao_2_2_02.Entidades
+{
+    public class EventoDeRemuneracaoDeTrabalhadorOutraEmpresa
+    {
+        public string TipoInscrEmpregador { get; set; }
+        public string InscricaoEmpregador { get; set; }
+        public string CategoriaTrabalhador { get; set; }
+        public decimal ValoreSocial { get; set; }
+    }
+}

@@ -1,0 +1,29 @@
+using Dominio.Base.Atributos;
+using Dominio.Base.Eventos.Entidades;
+
+namespace Dominio.RemuneracaoDeTrabalhador.Versao_2_2_02.EntidadesDoeSocial
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [ValidacaoXml("Dominio.Versao_2_2_02.RemuneracaoDeTrabalhador.Schemas.evtRemun.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.esocial.gov.br/schema/evt/evtRemun/v02_02_02")]
+    [System.Xml.Serialization.XmlRootAttribute(ElementName = "eSocial", Namespace = "http://www.esocial.gov.br/schema/evt/evtRemun/v02_02_02", IsNullable = false)]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class EventoDoeSocialDeRemuneracaoDeTrabalhador : EventoDoeSocial
+    {
+
+        private eSocialEvtRemun evtRemunField;
+
+        public eSocialEvtRemun evtRemun
+        {
+            get
+            {
+                return this.evtRemunField;
+            }
+            set
+            {
+                this.evtRemunField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+namespace Dominio.Rubricas.Versao_2_4_01.EntidadesDoeSocial
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.esocial.gov.br/schema/evt/evtTabRubrica/v02_04_01")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class TDadosRubricaIdeProcessoFGTS
+    {
+
+        private string nrProcField;
+
+        /// <remarks/>
+        public string nrProc
+        {
+            get
+            {
+                return this.nrProcField;
+            }
+            set
+            {
+                this.nrProcField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,98 @@
+namespace Dominio.TrabalhadorSemVinculoInicio.Versao_2_2_02.EntidadesDoeSocial
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.esocial.gov.br/schema/evt/evtTSVInicio/v02_02_02")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://www.esocial.gov.br/schema/evt/evtTSVInicio/v02_02_02", IsNullable = true)]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class TCnh
+    {
+
+        private string nrRegCnhField;
+
+        private System.DateTime dtExpedField;
+
+        private bool dtExpedFieldSpecified;
+
+        private TCnhUfCnh ufCnhField;
+
+        private System.DateTime dtValidField;
+
+        private string categoriaCnhField;
+
+        public string nrRegCnh
+        {
+            get
+            {
+                return this.nrRegCnhField;
+            }
+            set
+            {
+                this.nrRegCnhField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "date")]
+        public System.DateTime dtExped
+        {
+            get
+            {
+                return this.dtExpedField;
+            }
+            set
+            {
+                this.dtExpedField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dtExpedSpecified
+        {
+            get
+            {
+                return this.dtExpedFieldSpecified;
+            }
+            set
+            {
+                this.dtExpedFieldSpecified = value;
+            }
+        }
+
+        public TCnhUfCnh ufCnh
+        {
+            get
+            {
+                return this.ufCnhField;
+            }
+            set
+            {
+                this.ufCnhField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "date")]
+        public System.DateTime dtValid
+        {
+            get
+            {
+                return this.dtValidField;
+            }
+            set
+            {
+                this.dtValidField = value;
+            }
+        }
+
+        public string categoriaCnh
+        {
+            get
+            {
+                return this.categoriaCnhField;
+            }
+            set
+            {
+                this.categoriaCnhField = value;
+            }
+        }
+    }
+}
