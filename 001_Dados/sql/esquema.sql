@@ -155,3 +155,1078 @@ CREATE TABLE RHESOCIALLOTEEVENTOOCORRENCIAS (
 );
 
 COMMIT;
+
+/* Table events S-1000, S-1005 and S-1010: the columns their repositories read, plus the status columns that Editar writes. */
+
+/* S-1000 Informações do Empregador (layouts 2_2_02, 2_3, 2_4, 2_4_01 read the same columns) */
+CREATE TABLE RHESOCIALEVENTOS1000 (
+  EVENTOESOCIAL VARCHAR(40) NOT NULL,
+  INICIOVALIDADE DATE,
+  TERMINOVALIDADE DATE,
+  NOMECONTRIBUINTE VARCHAR(115),
+  CLASSIFICTRIBUTARIA VARCHAR(2),
+  NATUREZAJURIDICAESOCIAL VARCHAR(4),
+  INDICATIVOCOOPERATIVA VARCHAR(1),
+  INDICATIVOCONSTRUTORA VARCHAR(1),
+  INDICDESONERAFOLHA VARCHAR(1),
+  INDICOPCREGELETRON VARCHAR(1),
+  MULTTABRUBRICAS VARCHAR(1),
+  INDICENTEDUCBENEF VARCHAR(1),
+  INDICEMPRTRABTEMP VARCHAR(1),
+  NRREGEMPRTRABTEMP VARCHAR(10),
+  SIGLAMINLEIISENCAO VARCHAR(8),
+  NROCERTIFICADOISENCAO VARCHAR(40),
+  DTEMISSAOCERTISENCAO DATE,
+  DTVENCTOCERTISENCAO DATE,
+  NRPROTRENOVACAOCERT VARCHAR(40),
+  DTPROTRENOVACAOCERT DATE,
+  DTPUBLICACAODOU DATE,
+  PAGINAPUBLICACAODOU INTEGER,
+  NOMECONTATOESOCIAL VARCHAR(70),
+  CPFCONTATOESOCIAL VARCHAR(11),
+  FONEFIXOCONTATO VARCHAR(13),
+  FONECELULARCONTATO VARCHAR(13),
+  EMAILCONTATO VARCHAR(60),
+  NUMEROSIAFI VARCHAR(6),
+  ENTEFEDERRESPONSAVEL VARCHAR(1),
+  CNPJEFR VARCHAR(14),
+  NOMEEFR VARCHAR(115),
+  RPPSUFEF VARCHAR(2),
+  RPPSCODIGOMUNICIPIOEF VARCHAR(7),
+  RPPSORGAOPUBLICO VARCHAR(1),
+  RPPSPODERSUBTETO VARCHAR(1),
+  RPPSVALORSUBTETO NUMERIC(14,2),
+  INDICACORDOINTERNAC VARCHAR(1),
+  INSCRICAOSOFTHOUSE VARCHAR(14),
+  NOMERAZAOSOFTHOUSE VARCHAR(115),
+  NOMECONTATOSOFTHOUSE VARCHAR(70),
+  TELEFONESOFTHOUSE VARCHAR(13),
+  EMAILSOFTHOUSE VARCHAR(60),
+  INDICSITUACAOESPECIAL VARCHAR(1),
+  INDICSITPESSOAFISICA VARCHAR(1),
+  NOVAVALIDADEINI DATE,
+  NOVAVALIDADEFIM DATE,
+  TIPOEVENTOESOCIAL VARCHAR(6),
+  TIPOOPERACAOESOCIAL VARCHAR(2),
+  SITUACAOESOCIAL VARCHAR(2),
+  DATAHORAGERACAO TIMESTAMP,
+  OPERADORGERACAO VARCHAR(50),
+  DATAHORASITUACAO TIMESTAMP,
+  OPERADORSITUACAO VARCHAR(50),
+  BLOQUEIOEVENTOESOCIAL VARCHAR(1),
+  SITUACAOPROCESOCIAL VARCHAR(1),
+  REGISTROEXCLUIDOESOCIAL INTEGER DEFAULT 0,
+  NRRECIBOESOCIAL VARCHAR(40),
+  LOTEESOCIAL VARCHAR(32),
+  MENSAGEMINCONSISTENCIA VARCHAR(1000),
+  MENSAGEMINCONSISTENCIADETALHE BLOB SUB_TYPE TEXT,
+  CONSTRAINT PK_RHESOCIALEVENTOS1000 PRIMARY KEY (EVENTOESOCIAL)
+);
+
+/* S-1005 Estabelecimentos, Obras ou Unidades de Órgãos Públicos (2_2_02, 2_4, 2_4_01) */
+CREATE TABLE RHESOCIALEVENTOS1005 (
+  EVENTOESOCIAL VARCHAR(40) NOT NULL,
+  TIPOINSCRICAOESOCIAL SMALLINT,
+  INSCRICAOESOCIAL VARCHAR(15),
+  INICIOVALIDADE DATE NOT NULL,
+  TERMINOVALIDADE DATE,
+  CNAEESOCIAL INTEGER,
+  ALIQUOTARATESTAB SMALLINT,
+  ALIQUOTAFAP NUMERIC(5,4),
+  ALIQRATAJUSTADA NUMERIC(5,4),
+  TIPOPROCESSORAT SMALLINT,
+  NRPROCESSORAT VARCHAR(21),
+  CODIGOINDICSUSPPROCRAT INTEGER,
+  TIPOPROCESSOFAP SMALLINT,
+  NRPROCESSOFAP VARCHAR(21),
+  CODIGOINDICSUSPPROCFAP INTEGER,
+  TIPOCAEPF SMALLINT,
+  INDICSUBSTCONTROBRA SMALLINT,
+  OPCAOREGPONTOESOCIAL SMALLINT,
+  INDICCONTRATAPRENDIZ SMALLINT,
+  NRPROCESSOAPRENDIZ VARCHAR(20),
+  CONTRATAPRENDIZENTEDUC VARCHAR(1),
+  INDICCONTRATPCD SMALLINT,
+  NRPROCESSOPCD VARCHAR(20),
+  NOVAVALIDADEINI DATE,
+  NOVAVALIDADEFIM DATE,
+  TIPOEVENTOESOCIAL VARCHAR(6),
+  TIPOOPERACAOESOCIAL VARCHAR(2),
+  SITUACAOESOCIAL VARCHAR(2),
+  DATAHORAGERACAO TIMESTAMP,
+  OPERADORGERACAO VARCHAR(50),
+  DATAHORASITUACAO TIMESTAMP,
+  OPERADORSITUACAO VARCHAR(50),
+  BLOQUEIOEVENTOESOCIAL VARCHAR(1),
+  SITUACAOPROCESOCIAL VARCHAR(1),
+  REGISTROEXCLUIDOESOCIAL INTEGER DEFAULT 0,
+  NRRECIBOESOCIAL VARCHAR(40),
+  LOTEESOCIAL VARCHAR(32),
+  MENSAGEMINCONSISTENCIA VARCHAR(1000),
+  MENSAGEMINCONSISTENCIADETALHE BLOB SUB_TYPE TEXT,
+  CONSTRAINT PK_RHESOCIALEVENTOS1005 PRIMARY KEY (EVENTOESOCIAL)
+);
+
+/* Educational entities of the apprentices: many rows per event */
+CREATE TABLE RHESOCIALEVENTOS1005ENTEDUC (
+  EVENTOESOCIAL VARCHAR(40) NOT NULL,
+  INSCRICAOENTEDUC VARCHAR(14) NOT NULL,
+  CONSTRAINT PK_RHESOCIALEVENTOS1005ENTEDUC PRIMARY KEY (EVENTOESOCIAL, INSCRICAOENTEDUC)
+);
+
+/* S-1010 Rubricas (2_2_02, 2_4, 2_4_01; the Repercute* columns are read by 2_2_02 and 2_4 only) */
+CREATE TABLE RHESOCIALEVENTOS1010 (
+  EVENTOESOCIAL VARCHAR(40) NOT NULL,
+  RUBRICAESOCIAL VARCHAR(30),
+  IDENTIFICACAOTABRUBRICA VARCHAR(8),
+  INICIOVALIDADE DATE NOT NULL,
+  TERMINOVALIDADE DATE,
+  DESCRICAORUBRICA VARCHAR(100),
+  NATUREZARUBRICA VARCHAR(4),
+  INDICATIVOTIPORUBRICA VARCHAR(1),
+  INCIDPREVRUBRICA VARCHAR(2),
+  INCIDIRRFRUBRICA VARCHAR(2),
+  INCIDFGTSRUBRICA VARCHAR(2),
+  INCIDCSRUBRICA VARCHAR(2),
+  REPERCUTEDSR VARCHAR(1),
+  REPERCUTE13SALARIO VARCHAR(1),
+  REPERCUTEFERIAS VARCHAR(1),
+  REPERCUTERESCISAO VARCHAR(1),
+  NOVAVALIDADEINI DATE,
+  NOVAVALIDADEFIM DATE,
+  TIPOEVENTOESOCIAL VARCHAR(6),
+  TIPOOPERACAOESOCIAL VARCHAR(2),
+  SITUACAOESOCIAL VARCHAR(2),
+  DATAHORAGERACAO TIMESTAMP,
+  OPERADORGERACAO VARCHAR(50),
+  DATAHORASITUACAO TIMESTAMP,
+  OPERADORSITUACAO VARCHAR(50),
+  BLOQUEIOEVENTOESOCIAL VARCHAR(1),
+  SITUACAOPROCESOCIAL VARCHAR(1),
+  REGISTROEXCLUIDOESOCIAL INTEGER DEFAULT 0,
+  NRRECIBOESOCIAL VARCHAR(40),
+  LOTEESOCIAL VARCHAR(32),
+  MENSAGEMINCONSISTENCIA VARCHAR(1000),
+  MENSAGEMINCONSISTENCIADETALHE BLOB SUB_TYPE TEXT,
+  CONSTRAINT PK_RHESOCIALEVENTOS1010 PRIMARY KEY (EVENTOESOCIAL)
+);
+
+/* Judicial/administrative processes of a rubric, one table per incidence: many rows per event */
+CREATE TABLE RHESOCIALEVENTOS1010PROCCP (
+  EVENTOESOCIAL VARCHAR(40) NOT NULL,
+  TIPOPROCESSOCP VARCHAR(1),
+  NRPROCESSOESOCIALCP VARCHAR(21) NOT NULL,
+  EXTENSAODECISAOCP VARCHAR(1),
+  CODIGOINDICSUSPPROC VARCHAR(14),
+  CONSTRAINT PK_RHESOCIALEVENTOS1010PROCCP PRIMARY KEY (EVENTOESOCIAL, NRPROCESSOESOCIALCP)
+);
+
+CREATE TABLE RHESOCIALEVENTOS1010PROCIRRF (
+  EVENTOESOCIAL VARCHAR(40) NOT NULL,
+  NRPROCESSOESOCIALIRRF VARCHAR(21) NOT NULL,
+  CODIGOINDICSUSPPROC VARCHAR(14),
+  CONSTRAINT PK_RHESOCIALEVENTOS1010PROCIRRF PRIMARY KEY (EVENTOESOCIAL, NRPROCESSOESOCIALIRRF)
+);
+
+CREATE TABLE RHESOCIALEVENTOS1010PROCFGTS (
+  EVENTOESOCIAL VARCHAR(40) NOT NULL,
+  NRPROCESSOESOCIALFGTS VARCHAR(21) NOT NULL,
+  CODIGOINDICSUSPPROC VARCHAR(14),
+  CONSTRAINT PK_RHESOCIALEVENTOS1010PROCFGTS PRIMARY KEY (EVENTOESOCIAL, NRPROCESSOESOCIALFGTS)
+);
+
+CREATE TABLE RHESOCIALEVENTOS1010PROCSIND (
+  EVENTOESOCIAL VARCHAR(40) NOT NULL,
+  NRPROCESSOESOCIALSIND VARCHAR(21) NOT NULL,
+  CODIGOINDICSUSPPROC VARCHAR(14),
+  CONSTRAINT PK_RHESOCIALEVENTOS1010PROCSIND PRIMARY KEY (EVENTOESOCIAL, NRPROCESSOESOCIALSIND)
+);
+
+COMMIT;
+
+/* Table events S-1020, S-1030, S-1035, S-1040, S-1050 and S-1070: the same. */
+
+/* S-1020 Tabela de Lotações Tributárias */
+CREATE TABLE RHESOCIALEVENTOS1020 (
+  EVENTOESOCIAL VARCHAR(40) NOT NULL,
+  LOTACAOESOCIAL VARCHAR(30),
+  INICIOVALIDADE DATE NOT NULL,
+  TERMINOVALIDADE DATE,
+  TIPOLOTACAO VARCHAR(2),
+  TIPOINSCRICAOLOTACAO VARCHAR(1),
+  INSCRICAOLOTACAO VARCHAR(14),
+  CODIGOFPAS VARCHAR(3),
+  CODIGOTERCEIROS VARCHAR(4),
+  CODIGOTERCEIROSSUSP VARCHAR(4),
+  TIPOINSCCONTRATANTE VARCHAR(1),
+  INSCRICAOCONTRATANTE VARCHAR(14),
+  TIPOINSCPROPRIETARIO VARCHAR(1),
+  INSCRICAOPROPRIETARIO VARCHAR(14),
+  NOVAVALIDADEINI DATE,
+  NOVAVALIDADEFIM DATE,
+  TIPOEVENTOESOCIAL VARCHAR(6),
+  TIPOOPERACAOESOCIAL VARCHAR(2),
+  SITUACAOESOCIAL VARCHAR(2),
+  DATAHORAGERACAO TIMESTAMP,
+  OPERADORGERACAO VARCHAR(50),
+  DATAHORASITUACAO TIMESTAMP,
+  OPERADORSITUACAO VARCHAR(50),
+  BLOQUEIOEVENTOESOCIAL VARCHAR(1),
+  SITUACAOPROCESOCIAL VARCHAR(1),
+  REGISTROEXCLUIDOESOCIAL INTEGER DEFAULT 0,
+  NRRECIBOESOCIAL VARCHAR(40),
+  LOTEESOCIAL VARCHAR(32),
+  MENSAGEMINCONSISTENCIA VARCHAR(1000),
+  MENSAGEMINCONSISTENCIADETALHE BLOB SUB_TYPE TEXT,
+  CONSTRAINT PK_RHESOCIALEVENTOS1020 PRIMARY KEY (EVENTOESOCIAL)
+);
+
+CREATE TABLE RHESOCIALEVENTOS1020PROCTERC (
+  EVENTOESOCIAL VARCHAR(40) NOT NULL,
+  CODIGOTERCEIROS VARCHAR(4),
+  NRPROCESSOESOCIAL VARCHAR(21),
+  CODIGOINDICSUSPPROC VARCHAR(14)
+);
+
+/* S-1030 Tabela de Cargos/Empregos Públicos (ACUMULACAODECARGOS null: not a public post) */
+CREATE TABLE RHESOCIALEVENTOS1030 (
+  EVENTOESOCIAL VARCHAR(40) NOT NULL,
+  CARGOESOCIAL VARCHAR(30),
+  INICIOVALIDADE DATE NOT NULL,
+  TERMINOVALIDADE DATE,
+  DESCRICAOCARGO VARCHAR(100),
+  CBOESOCIAL VARCHAR(6),
+  ACUMULACAODECARGOS SMALLINT,
+  CONTAGEMTEMPOESPECIAL SMALLINT,
+  CARGODEDICEXCLUSIVA VARCHAR(1),
+  NRLEICARGO VARCHAR(12),
+  DATALEICARGO DATE,
+  SITUACAOLEICARGO SMALLINT,
+  NOVAVALIDADEINI DATE,
+  NOVAVALIDADEFIM DATE,
+  TIPOEVENTOESOCIAL VARCHAR(6),
+  TIPOOPERACAOESOCIAL VARCHAR(2),
+  SITUACAOESOCIAL VARCHAR(2),
+  DATAHORAGERACAO TIMESTAMP,
+  OPERADORGERACAO VARCHAR(50),
+  DATAHORASITUACAO TIMESTAMP,
+  OPERADORSITUACAO VARCHAR(50),
+  BLOQUEIOEVENTOESOCIAL VARCHAR(1),
+  SITUACAOPROCESOCIAL VARCHAR(1),
+  REGISTROEXCLUIDOESOCIAL INTEGER DEFAULT 0,
+  NRRECIBOESOCIAL VARCHAR(40),
+  LOTEESOCIAL VARCHAR(32),
+  MENSAGEMINCONSISTENCIA VARCHAR(1000),
+  MENSAGEMINCONSISTENCIADETALHE BLOB SUB_TYPE TEXT,
+  CONSTRAINT PK_RHESOCIALEVENTOS1030 PRIMARY KEY (EVENTOESOCIAL)
+);
+
+/* S-1035 Tabela de Carreiras Públicas */
+CREATE TABLE RHESOCIALEVENTOS1035 (
+  EVENTOESOCIAL VARCHAR(40) NOT NULL,
+  CARREIRAPUBLICAESOCIAL VARCHAR(30),
+  INICIOVALIDADE DATE NOT NULL,
+  TERMINOVALIDADE DATE,
+  DESCRICAO100 VARCHAR(100),
+  LEIORIGEMCARREIRA VARCHAR(12),
+  DATALEICARREIRA DATE NOT NULL,
+  SITUACAOLEICARREIRA SMALLINT NOT NULL,
+  NOVAVALIDADEINI DATE,
+  NOVAVALIDADEFIM DATE,
+  TIPOEVENTOESOCIAL VARCHAR(6),
+  TIPOOPERACAOESOCIAL VARCHAR(2),
+  SITUACAOESOCIAL VARCHAR(2),
+  DATAHORAGERACAO TIMESTAMP,
+  OPERADORGERACAO VARCHAR(50),
+  DATAHORASITUACAO TIMESTAMP,
+  OPERADORSITUACAO VARCHAR(50),
+  BLOQUEIOEVENTOESOCIAL VARCHAR(1),
+  SITUACAOPROCESOCIAL VARCHAR(1),
+  REGISTROEXCLUIDOESOCIAL INTEGER DEFAULT 0,
+  NRRECIBOESOCIAL VARCHAR(40),
+  LOTEESOCIAL VARCHAR(32),
+  MENSAGEMINCONSISTENCIA VARCHAR(1000),
+  MENSAGEMINCONSISTENCIADETALHE BLOB SUB_TYPE TEXT,
+  CONSTRAINT PK_RHESOCIALEVENTOS1035 PRIMARY KEY (EVENTOESOCIAL)
+);
+
+/* S-1040 Tabela de Funções/Cargos em Comissão */
+CREATE TABLE RHESOCIALEVENTOS1040 (
+  EVENTOESOCIAL VARCHAR(40) NOT NULL,
+  FUNCAOESOCIAL VARCHAR(30),
+  INICIOVALIDADE DATE NOT NULL,
+  TERMINOVALIDADE DATE,
+  DESCRICAOFUNCAO VARCHAR(100),
+  CBOESOCIAL VARCHAR(6),
+  NOVAVALIDADEINI DATE,
+  NOVAVALIDADEFIM DATE,
+  TIPOEVENTOESOCIAL VARCHAR(6),
+  TIPOOPERACAOESOCIAL VARCHAR(2),
+  SITUACAOESOCIAL VARCHAR(2),
+  DATAHORAGERACAO TIMESTAMP,
+  OPERADORGERACAO VARCHAR(50),
+  DATAHORASITUACAO TIMESTAMP,
+  OPERADORSITUACAO VARCHAR(50),
+  BLOQUEIOEVENTOESOCIAL VARCHAR(1),
+  SITUACAOPROCESOCIAL VARCHAR(1),
+  REGISTROEXCLUIDOESOCIAL INTEGER DEFAULT 0,
+  NRRECIBOESOCIAL VARCHAR(40),
+  LOTEESOCIAL VARCHAR(32),
+  MENSAGEMINCONSISTENCIA VARCHAR(1000),
+  MENSAGEMINCONSISTENCIADETALHE BLOB SUB_TYPE TEXT,
+  CONSTRAINT PK_RHESOCIALEVENTOS1040 PRIMARY KEY (EVENTOESOCIAL)
+);
+
+/* S-1050 Tabela de Horários/Turnos de Trabalho (hours are HHMM numbers, e.g. 800 = 08:00) */
+CREATE TABLE RHESOCIALEVENTOS1050 (
+  EVENTOESOCIAL VARCHAR(40) NOT NULL,
+  HORARIOESOCIAL VARCHAR(30),
+  INICIOVALIDADE DATE NOT NULL,
+  TERMINOVALIDADE DATE,
+  HORAENTRADAESOCIAL INTEGER NOT NULL,
+  HORASAIDAESOCIAL INTEGER NOT NULL,
+  DURACAOJORNADAESOCIAL INTEGER NOT NULL,
+  HORPERMITEFLEXIBILIDADE VARCHAR(1),
+  NOVAVALIDADEINI DATE,
+  NOVAVALIDADEFIM DATE,
+  TIPOEVENTOESOCIAL VARCHAR(6),
+  TIPOOPERACAOESOCIAL VARCHAR(2),
+  SITUACAOESOCIAL VARCHAR(2),
+  DATAHORAGERACAO TIMESTAMP,
+  OPERADORGERACAO VARCHAR(50),
+  DATAHORASITUACAO TIMESTAMP,
+  OPERADORSITUACAO VARCHAR(50),
+  BLOQUEIOEVENTOESOCIAL VARCHAR(1),
+  SITUACAOPROCESOCIAL VARCHAR(1),
+  REGISTROEXCLUIDOESOCIAL INTEGER DEFAULT 0,
+  NRRECIBOESOCIAL VARCHAR(40),
+  LOTEESOCIAL VARCHAR(32),
+  MENSAGEMINCONSISTENCIA VARCHAR(1000),
+  MENSAGEMINCONSISTENCIADETALHE BLOB SUB_TYPE TEXT,
+  CONSTRAINT PK_RHESOCIALEVENTOS1050 PRIMARY KEY (EVENTOESOCIAL)
+);
+
+CREATE TABLE RHESOCIALEVENTOS1050INTERVALOS (
+  EVENTOESOCIAL VARCHAR(40) NOT NULL,
+  TIPOINTERVALOESOCIAL VARCHAR(1),
+  DURACAOINTERVALO INTEGER NOT NULL,
+  INICIOINTERVALO INTEGER,
+  TERMINOINTERVALO INTEGER
+);
+
+/* S-1070 Tabela de Processos Administrativos/Judiciais (UFVARA null: no judicial data) */
+CREATE TABLE RHESOCIALEVENTOS1070 (
+  EVENTOESOCIAL VARCHAR(40) NOT NULL,
+  TIPOPROCESSOESOCIAL VARCHAR(1),
+  NRPROCESSOESOCIAL VARCHAR(21),
+  INICIOVALIDADE DATE NOT NULL,
+  TERMINOVALIDADE DATE,
+  INDICATIVOAUTORIA VARCHAR(1),
+  INDICMATERIAPROCESSO VARCHAR(2),
+  UFVARA VARCHAR(2),
+  CODIGOMUNICIPIOIBGE VARCHAR(7),
+  IDENTIFICACAOVARA VARCHAR(4),
+  NOVAVALIDADEINI DATE,
+  NOVAVALIDADEFIM DATE,
+  TIPOEVENTOESOCIAL VARCHAR(6),
+  TIPOOPERACAOESOCIAL VARCHAR(2),
+  SITUACAOESOCIAL VARCHAR(2),
+  DATAHORAGERACAO TIMESTAMP,
+  OPERADORGERACAO VARCHAR(50),
+  DATAHORASITUACAO TIMESTAMP,
+  OPERADORSITUACAO VARCHAR(50),
+  BLOQUEIOEVENTOESOCIAL VARCHAR(1),
+  SITUACAOPROCESOCIAL VARCHAR(1),
+  REGISTROEXCLUIDOESOCIAL INTEGER DEFAULT 0,
+  NRRECIBOESOCIAL VARCHAR(40),
+  LOTEESOCIAL VARCHAR(32),
+  MENSAGEMINCONSISTENCIA VARCHAR(1000),
+  MENSAGEMINCONSISTENCIADETALHE BLOB SUB_TYPE TEXT,
+  CONSTRAINT PK_RHESOCIALEVENTOS1070 PRIMARY KEY (EVENTOESOCIAL)
+);
+
+CREATE TABLE RHESOCIALEVENTOS1070INFOSUSP (
+  EVENTOESOCIAL VARCHAR(40) NOT NULL,
+  CODIGOINDICSUSPPROC VARCHAR(14),
+  INDICATIVODECISAO VARCHAR(2),
+  DATADECISAO DATE NOT NULL,
+  INDICATIVODEPOSITO VARCHAR(1)
+);
+
+COMMIT;
+
+/* Worker events S-2230, S-2299, S-2300, S-2399, S-3000, S-1200 and S-1202: the same, child tables included. */
+
+-- S-2230 Afastamento Temporário
+CREATE TABLE RHeSocialEventos2230 (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NrReciboeSocialRetificacao VARCHAR(40),
+    CPF VARCHAR(11),
+    PIS VARCHAR(11),
+    MatriculaeSocial VARCHAR(30),
+    DataInicioOcorrencia DATE,
+    MotivoAfastamentoeSocial VARCHAR(10),
+    TipoAcidenteTransito VARCHAR(10),
+    CIDeSocial VARCHAR(10),
+    QtdDiasAfast INTEGER,
+    NomeMedico VARCHAR(100),
+    OrgaoClasseeSocial VARCHAR(10),
+    RegistroConselho VARCHAR(20),
+    UF VARCHAR(2),
+    Inscricao VARCHAR(15),
+    OnusRemuneracaoeSocial VARCHAR(10),
+    EfeitoRetroativoeSocial VARCHAR(1),
+    DataTerminoOcorrencia DATE,
+    ObservacaoAfastamento VARCHAR(255),
+    GrupoDeAfastamento VARCHAR(1),
+    InfoMesmoMotivo VARCHAR(1),
+    TipoEventoeSocial VARCHAR(10),
+    TipoOperacaoeSocial VARCHAR(2),
+    SituacaoeSocial VARCHAR(2),
+    DataHoraGeracao TIMESTAMP,
+    OperadorGeracao VARCHAR(30),
+    DataHoraSituacao TIMESTAMP,
+    OperadorSituacao VARCHAR(30),
+    BloqueioEventoeSocial VARCHAR(1),
+    SituacaoProceSocial VARCHAR(1),
+    RegistroExcluidoeSocial INTEGER,
+    NrReciboeSocial VARCHAR(40),
+    LoteeSocial VARCHAR(40),
+    MensagemInconsistencia VARCHAR(4000),
+    MensagemInconsistenciaDetalhe BLOB SUB_TYPE TEXT,
+    CONSTRAINT PK_RHeSocialEventos2230 PRIMARY KEY (EventoeSocial)
+);
+
+-- S-2299 Desligamento
+CREATE TABLE RHeSocialEventos2299 (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NrReciboeSocialRetificacao VARCHAR(40),
+    CPF VARCHAR(11),
+    PIS VARCHAR(11),
+    MatriculaeSocial VARCHAR(30),
+    CausaRescisaoeSocial VARCHAR(10),
+    DataDesligamento DATE,
+    IndicPagtoAvisoPrevioInd VARCHAR(1),
+    DataProjFimAvisoPrevioInd DATE,
+    IndicativoPensaoAlimenticia VARCHAR(10),
+    PercentualPensaoAlimenticia NUMERIC(15,2),
+    ValorPensaoAlimenticia NUMERIC(15,2),
+    NumeroAtestadoObito VARCHAR(20),
+    NrProcessoTrabalhista VARCHAR(20),
+    IndicCumprParcialAvisoPrevio VARCHAR(10),
+    InscricaoEmprSucessora VARCHAR(15),
+    IndicadorContribPrev VARCHAR(10),
+    TipoEventoeSocial VARCHAR(10),
+    TipoOperacaoeSocial VARCHAR(2),
+    SituacaoeSocial VARCHAR(2),
+    DataHoraGeracao TIMESTAMP,
+    OperadorGeracao VARCHAR(30),
+    DataHoraSituacao TIMESTAMP,
+    OperadorSituacao VARCHAR(30),
+    BloqueioEventoeSocial VARCHAR(1),
+    SituacaoProceSocial VARCHAR(1),
+    RegistroExcluidoeSocial INTEGER,
+    NrReciboeSocial VARCHAR(40),
+    LoteeSocial VARCHAR(40),
+    MensagemInconsistencia VARCHAR(4000),
+    MensagemInconsistenciaDetalhe BLOB SUB_TYPE TEXT,
+    CONSTRAINT PK_RHeSocialEventos2299 PRIMARY KEY (EventoeSocial)
+);
+
+CREATE TABLE RHeSocialEventos2299ApuRec (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    IdentificadorRecibo VARCHAR(30),
+    CONSTRAINT PK_RHeSocialEventos2299ApuRec PRIMARY KEY (EventoeSocial, NroOrdemRecibo)
+);
+
+CREATE TABLE RHeSocialEventos2299ApuLot (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemLotacao INTEGER NOT NULL,
+    TipoInscricaoLotacao VARCHAR(10),
+    InscricaoLotacao VARCHAR(15),
+    LotacaoeSocial VARCHAR(30),
+    GrauExposicaoAgNocivoeSocial VARCHAR(10),
+    IndicSubstContrSimples VARCHAR(10),
+    CONSTRAINT PK_RHeSocialEventos2299ApuLot PRIMARY KEY (EventoeSocial, NroOrdemRecibo, NroOrdemLotacao)
+);
+
+CREATE TABLE RHeSocialEventos2299ApuRub (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemLotacao INTEGER NOT NULL,
+    RubricaeSocial VARCHAR(30),
+    IdentificacaoTabRubrica VARCHAR(30),
+    QuantidadeRubrica NUMERIC(15,2),
+    FatorRubrica NUMERIC(15,2),
+    ValorUnitarioRubrica NUMERIC(15,2),
+    ValorTotalRubrica NUMERIC(15,2)
+);
+
+CREATE TABLE RHeSocialEventos2299AntRec (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    IdentificadorRecibo VARCHAR(30),
+    CONSTRAINT PK_RHeSocialEventos2299AntRec PRIMARY KEY (EventoeSocial, NroOrdemRecibo)
+);
+
+CREATE TABLE RHeSocialEventos2299AntAco (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemAcordo INTEGER NOT NULL,
+    DataAcordo DATE,
+    TipoAcordoDesligamento VARCHAR(10),
+    DataEfetivaAcordo DATE,
+    DescricaoAcordo VARCHAR(255),
+    CONSTRAINT PK_RHeSocialEventos2299AntAco PRIMARY KEY (EventoeSocial, NroOrdemRecibo, NroOrdemAcordo)
+);
+
+CREATE TABLE RHeSocialEventos2299AntPer (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemAcordo INTEGER NOT NULL,
+    NroOrdemPeriodo INTEGER NOT NULL,
+    PeriodoReferenciaeSocial DATE,
+    CONSTRAINT PK_RHeSocialEventos2299AntPer PRIMARY KEY (EventoeSocial, NroOrdemRecibo, NroOrdemAcordo, NroOrdemPeriodo)
+);
+
+CREATE TABLE RHeSocialEventos2299AntLot (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemAcordo INTEGER NOT NULL,
+    NroOrdemPeriodo INTEGER NOT NULL,
+    NroOrdemLotacao INTEGER NOT NULL,
+    TipoInscricaoLotacao VARCHAR(10),
+    InscricaoLotacao VARCHAR(15),
+    LotacaoeSocial VARCHAR(30),
+    GrauExposicaoAgNocivoeSocial VARCHAR(10),
+    IndicSubstContrSimples VARCHAR(10),
+    CONSTRAINT PK_RHeSocialEventos2299AntLot PRIMARY KEY (EventoeSocial, NroOrdemRecibo, NroOrdemAcordo, NroOrdemPeriodo, NroOrdemLotacao)
+);
+
+CREATE TABLE RHeSocialEventos2299AntRub (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemAcordo INTEGER NOT NULL,
+    NroOrdemPeriodo INTEGER NOT NULL,
+    NroOrdemLotacao INTEGER NOT NULL,
+    RubricaeSocial VARCHAR(30),
+    IdentificacaoTabRubrica VARCHAR(30),
+    QuantidadeRubrica NUMERIC(15,2),
+    FatorRubrica NUMERIC(15,2),
+    ValorUnitarioRubrica NUMERIC(15,2),
+    ValorTotalRubrica NUMERIC(15,2)
+);
+
+CREATE TABLE RHeSocialEventos2299OutrosEmpr (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    TipoInscrEmpregador VARCHAR(10),
+    InscricaoEmpregador VARCHAR(15),
+    CategoriaTrabalhador VARCHAR(10),
+    ValoreSocial NUMERIC(15,2)
+);
+
+-- S-2300 Trabalhador Sem Vínculo de Emprego/Estatutário - Início
+CREATE TABLE RHeSocialEventos2300 (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NrReciboeSocialRetificacao VARCHAR(40),
+    CPF VARCHAR(11),
+    PIS VARCHAR(11),
+    NomeCompleto VARCHAR(100),
+    Sexo VARCHAR(1),
+    RacaCoreSocial VARCHAR(10),
+    EstadoCivileSocial VARCHAR(10),
+    GrauInstrucaoeSocial VARCHAR(10),
+    Nascimento DATE,
+    CodigoMunicipioIBGENascimento INTEGER,
+    UFNascimento VARCHAR(2),
+    PaisNascimento INTEGER,
+    PaisNacionalidade INTEGER,
+    NomeMaeCompleto VARCHAR(100),
+    Pai VARCHAR(100),
+    NroCartTrab VARCHAR(20),
+    SerieCartTrab VARCHAR(20),
+    UFCartTrab VARCHAR(2),
+    RegIdCivilNr VARCHAR(20),
+    RegIdCivilOE VARCHAR(20),
+    RegIdCivilDE DATE,
+    Identidade VARCHAR(20),
+    OrgaoEmissor VARCHAR(20),
+    DataIdentidade DATE,
+    RegEstrangeiroNr VARCHAR(20),
+    RegEstrangeiroOE VARCHAR(20),
+    RegEstrangeiroDE DATE,
+    RegistroConselho VARCHAR(20),
+    ConselhoClasse VARCHAR(20),
+    DataRegistro DATE,
+    RegistroHabilitacao VARCHAR(20),
+    ExpedicaoHabilitacao DATE,
+    UFHabilitacao VARCHAR(2),
+    ValidadeHabilitacao DATE,
+    CategoriaHabilitacao VARCHAR(20),
+    TipoLogradouro VARCHAR(10),
+    DescricaoLogradouro VARCHAR(100),
+    NroLogradouro VARCHAR(10),
+    ComplementoLogradouro VARCHAR(100),
+    BairroLogradouro VARCHAR(100),
+    CEPLogradouro INTEGER,
+    CodigoMunicipioIBGE INTEGER,
+    UF VARCHAR(2),
+    PaisResidencia INTEGER,
+    Cidade VARCHAR(60),
+    DataChegadaBrasil DATE,
+    ClasTrabEstrangeiro VARCHAR(10),
+    CasadoComBrasileiro VARCHAR(1),
+    FilhosBrasileiros VARCHAR(1),
+    DefMotoraeSocial VARCHAR(1),
+    DefVisualeSocial VARCHAR(1),
+    DefAuditivaeSocial VARCHAR(1),
+    DefMentaleSocial VARCHAR(1),
+    DefIntelectualeSocial VARCHAR(1),
+    BenefReabilitado VARCHAR(1),
+    Telefone VARCHAR(13),
+    TelefoneCelular VARCHAR(13),
+    EMail VARCHAR(60),
+    EmailCorporativo VARCHAR(60),
+    CategoriaTrabalhador VARCHAR(10),
+    DataAdmissao DATE,
+    NaturezaAtividade VARCHAR(10),
+    CargoeSocial VARCHAR(30),
+    FuncaoeSocial VARCHAR(30),
+    SalarioContratual NUMERIC(15,2),
+    TipoSalarioeSocial VARCHAR(10),
+    DescricaoSalarioVariavel VARCHAR(255),
+    OptanteFGTSeSocial VARCHAR(1),
+    DataOpcaoFGTS DATE,
+    CategTrabEmprOrigem VARCHAR(10),
+    InscricaoEmprOrigem VARCHAR(15),
+    DataAdmEmprOrigem DATE,
+    MatriculaEmprOrigem VARCHAR(30),
+    CategTrabEmprCed VARCHAR(10),
+    InscricaoEmprCed VARCHAR(15),
+    MatriculaEmprCed VARCHAR(30),
+    DataAdmEmprCed DATE,
+    TipoRegimeTrabCed VARCHAR(10),
+    TipoRegimePrevCed VARCHAR(10),
+    OpcaoOnusTrabCed VARCHAR(10),
+    NaturezaEstagio VARCHAR(10),
+    NivelEstagio VARCHAR(10),
+    AreaAtuacaoEstagiario VARCHAR(60),
+    NrApoliceSeguroEstag VARCHAR(30),
+    ValorBolsaEstagiario NUMERIC(15,2),
+    DataTerminoEstagio DATE,
+    InscricaoInstEnsino VARCHAR(15),
+    RazaoSocialInstEnsino VARCHAR(100),
+    DescLogradInstEnsino VARCHAR(100),
+    NroLogradInstEnsino VARCHAR(100),
+    BairroInstEnsino VARCHAR(60),
+    CEPInstEnsino INTEGER,
+    CodMunicipInstEnsino INTEGER,
+    UFInstEnsino VARCHAR(2),
+    InscricaoAgIntegr VARCHAR(15),
+    RazaoSocialAgIntegr VARCHAR(100),
+    DescLogradAgIntegr VARCHAR(100),
+    NroLogradAgIntegr VARCHAR(100),
+    BairroAgIntegr VARCHAR(60),
+    CEPAgIntegr INTEGER,
+    CodMunicipAgIntegr INTEGER,
+    UFAgIntegr VARCHAR(2),
+    SupervisorEstagio VARCHAR(100),
+    CPFSupervisorEstagio VARCHAR(11),
+    TipoEventoeSocial VARCHAR(10),
+    TipoOperacaoeSocial VARCHAR(2),
+    SituacaoeSocial VARCHAR(2),
+    DataHoraGeracao TIMESTAMP,
+    OperadorGeracao VARCHAR(30),
+    DataHoraSituacao TIMESTAMP,
+    OperadorSituacao VARCHAR(30),
+    BloqueioEventoeSocial VARCHAR(1),
+    SituacaoProceSocial VARCHAR(1),
+    RegistroExcluidoeSocial INTEGER,
+    NrReciboeSocial VARCHAR(40),
+    LoteeSocial VARCHAR(40),
+    MensagemInconsistencia VARCHAR(4000),
+    MensagemInconsistenciaDetalhe BLOB SUB_TYPE TEXT,
+    CONSTRAINT PK_RHeSocialEventos2300 PRIMARY KEY (EventoeSocial)
+);
+
+CREATE TABLE RHeSocialEventos2300Dependente (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    TipoDependenteeSocial VARCHAR(10),
+    Nome VARCHAR(100),
+    Nascimento DATE,
+    CPF VARCHAR(11),
+    DependenteIRF VARCHAR(1),
+    SalFamilia VARCHAR(1),
+    DepPlanoPrivadoSaude VARCHAR(1),
+    DepIncapazParaTrab VARCHAR(1)
+);
+
+-- S-2399 Trabalhador Sem Vínculo de Emprego/Estatutário - Término
+CREATE TABLE RHeSocialEventos2399 (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NrReciboeSocialRetificacao VARCHAR(40),
+    CPF VARCHAR(11),
+    PIS VARCHAR(11),
+    CategoriaTrabalhador VARCHAR(10),
+    DataDesligamento DATE,
+    CausaRescisaoDiretoreSocial VARCHAR(10),
+    IndicadorContribPrev VARCHAR(10),
+    TipoEventoeSocial VARCHAR(10),
+    TipoOperacaoeSocial VARCHAR(2),
+    SituacaoeSocial VARCHAR(2),
+    DataHoraGeracao TIMESTAMP,
+    OperadorGeracao VARCHAR(30),
+    DataHoraSituacao TIMESTAMP,
+    OperadorSituacao VARCHAR(30),
+    BloqueioEventoeSocial VARCHAR(1),
+    SituacaoProceSocial VARCHAR(1),
+    RegistroExcluidoeSocial INTEGER,
+    NrReciboeSocial VARCHAR(40),
+    LoteeSocial VARCHAR(40),
+    MensagemInconsistencia VARCHAR(4000),
+    MensagemInconsistenciaDetalhe BLOB SUB_TYPE TEXT,
+    CONSTRAINT PK_RHeSocialEventos2399 PRIMARY KEY (EventoeSocial)
+);
+
+CREATE TABLE RHeSocialEventos2399Rec (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    IdentificadorRecibo VARCHAR(30),
+    CONSTRAINT PK_RHeSocialEventos2399Rec PRIMARY KEY (EventoeSocial, NroOrdemRecibo)
+);
+
+CREATE TABLE RHeSocialEventos2399Lot (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemLotacao INTEGER NOT NULL,
+    TipoInscricaoLotacao VARCHAR(10),
+    InscricaoLotacao VARCHAR(15),
+    LotacaoeSocial VARCHAR(30),
+    GrauExposicaoAgNocivoeSocial VARCHAR(10),
+    IndicSubstContrSimples VARCHAR(10),
+    CONSTRAINT PK_RHeSocialEventos2399Lot PRIMARY KEY (EventoeSocial, NroOrdemRecibo, NroOrdemLotacao)
+);
+
+CREATE TABLE RHeSocialEventos2399Rub (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemLotacao INTEGER NOT NULL,
+    RubricaeSocial VARCHAR(30),
+    IdentificacaoTabRubrica VARCHAR(30),
+    QuantidadeRubrica NUMERIC(15,2),
+    FatorRubrica NUMERIC(15,2),
+    ValorUnitarioRubrica NUMERIC(15,2),
+    ValorTotalRubrica NUMERIC(15,2)
+);
+
+CREATE TABLE RHeSocialEventos2399OutrosEmpr (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    TipoInscrEmpregador VARCHAR(10),
+    InscricaoEmpregador VARCHAR(15),
+    CategoriaTrabalhador VARCHAR(10),
+    ValoreSocial NUMERIC(15,2)
+);
+
+-- S-3000 Exclusão de Eventos
+CREATE TABLE RHeSocialEventos3000 (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    TipoeSocialEventoExcluido VARCHAR(10),
+    NrReciboeSocialEventoExcluido VARCHAR(40),
+    CPF VARCHAR(11),
+    PIS VARCHAR(11),
+    IndicPeriodoApuracaoeSocial VARCHAR(1),
+    PeriodoApuracaoeSocial DATE,
+    TipoEventoeSocial VARCHAR(10),
+    TipoOperacaoeSocial VARCHAR(2),
+    SituacaoeSocial VARCHAR(2),
+    DataHoraGeracao TIMESTAMP,
+    OperadorGeracao VARCHAR(30),
+    DataHoraSituacao TIMESTAMP,
+    OperadorSituacao VARCHAR(30),
+    BloqueioEventoeSocial VARCHAR(1),
+    SituacaoProceSocial VARCHAR(1),
+    RegistroExcluidoeSocial INTEGER,
+    NrReciboeSocial VARCHAR(40),
+    LoteeSocial VARCHAR(40),
+    MensagemInconsistencia VARCHAR(4000),
+    MensagemInconsistenciaDetalhe BLOB SUB_TYPE TEXT,
+    CONSTRAINT PK_RHeSocialEventos3000 PRIMARY KEY (EventoeSocial)
+);
+
+-- S-1200 Remuneração de trabalhador vinculado ao RGPS
+CREATE TABLE RHeSocialEventos1200 (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NrReciboeSocialRetificacao VARCHAR(40),
+    CPF VARCHAR(11),
+    PIS VARCHAR(11),
+    IndicadorContribPrev VARCHAR(10),
+    NomeTrabalhador VARCHAR(100),
+    Nascimento DATE,
+    CBOeSocial INTEGER,
+    NaturezaAtividade VARCHAR(10),
+    TipoEventoeSocial VARCHAR(10),
+    TipoOperacaoeSocial VARCHAR(2),
+    SituacaoeSocial VARCHAR(2),
+    DataHoraGeracao TIMESTAMP,
+    OperadorGeracao VARCHAR(30),
+    DataHoraSituacao TIMESTAMP,
+    OperadorSituacao VARCHAR(30),
+    BloqueioEventoeSocial VARCHAR(1),
+    SituacaoProceSocial VARCHAR(1),
+    RegistroExcluidoeSocial INTEGER,
+    NrReciboeSocial VARCHAR(40),
+    LoteeSocial VARCHAR(40),
+    MensagemInconsistencia VARCHAR(4000),
+    MensagemInconsistenciaDetalhe BLOB SUB_TYPE TEXT,
+    CONSTRAINT PK_RHeSocialEventos1200 PRIMARY KEY (EventoeSocial)
+);
+
+CREATE TABLE RHeSocialEventos1200OutrosEmpr (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    TipoInscrEmpregador VARCHAR(10),
+    InscricaoEmpregador VARCHAR(15),
+    CategoriaTrabalhador VARCHAR(10),
+    ValoreSocial NUMERIC(15,2)
+);
+
+CREATE TABLE RHeSocialEventos1200ApuRec (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    IdentificadorRecibo VARCHAR(30),
+    CategoriaTrabalhador VARCHAR(10),
+    CONSTRAINT PK_RHeSocialEventos1200ApuRec PRIMARY KEY (EventoeSocial, NroOrdemRecibo)
+);
+
+CREATE TABLE RHeSocialEventos1200ApuLot (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemLotacao INTEGER NOT NULL,
+    TipoInscricaoLotacao VARCHAR(10),
+    InscricaoLotacao VARCHAR(15),
+    LotacaoeSocial VARCHAR(30),
+    DiasTrabalhadosAvulso INTEGER,
+    CONSTRAINT PK_RHeSocialEventos1200ApuLot PRIMARY KEY (EventoeSocial, NroOrdemRecibo, NroOrdemLotacao)
+);
+
+CREATE TABLE RHeSocialEventos1200ApuRem (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemLotacao INTEGER NOT NULL,
+    NroOrdemRemuneracao INTEGER NOT NULL,
+    MatriculaeSocial VARCHAR(30),
+    IndicSubstContrSimples VARCHAR(10),
+    GrauExposicaoAgNocivoeSocial VARCHAR(10),
+    CONSTRAINT PK_RHeSocialEventos1200ApuRem PRIMARY KEY (EventoeSocial, NroOrdemRecibo, NroOrdemLotacao, NroOrdemRemuneracao)
+);
+
+CREATE TABLE RHeSocialEventos1200ApuRub (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemLotacao INTEGER NOT NULL,
+    NroOrdemRemuneracao INTEGER NOT NULL,
+    RubricaeSocial VARCHAR(30),
+    IdentificacaoTabRubrica VARCHAR(30),
+    QuantidadeRubrica NUMERIC(15,2),
+    FatorRubrica NUMERIC(15,2),
+    ValorUnitarioRubrica NUMERIC(15,2),
+    ValorTotalRubrica NUMERIC(15,2)
+);
+
+CREATE TABLE RHeSocialEventos1200AntRec (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    IdentificadorRecibo VARCHAR(30),
+    CategoriaTrabalhador VARCHAR(10),
+    CONSTRAINT PK_RHeSocialEventos1200AntRec PRIMARY KEY (EventoeSocial, NroOrdemRecibo)
+);
+
+CREATE TABLE RHeSocialEventos1200AntAco (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemAcordo INTEGER NOT NULL,
+    DataAcordo DATE,
+    TipoAcordo VARCHAR(10),
+    DataEfetivaAcordo DATE,
+    DescricaoAcordo VARCHAR(255),
+    CONSTRAINT PK_RHeSocialEventos1200AntAco PRIMARY KEY (EventoeSocial, NroOrdemRecibo, NroOrdemAcordo)
+);
+
+CREATE TABLE RHeSocialEventos1200AntPer (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemAcordo INTEGER NOT NULL,
+    NroOrdemPeriodo INTEGER NOT NULL,
+    PeriodoReferenciaeSocial DATE,
+    CONSTRAINT PK_RHeSocialEventos1200AntPer PRIMARY KEY (EventoeSocial, NroOrdemRecibo, NroOrdemAcordo, NroOrdemPeriodo)
+);
+
+CREATE TABLE RHeSocialEventos1200AntLot (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemAcordo INTEGER NOT NULL,
+    NroOrdemPeriodo INTEGER NOT NULL,
+    NroOrdemLotacao INTEGER NOT NULL,
+    TipoInscricaoLotacao VARCHAR(10),
+    InscricaoLotacao VARCHAR(15),
+    LotacaoeSocial VARCHAR(30),
+    CONSTRAINT PK_RHeSocialEventos1200AntLot PRIMARY KEY (EventoeSocial, NroOrdemRecibo, NroOrdemAcordo, NroOrdemPeriodo, NroOrdemLotacao)
+);
+
+CREATE TABLE RHeSocialEventos1200AntRem (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemAcordo INTEGER NOT NULL,
+    NroOrdemPeriodo INTEGER NOT NULL,
+    NroOrdemLotacao INTEGER NOT NULL,
+    NroOrdemRemuneracao INTEGER NOT NULL,
+    MatriculaeSocial VARCHAR(30),
+    IndicSubstContrSimples VARCHAR(10),
+    GrauExposicaoAgNocivoeSocial VARCHAR(10),
+    CONSTRAINT PK_RHeSocialEventos1200AntRem PRIMARY KEY (EventoeSocial, NroOrdemRecibo, NroOrdemAcordo, NroOrdemPeriodo, NroOrdemLotacao, NroOrdemRemuneracao)
+);
+
+CREATE TABLE RHeSocialEventos1200AntRub (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemAcordo INTEGER NOT NULL,
+    NroOrdemPeriodo INTEGER NOT NULL,
+    NroOrdemLotacao INTEGER NOT NULL,
+    NroOrdemRemuneracao INTEGER NOT NULL,
+    RubricaeSocial VARCHAR(30),
+    IdentificacaoTabRubrica VARCHAR(30),
+    QuantidadeRubrica NUMERIC(15,2),
+    FatorRubrica NUMERIC(15,2),
+    ValorUnitarioRubrica NUMERIC(15,2),
+    ValorTotalRubrica NUMERIC(15,2)
+);
+
+-- S-1202 Remuneração de servidor vinculado a RPPS
+CREATE TABLE RHeSocialEventos1202 (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NrReciboeSocialRetificacao VARCHAR(40),
+    CPF VARCHAR(11),
+    PIS VARCHAR(11),
+    NroDepRPPS INTEGER,
+    TipoEventoeSocial VARCHAR(10),
+    TipoOperacaoeSocial VARCHAR(2),
+    SituacaoeSocial VARCHAR(2),
+    DataHoraGeracao TIMESTAMP,
+    OperadorGeracao VARCHAR(30),
+    DataHoraSituacao TIMESTAMP,
+    OperadorSituacao VARCHAR(30),
+    BloqueioEventoeSocial VARCHAR(1),
+    SituacaoProceSocial VARCHAR(1),
+    RegistroExcluidoeSocial INTEGER,
+    NrReciboeSocial VARCHAR(40),
+    LoteeSocial VARCHAR(40),
+    MensagemInconsistencia VARCHAR(4000),
+    MensagemInconsistenciaDetalhe BLOB SUB_TYPE TEXT,
+    CONSTRAINT PK_RHeSocialEventos1202 PRIMARY KEY (EventoeSocial)
+);
+
+CREATE TABLE RHeSocialEventos1202ApuRec (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    IdentificadorRecibo VARCHAR(30),
+    CONSTRAINT PK_RHeSocialEventos1202ApuRec PRIMARY KEY (EventoeSocial, NroOrdemRecibo)
+);
+
+CREATE TABLE RHeSocialEventos1202ApuLot (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemLotacao INTEGER NOT NULL,
+    TipoInscricaoLotacao VARCHAR(10),
+    InscricaoLotacao VARCHAR(15),
+    CONSTRAINT PK_RHeSocialEventos1202ApuLot PRIMARY KEY (EventoeSocial, NroOrdemRecibo, NroOrdemLotacao)
+);
+
+CREATE TABLE RHeSocialEventos1202ApuRem (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemLotacao INTEGER NOT NULL,
+    NroOrdemRemuneracao INTEGER NOT NULL,
+    MatriculaeSocial VARCHAR(30),
+    CategoriaTrabalhador VARCHAR(10),
+    CONSTRAINT PK_RHeSocialEventos1202ApuRem PRIMARY KEY (EventoeSocial, NroOrdemRecibo, NroOrdemLotacao, NroOrdemRemuneracao)
+);
+
+CREATE TABLE RHeSocialEventos1202ApuRub (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemLotacao INTEGER NOT NULL,
+    NroOrdemRemuneracao INTEGER NOT NULL,
+    RubricaeSocial VARCHAR(30),
+    IdentificacaoTabRubrica VARCHAR(30),
+    QuantidadeRubrica NUMERIC(15,2),
+    FatorRubrica NUMERIC(15,2),
+    ValorUnitarioRubrica NUMERIC(15,2),
+    ValorTotalRubrica NUMERIC(15,2)
+);
+
+CREATE TABLE RHeSocialEventos1202AntRec (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    IdentificadorRecibo VARCHAR(30),
+    CONSTRAINT PK_RHeSocialEventos1202AntRec PRIMARY KEY (EventoeSocial, NroOrdemRecibo)
+);
+
+CREATE TABLE RHeSocialEventos1202AntAco (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemAcordo INTEGER NOT NULL,
+    DataAcordo DATE,
+    TipoAcordoDesligamento VARCHAR(10),
+    DataEfetivaAcordo DATE,
+    CONSTRAINT PK_RHeSocialEventos1202AntAco PRIMARY KEY (EventoeSocial, NroOrdemRecibo, NroOrdemAcordo)
+);
+
+CREATE TABLE RHeSocialEventos1202AntPer (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemAcordo INTEGER NOT NULL,
+    NroOrdemPeriodo INTEGER NOT NULL,
+    PeriodoReferenciaeSocial DATE,
+    CONSTRAINT PK_RHeSocialEventos1202AntPer PRIMARY KEY (EventoeSocial, NroOrdemRecibo, NroOrdemAcordo, NroOrdemPeriodo)
+);
+
+CREATE TABLE RHeSocialEventos1202AntLot (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemAcordo INTEGER NOT NULL,
+    NroOrdemPeriodo INTEGER NOT NULL,
+    NroOrdemLotacao INTEGER NOT NULL,
+    TipoInscricaoLotacao VARCHAR(10),
+    InscricaoLotacao VARCHAR(15),
+    CONSTRAINT PK_RHeSocialEventos1202AntLot PRIMARY KEY (EventoeSocial, NroOrdemRecibo, NroOrdemAcordo, NroOrdemPeriodo, NroOrdemLotacao)
+);
+
+CREATE TABLE RHeSocialEventos1202AntRem (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemAcordo INTEGER NOT NULL,
+    NroOrdemPeriodo INTEGER NOT NULL,
+    NroOrdemLotacao INTEGER NOT NULL,
+    NroOrdemRemuneracao INTEGER NOT NULL,
+    MatriculaeSocial VARCHAR(30),
+    CategoriaTrabalhador VARCHAR(10),
+    CONSTRAINT PK_RHeSocialEventos1202AntRem PRIMARY KEY (EventoeSocial, NroOrdemRecibo, NroOrdemAcordo, NroOrdemPeriodo, NroOrdemLotacao, NroOrdemRemuneracao)
+);
+
+CREATE TABLE RHeSocialEventos1202AntRub (
+    EventoeSocial VARCHAR(40) NOT NULL,
+    NroOrdemRecibo INTEGER NOT NULL,
+    NroOrdemAcordo INTEGER NOT NULL,
+    NroOrdemPeriodo INTEGER NOT NULL,
+    NroOrdemLotacao INTEGER NOT NULL,
+    NroOrdemRemuneracao INTEGER NOT NULL,
+    RubricaeSocial VARCHAR(30),
+    IdentificacaoTabRubrica VARCHAR(30),
+    QuantidadeRubrica NUMERIC(15,2),
+    FatorRubrica NUMERIC(15,2),
+    ValorUnitarioRubrica NUMERIC(15,2),
+    ValorTotalRubrica NUMERIC(15,2)
+);
+
+COMMIT;
