@@ -33,9 +33,9 @@ namespace Inicializador
             {
                 i.For<IFabricaProvedor>().ConditionallyUse(Condicao =>
                 {
-                    Condicao.If(Contexto => TipoBancoDeDados == Dominio.Base.TiposComplexos.EnumeradorDeBancoDeDados.FIREBIRD).ThenIt.Is.Type<FabricaProvedorFirebird>();
-                    Condicao.If(Contexto => TipoBancoDeDados == Dominio.Base.TiposComplexos.EnumeradorDeBancoDeDados.ORACLE).ThenIt.Is.Type<FabricaProvedorOracle>();
-                    Condicao.If(Contexto => TipoBancoDeDados == Dominio.Base.TiposComplexos.EnumeradorDeBancoDeDados.SQLSERVER).ThenIt.Is.Type<FabricaProvedorSQLServer>();
+                    Condicao.If(Contexto => TipoBancoDeDados == Dominio.Base.TiposComplexos.EnumeradorDeBancoDeDados.Firebird).ThenIt.Is.Type<FabricaProvedorFirebird>();
+                    Condicao.If(Contexto => TipoBancoDeDados == Dominio.Base.TiposComplexos.EnumeradorDeBancoDeDados.Oracle).ThenIt.Is.Type<FabricaProvedorOracle>();
+                    Condicao.If(Contexto => TipoBancoDeDados == Dominio.Base.TiposComplexos.EnumeradorDeBancoDeDados.SQLServer).ThenIt.Is.Type<FabricaProvedorSQLServer>();
                 });
 
                 i.For<ConfiguracaoDaAplicacao>().Singleton().Use<ConfiguracaoDaAplicacao>();

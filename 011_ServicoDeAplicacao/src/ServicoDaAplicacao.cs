@@ -278,7 +278,7 @@ namespace ServicoDeAplicacao
 
                     EnumeradorDeRespostaEnvioDoLote Resposta = ExtensaoDeEnumerador.ObterEnumeradorPeloValor<EnumeradorDeRespostaEnvioDoLote>(ObjetoDeRetornoDoEnvioDoLote.retornoEnvioLoteEventos.status.cdResposta);
 
-                    if (Resposta == EnumeradorDeRespostaEnvioDoLote._201 || Resposta == EnumeradorDeRespostaEnvioDoLote._202)
+                    if (Resposta == EnumeradorDeRespostaEnvioDoLote.LoteRecebidoComSucesso || Resposta == EnumeradorDeRespostaEnvioDoLote.LoteRecebidoComAdvertencias)
                     {
                         _ServicoDeLote.PersistirRetornoDoEnvioDoLote(LoteEnvio, ObjetoDeRetornoDoEnvioDoLote);
                         _agenteDeLog.Escrever(ObterLogDeRetornoDoEnvioDoLoteDeEventos("Lote enviado com sucesso", LoteEnvio, ObjetoDeRetornoDoEnvioDoLote));
@@ -345,7 +345,7 @@ namespace ServicoDeAplicacao
 
                 EnumeradorDeRespostaProcessamentoDoLote RepostaDoRetornoDoProcessamentoDoLote = ExtensaoDeEnumerador.ObterEnumeradorPeloValor<EnumeradorDeRespostaProcessamentoDoLote>(ObjetoDeRetornoDoProcessamentoDoLote.retornoProcessamentoLoteEventos.status.cdResposta);
 
-                if (RepostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote._001 || RepostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote._002 || RepostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote._000)
+                if (RepostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.LoteProcessadoComSucesso || RepostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.LoteProcessadoComAdvertencias || RepostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.LoteAguardandoProcessamento)
                 {
                     _ServicoDeLote.PersistirRetornoDoProcessamentoDoLote(Lote, ObjetoDeRetornoDoProcessamentoDoLote);
                     _agenteDeLog.Escrever(ObterLogDeRetornoDoProcessamentoDoLote("Lote processado com sucesso", Lote, ObjetoDeRetornoDoProcessamentoDoLote));
@@ -357,17 +357,17 @@ namespace ServicoDeAplicacao
 
                 EnumeradorDeRespostaProcessamentoDoLote RespostaDoRetornoDoProcessamentoDoLote = ExtensaoDeEnumerador.ObterEnumeradorPeloValor<EnumeradorDeRespostaProcessamentoDoLote>(ObjetoDeRetornoDoProcessamentoDoLote.retornoProcessamentoLoteEventos.status.cdResposta);
 
-                if (RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote._000 ||
-                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote._001 ||
-                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote._002 ||
-                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote._004 ||
-                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote._005 ||
-                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote._006 ||
-                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote._008 ||
-                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote._009 ||
-                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote._010 ||
-                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote._011 ||
-                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote._013)
+                if (RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.LoteAguardandoProcessamento ||
+                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.LoteProcessadoComSucesso ||
+                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.LoteProcessadoComAdvertencias ||
+                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.LoteIncorretoErroPreenchimento ||
+                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.LoteIncorretoSchemaInvalido ||
+                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.LoteIncorretoVersaoSchemaNaoPermitida ||
+                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.LoteIncorretoLoteNuloOuVazio ||
+                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.SolicitacaoDeConsultaIncorretaErroPreenchimento ||
+                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.SolicitacaoDeConsultaIncorretaSchemaInvalido ||
+                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.SolicitacaoDeConsultaIncorretaVersaoSchemaNaoPermitida ||
+                    RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.SolicitacaoDeConsultaIncorretaConsultaNulaOuVazia)
                 {
                     _ServicoDeLote.DesbloquearEventos(Lote.Eventos);
                 }

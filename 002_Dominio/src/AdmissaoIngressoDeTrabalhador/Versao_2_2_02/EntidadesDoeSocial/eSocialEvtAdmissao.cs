@@ -15,7 +15,7 @@ namespace Dominio.AdmissaoIngressoDeTrabalhador.Versao_2_2_02.EntidadesDoeSocial
 
         private eSocialEvtAdmissaoVinculo vinculoField;
 
-        private string IdField;
+        private string idField;
 
         public TIdeEveTrab ideEvento
         {
@@ -70,11 +70,11 @@ namespace Dominio.AdmissaoIngressoDeTrabalhador.Versao_2_2_02.EntidadesDoeSocial
         {
             get
             {
-                return this.IdField;
+                return this.idField;
             }
             set
             {
-                this.IdField = value;
+                this.idField = value;
             }
         }
     }

@@ -7,27 +7,27 @@ namespace Dominio.AdmissaoIngressoDeTrabalhador.Versao_2_2_02.EntidadesDoeSocial
     public partial class eSocialEvtAdmissaoTrabalhadorDocumentos
     {
 
-        private TCtps CTPSField;
+        private TCtps cTPSField;
 
-        private TRic RICField;
+        private TRic rICField;
 
-        private TRg RGField;
+        private TRg rGField;
 
-        private TRne RNEField;
+        private TRne rNEField;
 
-        private TOc OCField;
+        private TOc oCField;
 
-        private TCnh CNHField;
+        private TCnh cNHField;
 
         public TCtps CTPS
         {
             get
             {
-                return this.CTPSField;
+                return this.cTPSField;
             }
             set
             {
-                this.CTPSField = value;
+                this.cTPSField = value;
             }
         }
 
@@ -35,11 +35,11 @@ namespace Dominio.AdmissaoIngressoDeTrabalhador.Versao_2_2_02.EntidadesDoeSocial
         {
             get
             {
-                return this.RICField;
+                return this.rICField;
             }
             set
             {
-                this.RICField = value;
+                this.rICField = value;
             }
         }
 
@@ -47,11 +47,11 @@ namespace Dominio.AdmissaoIngressoDeTrabalhador.Versao_2_2_02.EntidadesDoeSocial
         {
             get
             {
-                return this.RGField;
+                return this.rGField;
             }
             set
             {
-                this.RGField = value;
+                this.rGField = value;
             }
         }
 
@@ -59,11 +59,11 @@ namespace Dominio.AdmissaoIngressoDeTrabalhador.Versao_2_2_02.EntidadesDoeSocial
         {
             get
             {
-                return this.RNEField;
+                return this.rNEField;
             }
             set
             {
-                this.RNEField = value;
+                this.rNEField = value;
             }
         }
 
@@ -71,11 +71,11 @@ namespace Dominio.AdmissaoIngressoDeTrabalhador.Versao_2_2_02.EntidadesDoeSocial
         {
             get
             {
-                return this.OCField;
+                return this.oCField;
             }
             set
             {
-                this.OCField = value;
+                this.oCField = value;
             }
         }
 
@@ -83,11 +83,11 @@ namespace Dominio.AdmissaoIngressoDeTrabalhador.Versao_2_2_02.EntidadesDoeSocial
         {
             get
             {
-                return this.CNHField;
+                return this.cNHField;
             }
             set
             {
-                this.CNHField = value;
+                this.cNHField = value;
             }
         }
     }

@@ -7,7 +7,7 @@ namespace Dominio.AdmissaoIngressoDeTrabalhador.Versao_2_2_02.EntidadesDoeSocial
     public partial class eSocialEvtAdmissaoVinculoInfoRegimeTrab
     {
 
-        private object ItemField;
+        private object itemField;
 
         [System.Xml.Serialization.XmlElementAttribute("infoCeletista", typeof(eSocialEvtAdmissaoVinculoInfoRegimeTrabInfoCeletista))]
         [System.Xml.Serialization.XmlElementAttribute("infoEstatutario", typeof(eSocialEvtAdmissaoVinculoInfoRegimeTrabInfoEstatutario))]
@@ -15,11 +15,11 @@ namespace Dominio.AdmissaoIngressoDeTrabalhador.Versao_2_2_02.EntidadesDoeSocial
         {
             get
             {
-                return this.ItemField;
+                return this.itemField;
             }
             set
             {
-                this.ItemField = value;
+                this.itemField = value;
             }
         }
     }

@@ -21,7 +21,7 @@ namespace Dominio.AdmissaoIngressoDeTrabalhador.Versao_2_2_02.EntidadesDoeSocial
 
         private string cnpjSindCategProfField;
 
-        private TFgts FGTSField;
+        private TFgts fGTSField;
 
         private eSocialEvtAdmissaoVinculoInfoRegimeTrabInfoCeletistaTrabTemporario trabTemporarioField;
 
@@ -116,11 +116,11 @@ namespace Dominio.AdmissaoIngressoDeTrabalhador.Versao_2_2_02.EntidadesDoeSocial
         {
             get
             {
-                return this.FGTSField;
+                return this.fGTSField;
             }
             set
             {
-                this.FGTSField = value;
+                this.fGTSField = value;
             }
         }
 

@@ -15,7 +15,7 @@ namespace Dominio.CadastramentoInicialDoVinculo.Versao_2_2_02.EntidadesDoeSocial
 
         private eSocialEvtCadInicialVinculo vinculoField;
 
-        private string IdField;
+        private string idField;
 
         public TIdeEveTrab ideEvento
         {
@@ -70,11 +70,11 @@ namespace Dominio.CadastramentoInicialDoVinculo.Versao_2_2_02.EntidadesDoeSocial
         {
             get
             {
-                return this.IdField;
+                return this.idField;
             }
             set
             {
-                this.IdField = value;
+                this.idField = value;
             }
         }
     }

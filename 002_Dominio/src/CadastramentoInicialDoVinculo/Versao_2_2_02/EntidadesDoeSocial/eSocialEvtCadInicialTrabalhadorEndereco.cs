@@ -7,7 +7,7 @@ namespace Dominio.CadastramentoInicialDoVinculo.Versao_2_2_02.EntidadesDoeSocial
     public partial class eSocialEvtCadInicialTrabalhadorEndereco
     {
 
-        private object ItemField;
+        private object itemField;
 
         [System.Xml.Serialization.XmlElementAttribute("brasil", typeof(TEnderecoBrasil))]
         [System.Xml.Serialization.XmlElementAttribute("exterior", typeof(TEnderecoExterior))]
@@ -15,11 +15,11 @@ namespace Dominio.CadastramentoInicialDoVinculo.Versao_2_2_02.EntidadesDoeSocial
         {
             get
             {
-                return this.ItemField;
+                return this.itemField;
             }
             set
             {
-                this.ItemField = value;
+                this.itemField = value;
             }
         }
     }

@@ -21,7 +21,7 @@ namespace Dominio.CadastramentoInicialDoVinculo.Versao_2_2_02.EntidadesDoeSocial
 
         private string cnpjSindCategProfField;
 
-        private TFgts FGTSField;
+        private TFgts fGTSField;
 
         private eSocialEvtCadInicialVinculoInfoRegimeTrabInfoCeletistaTrabTemporario trabTemporarioField;
 
@@ -116,11 +116,11 @@ namespace Dominio.CadastramentoInicialDoVinculo.Versao_2_2_02.EntidadesDoeSocial
         {
             get
             {
-                return this.FGTSField;
+                return this.fGTSField;
             }
             set
             {
-                this.FGTSField = value;
+                this.fGTSField = value;
             }
         }
 
