@@ -6,6 +6,9 @@ namespace Alledor.Utils.Gerenciador.Enumeradores
     public enum TipoDeServicoDoeSocial
     {
         ServicoDoWindows = 0,
-        ServicoDoIIS = 1
+        ServicoDoIIS = 1,
+        ServicoWindows = ServicoDoWindows,
+        ServicoIIS = ServicoDoIIS,
+        Iis = ServicoDoIIS
     }
 }

@@ -8,6 +8,10 @@ namespace Alledor.Utils.Base.Entidades.Enumeradores
         Portal,
         Solicitacoes,
         Quiosque,
-        Nenhuma
+        Nenhuma,
+        Raiz,
+        SrhWeb = Portal,
+        SolWeb = Solicitacoes,
+        AdmSrhWebWTS = Quiosque
     }
 }

@@ -6,6 +6,8 @@ namespace Alledor.Utils.Base.Entidades.Enumeradores
     public enum Idioma
     {
         Portugues,
-        Ingles
+        Ingles,
+        Português = Portugues,
+        English = Ingles
     }
 }

@@ -9,6 +9,16 @@ namespace Alledor.Utils.Base.Entidades.Enumeradores
         Windows = 1,
         Ldap = 2,
         Aplicacao = 3,
-        Invalido = 4
+        Invalido = 4,
+        Solicitacoes = 5,
+        Nulo = None,
+        LDAP = Ldap,
+        FormsCustom = Ldap,
+        FormsAnonima = Ldap,
+        FormsWebSRH = Aplicacao,
+        Forms = Aplicacao,
+        Nenhum = Solicitacoes,
+        Anonimo = Solicitacoes,
+        Anonima = Solicitacoes
     }
 }

@@ -7,6 +7,14 @@ namespace Alledor.Utils.Base.Entidades.Enumeradores
     {
         Instalando,
         Atualizando,
-        Configurando
+        Configurando,
+        Instalador = Instalando,
+        Instalar = Instalando,
+        Instalacao = Instalando,
+        Atualizador = Atualizando,
+        Atualizar = Atualizando,
+        Atualizacao = Atualizando,
+        Configurador = Configurando,
+        Config = Configurando
     }
 }

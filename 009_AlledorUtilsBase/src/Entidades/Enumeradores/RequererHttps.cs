@@ -7,6 +7,8 @@ namespace Alledor.Utils.Base.Entidades.Enumeradores
     {
         None = 0,
         Sim = 1,
-        Nao = 2
+        Nao = 2,
+        SIM = Sim,
+        NÃO = Nao
     }
 }

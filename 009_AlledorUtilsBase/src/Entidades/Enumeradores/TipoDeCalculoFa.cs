@@ -7,6 +7,10 @@ namespace Alledor.Utils.Base.Entidades.Enumeradores
     {
         Padrao,
         ServicoRemoto,
-        Nenhum
+        Nenhum,
+        PROPRIO = Padrao,
+        FA = ServicoRemoto,
+        Manual = ServicoRemoto,
+        Cliente = ServicoRemoto
     }
 }

@@ -7,6 +7,7 @@ namespace Alledor.Utils.Base.Entidades.Enumeradores
     {
         IPC = 0,
         TCP = 1,
-        Nenhum = 2
+        Nenhum = 2,
+        HTTP = 3
     }
 }

@@ -7,6 +7,7 @@ namespace Alledor.Utils.Base.Entidades.Enumeradores
     {
         Nenhum,
         SqlServer,
-        Oracle
+        Oracle,
+        Nulo = Nenhum
     }
 }

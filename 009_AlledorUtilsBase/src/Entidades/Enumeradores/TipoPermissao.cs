@@ -7,6 +7,12 @@ namespace Alledor.Utils.Base.Entidades.Enumeradores
     {
         Arquivo,
         Conta,
-        Pasta
+        Pasta,
+        Arquivos = Arquivo,
+        Administrativo = Arquivo,
+        Contas = Conta,
+        ContaComputador = Conta,
+        Pastas = Pasta,
+        Trabalho = Pasta
     }
 }
