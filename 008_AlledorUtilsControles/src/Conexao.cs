@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using Alledor.Utils.Aplicacao;
 using Alledor.Utils.Base.Entidades;
 using Alledor.Utils.Base.Entidades.Enumeradores;
-using Alledor.Utils.Gerenciador.Servicos;
+using Alledor.Utils.Base;
 
 namespace Alledor.Utils.Controles
 {

@@ -70,6 +70,7 @@ namespace SRHeSocial
             {
                 AgenteLog.EscreverComErro("Falha ao iniciar a aplicação: Requisitos mínimos não preenchidos.");
                 Close();
+                return;
             }
             MontarCabecalho();
             MontarValorConexao();

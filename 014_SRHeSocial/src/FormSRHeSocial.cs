@@ -109,6 +109,7 @@ namespace SRHeSocial
             {
                 AgenteLog.EscreverComErro("Falha ao iniciar a aplicação: Requisitos mínimos não preenchidos.");
                 FecharFormulario();
+                return;
             }
 
             VerificarCompatibilidadeComIIS();
@@ -1152,7 +1153,7 @@ namespace SRHeSocial
 
         /// <summary>
         /// Loads the existing settings from the target folder, overwrites the environment, the
-        /// monitoring interval in seconds and the log folder from the preferences control, and
+        /// monitoring interval in seconds, the log switch and the log folder from the preferences control, and
         /// saves them back. The environment value must parse as an int, and the interval is
         /// truncated to an int. Returns false after logging any failure.
         /// </summary>
@@ -1165,6 +1166,7 @@ namespace SRHeSocial
                 Alledor.Utils.Base.Entidades.UserSettings _UserSetings = GerenciadorDeConfiguracao.BuscarUserSettings(this.CaminhoFisicoDaAplicacaoSelecionada());
                 _UserSetings.IdentificacaoDoAmbiente = int.Parse(ctlPreferencias.cmbAmbiente.SelectedValue.ToString());
                 _UserSetings.IntervaloDeMonitoracaoDeEventosEmSegundos = (int)ctlPreferencias.nudIntervalo.Value;
+                _UserSetings.GerarLogs = ctlPreferencias.ObterUserSettings().GerarLogs;
                 _UserSetings.DiretorioDeLogs = ctlPreferencias.DiretorioDeLogs;
                 GerenciadorDeConfiguracao.SalvarUserSettings(this.CaminhoFisicoDaAplicacaoSelecionada(), _UserSetings);
 

@@ -64,9 +64,10 @@ namespace SRHWeb
             {
                 AgenteLog.EscreverComErro("Falha ao iniciar a aplicação: Requisitos mínimos não preenchidos.");
                 Close();
+                return;
             }
-            // Runs after the requirements check whatever its result, because Close only asks the
-            // form to close and execution continues in this handler.
+            // Runs only when the requirements are met: Close only asks the form to close, so the
+            // handler returns after it.
             MontarCabecalho();
 
             // Must run before MontarSeguranca, so that the control already has the right
@@ -301,8 +302,9 @@ namespace SRHWeb
         {
             try
             {
+                // Anonimo is stored in web.config as mode None (SalvarAuthentication).
                 if (UsaSolicitacoes && GerenciadorConfig.BuscarAuthentication(DiretorioFisicoSolicitacoes()) ==
-                    ModoDeAutenticacao.Anonimo)
+                    System.Web.Configuration.AuthenticationMode.None)
                 {
                     ctlAutSolicitacoes.MontarConfiguracaoDeAutenticaao(new ConfiguracaoDeAutenticacao { Modo = ModoDeAutenticacao.Anonimo });
                     return true;

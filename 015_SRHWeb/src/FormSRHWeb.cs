@@ -67,6 +67,7 @@ namespace SRHWeb {
             if(!PreencheOsRequisitos()) {
                 AgenteLog.EscreverComErro("Falha ao iniciar a aplicação: Requisitos mínimos não preenchidos.");
                 FecharFormulario();
+                return;
             }
 
             // Step 0 is the selection tab. btnIniciar_Click is the only way out of it.
@@ -836,7 +837,7 @@ namespace SRHWeb {
 
                     // The file name comes from the application's own configuration and is joined
                     // to its folder with a backslash.
-                    File.Create(String.Concat(dirAp, "\\", GerenciadorConfig.BuscarArquivoDeErros(dirAp)));
+                    File.Create(String.Concat(dirAp, "\\", GerenciadorConfig.BuscarArquivoDeErros(dirAp))).Dispose();
                     AgenteLog.Escrever("Criado o arquivo de erros");
                 }
                 catch(Exception ex) {
@@ -1330,10 +1331,11 @@ namespace SRHWeb {
                 IniciarProcessamento();
 
                 pnlAcoes.Enabled = true;
-                // Update mode jumps to step 6. The next call then validates and saves the Acerto
-                // do Ponto settings, rewrites the mapping schemas and lands on step 7, skipping
-                // the database, SMTP, authentication and colour pages.
-                if(Modo == ModoOperante.Atualizacao) Passo = 6;
+                // Update mode jumps to step 6 and loads the stored Acerto do Ponto settings, as
+                // entering that step does. The next call then validates and saves them, rewrites
+                // the mapping schemas and lands on step 7, skipping the database, SMTP,
+                // authentication and colour pages.
+                if(Modo == ModoOperante.Atualizacao) { Passo = 6; MontarCalculoFA(); }
                 PodeProsseguir = true;
                 ProximoPasso();
 

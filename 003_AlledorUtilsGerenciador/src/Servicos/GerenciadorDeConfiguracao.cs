@@ -100,16 +100,18 @@ namespace Alledor.Utils.Gerenciador.Servicos
         /// Retorna o acesso da configuração para a solution
         /// </summary>
         /// <param name="arquivo">Diretório da solution</param>
+        /// <param name="arquivoConfig">Arquivo de configuração no diretório (web.config quando omitido)</param>
         /// <returns>Configuração</returns>
-        private Configuration Config(string arquivo)
+        private Configuration Config(string arquivo, string arquivoConfig = null)
         {
-            // Builds the path as the directory, one backslash and the web.config name from
-            // ArquivosWeb, e.g. "C:\App" gives "C:\App\" followed by that name.
+            // Builds the path as the directory, one backslash and the file name (the web.config
+            // name from ArquivosWeb unless another is given), e.g. "C:\App" gives "C:\App\"
+            // followed by that name.
             // ConfigurationUserLevel.None opens it without any per-user configuration layered on
             // top. Each call returns a fresh Configuration object, so a change only reaches disk
             // when Save is called on that same object.
             return ConfigurationManager.OpenMappedExeConfiguration(
-                    new ExeConfigurationFileMap { ExeConfigFilename = string.Format("{0}\\{1}", arquivo, this.ArquivosWeb.WebConfig) },
+                    new ExeConfigurationFileMap { ExeConfigFilename = string.Format("{0}\\{1}", arquivo, arquivoConfig ?? this.ArquivosWeb.WebConfig) },
                     ConfigurationUserLevel.None);
         }
         #endregion Métodos protected
@@ -901,12 +903,13 @@ namespace Alledor.Utils.Gerenciador.Servicos
         /// Busca os valores da conexão no Ponto - web.config
         /// </summary>
         /// <param name="dirAplicacao">Diretório da aplicação</param>
+        /// <param name="arquivoConfig">Arquivo de configuração no diretório (web.config quando omitido)</param>
         /// <returns></returns>
-        public ConexaoDeBancoDeDados BuscarConexao(string dirAplicacao)
+        public ConexaoDeBancoDeDados BuscarConexao(string dirAplicacao, string arquivoConfig = null)
         {
             try
             {
-                Configuration webConfig = Config(dirAplicacao);
+                Configuration webConfig = Config(dirAplicacao, arquivoConfig);
 
                 ConnectionStringSettings connString = null;
                 // Takes the first entry whose name equals the constructor's connection name; later
@@ -960,17 +963,18 @@ namespace Alledor.Utils.Gerenciador.Servicos
         /// Salva os valores da conexão no Ponto - web.config
         /// </summary>
         /// <param name="diretorioApp">Diretório da aplicação</param>
+        /// <param name="arquivoConfig">Arquivo de configuração no diretório</param>
         /// <param name="tipoBanco">Provedor de banco de dados</param>
         /// <param name="servidor">Servidor</param>
         /// <param name="nomeBancoDeDados">Nome do banco de dados (Caso a conexão seja para SqlServer)</param>
         /// <param name="usuario">Usuário</param>
         /// <param name="senha">Senha</param>
         /// <returns></returns>
-        public bool SalvarConnectionStrings(string diretorioApp, TipoDoBancoDeDados tipoBanco, string servidor, string nomeBancoDeDados, string usuario, string senha)
+        public bool SalvarConnectionStrings(string diretorioApp, string arquivoConfig, TipoDoBancoDeDados tipoBanco, string servidor, string nomeBancoDeDados, string usuario, string senha)
         {
             try
             {
-                var webConfig = Config(diretorioApp);
+                var webConfig = Config(diretorioApp, arquivoConfig);
                 ConnectionStringSettings connString = null;
                 foreach (ConnectionStringSettings item in webConfig.ConnectionStrings.ConnectionStrings)
                 {
@@ -1007,6 +1011,14 @@ namespace Alledor.Utils.Gerenciador.Servicos
             {
                 throw new Exception("Não foi possível salvar as configurações de Conexão.", ex);
             }
+        }
+
+        /// <summary>
+        /// Salva os valores da conexão no web.config da aplicação
+        /// </summary>
+        public bool SalvarConnectionStrings(string diretorioApp, TipoDoBancoDeDados tipoBanco, string servidor, string nomeBancoDeDados, string usuario, string senha)
+        {
+            return SalvarConnectionStrings(diretorioApp, this.ArquivosWeb.WebConfig, tipoBanco, servidor, nomeBancoDeDados, usuario, senha);
         }
 
         /// <summary>
@@ -1140,6 +1152,53 @@ namespace Alledor.Utils.Gerenciador.Servicos
             }
 
             return resultados;
+        }
+
+        /// <summary>
+        /// Serializa as preferências do usuário do serviço do eSocial (userSettings.config)
+        /// </summary>
+        /// <param name="dirApp">Diretório do serviço</param>
+        /// <param name="userSettings">Preferências</param>
+        public bool SalvarUserSettings(string dirApp, UserSettings userSettings)
+        {
+            try
+            {
+                using (StreamWriter sw = new StreamWriter(dirApp + @"\" + ArquivosWeb.UserSettings))
+                {
+                    var ser = new XmlSerializer(typeof(UserSettings));
+                    ser.Serialize(sw, userSettings);
+                }
+
+                return true;
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("Não foi possível salvar as preferências do usuário.", ex);
+            }
+        }
+
+        /// <summary>
+        /// Retorna as preferências do usuário do serviço do eSocial; sem o arquivo, um objeto novo
+        /// </summary>
+        /// <param name="dirApp">Diretório do serviço</param>
+        public UserSettings BuscarUserSettings(string dirApp)
+        {
+            var caminhoDoArquivo = dirApp + @"\" + ArquivosWeb.UserSettings;
+            try
+            {
+                if (!File.Exists(caminhoDoArquivo))
+                    return new UserSettings();
+
+                using (var sr = new StreamReader(caminhoDoArquivo))
+                {
+                    var ser = new XmlSerializer(typeof(UserSettings));
+                    return (UserSettings)ser.Deserialize(sr);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("Não foi possível obter as preferências do usuário. Arquivo: " + caminhoDoArquivo, ex);
+            }
         }
 
         /// <summary>

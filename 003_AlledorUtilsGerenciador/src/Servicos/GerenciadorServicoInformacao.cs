@@ -197,7 +197,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
         /// <summary>
         /// Indica se a autenticação basica tem a delegação habilitada
         /// </summary>
-        public bool PermiteDelegacaoAutenticacaoBasica()
+        public bool PermiteDelgacaoAutBasica()
         {
             return this.DelegacaoDeRecursoHabilitada(Secoes.AutenticacaoBasica);
         }
@@ -206,7 +206,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
         /// Indica se a autenticação Digest tem a delegação habilitada
         /// </summary>
         /// <returns></returns>
-        public bool PermiteDelegacaoAutenticacaoDigest()
+        public bool PermiteDelgacaoAutDigest()
         {
             return this.DelegacaoDeRecursoHabilitada(Secoes.AutenticacaoDigest);
         }
@@ -214,7 +214,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
         /// <summary>
         /// Indica se a autenticação por formulários tem a delegação habilitada
         /// </summary>
-        public bool PermiteDelegacaoAutenticacaoFormularios()
+        public bool PermiteDelgacaoAutFormularios()
         {
             // Forms delegation is checked on the section held in Secoes.Autenticacao, the same one
             // AutenticacaoForms edits.

@@ -57,5 +57,13 @@ namespace Alledor.Utils.Base.Configuracao
         {
             get { return "CalculoFARemoto.config"; }
         }
+
+        /// <summary>
+        /// The eSocial service's user settings, read from its base directory.
+        /// </summary>
+        public string UserSettings
+        {
+            get { return "userSettings.config"; }
+        }
     }
 }

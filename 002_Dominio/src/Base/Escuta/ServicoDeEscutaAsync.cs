@@ -34,9 +34,12 @@ namespace Dominio.Base.Escuta {
 
         private void OnEscutar(object source, ElapsedEventArgs e) {
             this._temporizador.Stop();
-            this.Escutar();
-            if (this._habilitado)
-                this._temporizador.Start();
+            try {
+                this.Escutar();
+            } finally {
+                if (this._habilitado)
+                    this._temporizador.Start();
+            }
         }
 
         private void CriarTemporizador() {

@@ -31,6 +31,7 @@ namespace Dominio.Base.Logs {
                     this.ComprimirArquivo(nomeCompletoArquivo);
                     File.Delete(nomeCompletoArquivo);
                 }
+                this.ArquivoCorrente = string.Empty;
             }
 
         }

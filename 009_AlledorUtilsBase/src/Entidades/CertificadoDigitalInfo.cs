@@ -1,0 +1,24 @@
+/*
+ * The digital certificate chosen in the CertificadoDigital control, with the PIN typed for an A3
+ * certificate; the same fields as the service's Dominio.Base.Configuracoes.CertificadoDigitalInfo.
+ */
+using System;
+
+namespace Alledor.Utils.Base.Entidades
+{
+    public class CertificadoDigitalInfo
+    {
+        public string TipoDoCertificado { get; set; }
+        public string ImpressaoDigital { get; set; }
+        public string EmitidoPara { get; set; }
+        public string Localizacao { get; set; }
+        public string Versao { get; set; }
+        public string AlgoritmoDeAssinatura { get; set; }
+        public string FuncaoCriptograficaAssimetrica { get; set; }
+        public DateTime DataDeEmissao { get; set; }
+        public DateTime DataDeExpiracao { get; set; }
+        public string Emissor { get; set; }
+        public string TamanhoDaChaveCriptografica { get; set; }
+        public string SenhaPIN { get; set; }
+    }
+}

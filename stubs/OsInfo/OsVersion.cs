@@ -1,0 +1,17 @@
+/*
+ * Stands in for OsInfo.OsVersion of the OsInfo library (Windows version checks), which is not
+ * served here. Only the members the tools name (003 GerenciadorDoWindows, 008 Preferencias).
+ */
+namespace OsInfo
+{
+    public enum OsVersion
+    {
+        WindowsSeven,
+        WindowsServer2008R2,
+        WindowsEight,
+        WindowsServer2012,
+        WindowsServer2012R2,
+        WINDOWS_PROFESSIONAL_SEVEN,
+        WINDOWS_PROFESSIONAL_TEN
+    }
+}

@@ -1,0 +1,109 @@
+/*
+ * What the two programs need from the machine, made once for all the tests of this project:
+ *  - a display: with no DISPLAY set, an Xvfb is started (-displayfd picks a free one) and DISPLAY is
+ *    set before WinForms starts, so plain `dotnet test` works; under xvfb-run its display is used;
+ *  - Mono's file-backed registry (MONO_REGISTRY_PATH, read on first use) with the keys the
+ *    requirement checks read: .NET 4 and 3.5 installed, and the IIS components;
+ *  - both certificate stores MY, which the CertificadoDigital control opens;
+ *  - a framework folder holding an aspnet_regiis.exe stand-in script that records its arguments in
+ *    aspnet_regiis.log (aspnet_regiis is not part of Mono).
+ * Configurar puts a program's appSettings in place. Under dotnet test on Mono the configuration is
+ * the test host's, read before any test runs (see tests/Comum/AmbienteDeTeste.cs), and Mono builds
+ * ConfigurationManager.AppSettings afresh on each call from the loaded Configuration (the private
+ * Configuration of its ClientConfigurationSystem), so the settings are replaced there, in memory.
+ * Paths the code roots in the Windows folder,
+ * which is "" on Mono, are written relative to "/" and rely on MONO_IOMAP=all, as the programs do.
+ */
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Testes.Programas
+{
+    [CollectionDefinition("Programas")]
+    public class Colecao : ICollectionFixture<Ambiente>
+    {
+    }
+
+    public sealed class Ambiente : IDisposable
+    {
+        private readonly Process Xvfb;
+
+        public string Pasta { get; private set; }
+
+        public string Base { get { return AppDomain.CurrentDomain.BaseDirectory; } }
+
+        public Ambiente()
+        {
+            Pasta = Path.Combine(Path.GetTempPath(), "programas-" + Process.GetCurrentProcess().Id);
+            Directory.CreateDirectory(Pasta);
+
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
+            {
+                Xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp") { UseShellExecute = false, RedirectStandardOutput = true });
+                Environment.SetEnvironmentVariable("DISPLAY", ":" + Xvfb.StandardOutput.ReadLine());
+            }
+
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Pasta, "registro"));
+            RegistryKey maquina = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
+            maquina.CreateSubKey(@"Software\Microsoft\NET Framework Setup\NDP\v4\Full").SetValue("Install", 1);
+            maquina.CreateSubKey(@"Software\Microsoft\NET Framework Setup\NDP\v3.5").SetValue("Install", 1);
+            RegistryKey componentes = maquina.CreateSubKey(@"Software\Microsoft\InetStp\Components");
+            foreach (string componente in new[] { "ASPNET", "ManagementConsole", "HttpRedirect", "StaticContent", "AnonymousAuthentication", "WindowsAuthentication" })
+                componentes.SetValue(componente, 1);
+
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".config/.mono/certs/MY"));
+            Directory.CreateDirectory("/usr/share/.mono/certs/MY");
+
+            string framework = Path.Combine(Pasta, "Framework");
+            Directory.CreateDirectory(framework);
+            File.WriteAllText(Path.Combine(framework, "aspnet_regiis.exe"), "#!/bin/sh\necho \"$@\" >> " + Path.Combine(Pasta, "aspnet_regiis.log") + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(framework, "aspnet_regiis.exe")).WaitForExit();
+
+            Application.ThreadException += (o, e) => Tela.Falha = e.Exception;
+        }
+
+        /// <summary>
+        /// Replaces the appSettings with the framework folder, the stand-in executable and these
+        /// values. The record of the installation (Arquivador) goes to a new file of this run.
+        /// </summary>
+        public void Configurar(string nomeDaConexao, params string[] chavesEValores)
+        {
+            object sistema = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var carregada = (System.Configuration.Configuration)sistema.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sistema);
+            KeyValueConfigurationCollection configuracao = carregada.AppSettings.Settings;
+            configuracao.Clear();
+            configuracao.Add("DirDefaultFramework32", Path.Combine(Pasta, "Framework"));
+            configuracao.Add("DirDefaultFramework64", Path.Combine(Pasta, "Framework"));
+            configuracao.Add("ExeAspNetIIS", "aspnet_regiis.exe");
+            configuracao.Add("NomeConexao", nomeDaConexao);
+            configuracao.Add("Arquivador", Path.Combine(Pasta, Guid.NewGuid() + ".xml").TrimStart('/').Replace('/', '\\'));
+            for (int i = 0; i < chavesEValores.Length; i += 2)
+                configuracao.Add(chavesEValores[i], chavesEValores[i + 1]);
+        }
+
+        /// <summary> Writes the files, relative to pasta, creating their folders. </summary>
+        public static void Criar(string pasta, params string[] arquivosEConteudos)
+        {
+            for (int i = 0; i < arquivosEConteudos.Length; i += 2)
+            {
+                string arquivo = Path.Combine(pasta, arquivosEConteudos[i]);
+                Directory.CreateDirectory(Path.GetDirectoryName(arquivo));
+                File.WriteAllText(arquivo, arquivosEConteudos[i + 1]);
+            }
+        }
+
+        public void Dispose()
+        {
+            if (Xvfb != null)
+                Xvfb.Kill();
+            try { Directory.Delete(Pasta, true); } catch { }
+        }
+    }
+}
