@@ -43,7 +43,7 @@ namespace Microsoft.Web.Administration
 {
     public sealed class ServerManager : IDisposable
     {
-        public const string VariavelDoArquivo = "ARQUIVO_DO_IIS";
+        private const string VariavelDoArquivo = "ARQUIVO_DO_IIS";
 
         private readonly string Arquivo;
         private readonly XmlDocument Documento;

@@ -1,5 +1,5 @@
 /*
- * Helpers of the Microsoft.Web.Administration stand-in (see ServerManager.cs): child elements of the
+ * Part of the stand-in for Microsoft.Web.Administration (see ServerManager.cs): child elements of the
  * configuration file, added when missing, and attribute values written as IIS writes them.
  */
 using System;

@@ -37,7 +37,15 @@ namespace Testes.Programas
 
         public string Pasta { get; private set; }
 
-        public string Base { get { return AppDomain.CurrentDomain.BaseDirectory; } }
+        /// <summary>
+        /// Folder of a package beside the exe, built as the programs build it: the base directory
+        /// and the name joined with nothing between (the test host's base directory has no
+        /// trailing separator, a program's has one).
+        /// </summary>
+        public static string Pacote(string nome)
+        {
+            return AppDomain.CurrentDomain.BaseDirectory + nome;
+        }
 
         public Ambiente()
         {

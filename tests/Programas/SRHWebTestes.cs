@@ -43,9 +43,9 @@ namespace Testes.Programas
             foreach (string aplicacao in Aplicacoes)
             {
                 Directory.CreateDirectory(Path.Combine(Sites, aplicacao));
-                Ambiente.Criar(Path.Combine(ambiente.Base, aplicacao), "web.config", WebConfig(""), "bin/Portal.dll", "versão 2");
+                Ambiente.Criar(Ambiente.Pacote(aplicacao), "web.config", WebConfig(""), "bin/Portal.dll", "versão 2");
             }
-            Ambiente.Criar(Path.Combine(ambiente.Base, "SistemaRh"), "SistemaRh.dll", "versão 2");
+            Ambiente.Criar(Ambiente.Pacote("SistemaRh"), "SistemaRh.dll", "versão 2");
         }
 
         private static string WebConfig(string conexao)
@@ -53,7 +53,7 @@ namespace Testes.Programas
             return "<configuration><appSettings><add key=\"ArquivoDeErros\" value=\"erros.log\" /><add key=\"DIR-Arquivos\" value=\"Arquivos\" /></appSettings>" +
                    "<connectionStrings><add name=\"SRHConnectionString\" connectionString=\"" + conexao + "\" providerName=\"System.Data.SqlClient\" /></connectionStrings>" +
                    "<system.web><authentication mode=\"Windows\" /></system.web>" +
-                   "<system.net><mailSettings><smtp from=\"\"><network host=\"\" port=\"25\" /></smtp></mailSettings></system.net></configuration>";
+                   "<system.net><mailSettings><smtp from=\"rh@rh.local\"><network host=\"smtp.antigo\" port=\"25\" userName=\"rh\" password=\"segredo\" /></smtp></mailSettings></system.net></configuration>";
         }
 
         private string Aplicacao(string nome, string arquivo)
@@ -168,10 +168,9 @@ namespace Testes.Programas
             Assert.Equal("srv-rh", tela.Controle<TextBox>(form, "txtConexaoServidor").Text);
             tela.Executar(form, () =>
             {
+                tela.Controle<TabControl>(form, "tbcConfiguracoes").SelectedTab = tela.Controle<TabPage>(form, "tabSmtp");
+                Assert.Equal("smtp.antigo", tela.Controle<TextBox>(form, "txtServidorSMTP").Text);
                 tela.Controle<TextBox>(form, "txtServidorSMTP").Text = "smtp.rh.local";
-                tela.Controle<TextBox>(form, "txtEmailSMTP").Text = "rh@rh.local";
-                tela.Controle<TextBox>(form, "txtUsuarioSMTP").Text = "rh";
-                tela.Controle<TextBox>(form, "txtSenhaSMTP").Text = "segredo";
             });
             tela.Clicar(form, "btnSalvarSmtp");
             tela.Executar(form, form.Close);
@@ -195,7 +194,7 @@ namespace Testes.Programas
         public void Dispose()
         {
             foreach (string pasta in Aplicacoes.Concat(new[] { "SistemaRh" }))
-                try { Directory.Delete(Path.Combine(Ambiente.Base, pasta), true); } catch { }
+                try { Directory.Delete(Ambiente.Pacote(pasta), true); } catch { }
             try { Directory.Delete(Sites, true); } catch { }
         }
     }

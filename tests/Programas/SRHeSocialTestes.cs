@@ -27,7 +27,7 @@ namespace Testes.Programas
         {
             Ambiente = ambiente;
             Ambiente.Configurar("Alledor", "Insub-1", "ServicoeSocialWindows.exe.config", "Insub-2", "userSettings.config");
-            Pacote = Path.Combine(ambiente.Base, "ServicoeSocialWindows");
+            Pacote = Ambiente.Pacote("ServicoeSocialWindows");
             Ambiente.Criar(Pacote, "ServicoeSocialWindows.exe", "versão 2", "ServicoeSocialWindows.exe.config", ConfigDoServico);
         }
 
@@ -98,7 +98,11 @@ namespace Testes.Programas
             var tela = new Tela(Program.Main, "/Configura");
             var form = tela.Janela<FormCfgSRHeSocial>();
             Assert.Equal("srv-rh", tela.Controle<TextBox>(form, "txtConexaoServidor").Text);
-            tela.Executar(form, () => tela.Controle<Preferencias>(form, "ctlPreferencias").nudIntervalo.Value = 300);
+            tela.Executar(form, () =>
+            {
+                tela.Controle<TabControl>(form, "tbcConfiguracoes").SelectedTab = tela.Controle<TabPage>(form, "tabPreferencias");
+                tela.Controle<Preferencias>(form, "ctlPreferencias").nudIntervalo.Value = 300;
+            });
             tela.Clicar(form, "btnSalvarPreferencias");
             tela.Executar(form, form.Close);
             tela.Terminar();

@@ -17,13 +17,15 @@ namespace Testes.Programas
     public sealed class Tela
     {
         private readonly Thread Interface;
-        private readonly HashSet<Form> Respondidas = new HashSet<Form>();
+        private readonly HashSet<Form> Vistas;
         public readonly List<string> Mensagens = new List<string>();
         public static Exception Falha;
 
         public Tela(Action<string[]> main, params string[] argumentos)
         {
             Falha = null;
+            // Mono may still list forms of earlier runs in OpenForms; they are not this run's.
+            Vistas = new HashSet<Form>(Abertas());
             Interface = new Thread(() =>
             {
                 try { main(argumentos); }
@@ -38,7 +40,7 @@ namespace Testes.Programas
         public T Janela<T>() where T : Form
         {
             T janela = null;
-            Aguardar(() => (janela = Abertas().OfType<T>().FirstOrDefault(f => f.IsHandleCreated && f.Visible)) != null);
+            Aguardar(() => (janela = Abertas().OfType<T>().FirstOrDefault(f => !Vistas.Contains(f) && f.IsHandleCreated && f.Visible)) != null);
             Executar(janela, () => { });
             return janela;
         }
@@ -73,9 +75,9 @@ namespace Testes.Programas
             DateTime limite = DateTime.Now.AddSeconds(90);
             while (true)
             {
-                foreach (Form caixa in Abertas().Where(f => f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated && !Respondidas.Contains(f)))
+                foreach (Form caixa in Abertas().Where(f => f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated && !Vistas.Contains(f)))
                 {
-                    Respondidas.Add(caixa);
+                    Vistas.Add(caixa);
                     Mensagens.Add((string)caixa.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(caixa));
                     var resposta = (MessageBoxButtons)caixa.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(caixa) == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
                     caixa.BeginInvoke((Action)(() => caixa.DialogResult = resposta));

@@ -1,7 +1,9 @@
 /*
  * Style sheet templates of the HR portal. Principal is the portal's colour scheme, which
  * GerenciadorDeCores writes into the portal folder after replacing #CorPrimaria#, #CorSecundaria#
- * and #CorMenu# with the colours chosen in the installer (HTML notation, e.g. #1F4E79).
+ * and #CorMenu# with the colours chosen in the installer (HTML notation, e.g. #1F4E79). The
+ * portal's own style sheets are not in this repository, so the scheme only declares the three
+ * colours, as CSS custom properties for them to use.
  */
 namespace Alledor.Utils.Gerenciador.Recursos
 {
@@ -13,32 +15,11 @@ namespace Alledor.Utils.Gerenciador.Recursos
             {
                 return
 @"/* Esquema de cores do Portal RH */
-.cor-primaria, .cabecalho, .rodape, .botao, .titulo-pagina
+:root
 {
-    background-color: #CorPrimaria#;
-    border-color: #CorPrimaria#;
-    color: #FFFFFF;
-}
-
-a, a:visited, .texto-primario
-{
-    color: #CorPrimaria#;
-}
-
-.cor-secundaria, .botao:hover, .item-selecionado, .destaque
-{
-    background-color: #CorSecundaria#;
-    border-color: #CorSecundaria#;
-}
-
-a:hover, .texto-secundario
-{
-    color: #CorSecundaria#;
-}
-
-.menu, .menu ul, .menu li
-{
-    background-color: #CorMenu#;
+    --cor-primaria: #CorPrimaria#;
+    --cor-secundaria: #CorSecundaria#;
+    --cor-menu: #CorMenu#;
 }
 ";
             }

@@ -90,11 +90,12 @@ namespace Alledor.Utils.Gerenciador.Servicos
             try
             {
                 // A null or empty provider leaves out the "-prov" switch, so the utility's default
-                // provider is used.
+                // provider is used. The directory goes in quotes (it may hold spaces) and without a
+                // trailing backslash, which would escape the closing quote.
                 if (string.IsNullOrEmpty(provider))
-                    this.ExecutarComando(string.Format("-pef {0} {1}", secao, diretorio));
+                    this.ExecutarComando(string.Format("-pef {0} \"{1}\"", secao, diretorio.TrimEnd('\\')));
                 else
-                    this.ExecutarComando(string.Format("-pef {0} {1} -prov {2}", secao, diretorio, provider));
+                    this.ExecutarComando(string.Format("-pef {0} \"{1}\" -prov {2}", secao, diretorio.TrimEnd('\\'), provider));
             }
             catch (Exception ex)
             {
@@ -111,8 +112,8 @@ namespace Alledor.Utils.Gerenciador.Servicos
         {
             try
             {
-                // Decryption takes no provider argument.
-                this.ExecutarComando(string.Format("-pdf {0} {1}", secao, diretorio));
+                // Decryption takes no provider argument; the directory is passed as for encryption.
+                this.ExecutarComando(string.Format("-pdf {0} \"{1}\"", secao, diretorio.TrimEnd('\\')));
             }
             catch (Exception ex)
             {

@@ -283,7 +283,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
             }
             catch (Exception ex)
             {
-                throw new Exception(String.Format("Não foi possível alterar o Identity para LocalSystem do pool {0}.", NomeDoPool), ex);
+                throw new Exception(String.Format("Não foi possível alterar o IdleTimeout para zero do pool {0}.", NomeDoPool), ex);
             }
         }
 
@@ -425,15 +425,15 @@ namespace Alledor.Utils.Gerenciador.Servicos
         }
 
         /// <summary>
-        /// CreateSubKey opens the key, or creates it if it is missing, so a non-null result returns
-        /// true. Any exception, such as missing rights, returns false.
+        /// True when the IIS key exists in the registry; a missing key, or any exception such as
+        /// missing rights, returns false.
         /// </summary>
         public Boolean IISInstalado()
         {
             try
             {
                 var HKLM = RegEdit.AbrirChaveEmLocalMachine();
-                var IIS = HKLM.CreateSubKey(SecoesDoIIS.Raiz);
+                var IIS = HKLM.OpenSubKey(SecoesDoIIS.Raiz);
                 if (IIS != null)
                     return true;
 

@@ -312,7 +312,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
             {
                 // Any exception while opening the keys yields false instead of propagating.
                 RegistryKey key = RegEdit.AbrirChaveEmLocalMachine();
-                RegistryKey InstallKeyIIS = key.CreateSubKey(SecoesDoIIS.Raiz);
+                RegistryKey InstallKeyIIS = key.OpenSubKey(SecoesDoIIS.Raiz);
                 return InstallKeyIIS != null;
             }
             catch

@@ -1,0 +1,26 @@
+using System.Diagnostics;
+using System.IO;
+using Alledor.Utils.Gerenciador.Servicos;
+using Xunit;
+
+namespace Testes.Ferramentas
+{
+    // FrameworkDotNet runs the framework's aspnet_regiis; a shell script stands in for it and writes
+    // down its arguments, one per line.
+    public class FrameworkDotNetTestes
+    {
+        [Fact]
+        public void SecaoDeConexoesECriptografadaNaPastaDaAplicacaoMesmoComEspacos()
+        {
+            string framework = Pasta.Nova();
+            string argumentos = Path.Combine(framework, "argumentos.txt");
+            string exe = Path.Combine(framework, "aspnet_regiis.exe");
+            File.WriteAllText(exe, "#!/bin/sh\nprintf '%s\\n' \"$@\" > " + argumentos + "\n");
+            Process.Start("chmod", "+x " + exe).WaitForExit();
+
+            new FrameworkDotNet(framework, "aspnet_regiis.exe").CriptografarConnectionStrings(@"/srv/Program Files (x86)/Alledor\", "RsaProtectedConfigurationProvider");
+
+            Assert.Equal(new[] { "-pef", "connectionStrings", "/srv/Program Files (x86)/Alledor", "-prov", "RsaProtectedConfigurationProvider" }, File.ReadAllLines(argumentos));
+        }
+    }
+}
