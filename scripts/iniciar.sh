@@ -11,8 +11,8 @@
 #  - the start built (dotnet build) with its userSettings.config, appSettings.config and the log directory they name.
 # Then:
 #   windows  mono-service -d:<bin> --no-daemon ServicoeSocialWindows.exe  (stop with SIGTERM or Ctrl+C)
-#   web      xsp4 --root 005_ServicoeSocialWeb --address 127.0.0.1 --port $PORTA_WEB (default 8080) --nonstop,
-#            plus the first request that starts the application
+#   web      xsp4 --root 005_ServicoeSocialWeb --address 127.0.0.1 --port $PORTA_WEB (default 8080) --nonstop, through
+#            its stand-in stubs/ServidorAspNet, plus the first request that starts the application (stop: SIGTERM)
 #   console  mono Testes.exe: in this terminal, or without one in the tmux session "esocial-testes"
 #            (a key ends it: tmux send-keys -t esocial-testes Enter)
 # Usage (as root): scripts/iniciar.sh windows|web|console
@@ -67,13 +67,15 @@ case "$1" in
     cd "$base"
     exec mono-service -d:"$raiz/$base" --no-daemon ServicoeSocialWindows.exe ;;
   web)
+    # Debian's xsp4 (mono-xsp4 4.2) does not start on Mono 6.8; stubs/ServidorAspNet stands in for it, same arguments.
+    dotnet build stubs/ServidorAspNet/ServidorAspNet.csproj -nologo -v q >/dev/null
     porta="${PORTA_WEB:-8080}"
-    xsp4 --root "$base" --address 127.0.0.1 --port "$porta" --nonstop &
-    xsp=$!
-    trap 'kill $xsp' INT TERM
+    mono stubs/ServidorAspNet/bin/Debug/net48/ServidorAspNet.exe --root "$base" --address 127.0.0.1 --port "$porta" --nonstop &
+    servidor=$!
+    trap 'kill -TERM $servidor 2>/dev/null' INT TERM
     for i in $(seq 1 100); do (exec 3<>/dev/tcp/127.0.0.1/"$porta") 2>/dev/null && break; sleep 0.2; done
-    curl -s -o /dev/null "http://127.0.0.1:$porta/" || true
-    wait $xsp ;;
+    { exec 3<>/dev/tcp/127.0.0.1/"$porta"; printf 'GET / HTTP/1.0\r\nHost: 127.0.0.1\r\n\r\n' >&3; cat <&3 >/dev/null; exec 3<&-; } || true
+    wait $servidor || wait $servidor ;;
   console)
     cd "$base"
     if [ -t 0 ]; then

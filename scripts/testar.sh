@@ -4,7 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
-pacotes=(mono-devel mono-xsp4 mono-4.0-service firebird3.0-server xvfb xauth tmux openssl)
+pacotes=(mono-devel mono-4.0-service firebird3.0-server xvfb xauth tmux openssl)
 falta=()
 for p in "${pacotes[@]}"; do dpkg -s "$p" >/dev/null 2>&1 || falta+=("$p"); done
 if [ ${#falta[@]} -gt 0 ]; then

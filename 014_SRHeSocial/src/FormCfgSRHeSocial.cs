@@ -15,12 +15,10 @@ using Alledor.Utils.Aplicacao;
 using Alledor.Utils.Base;
 using Alledor.Utils.Base.Configuracao;
 using Alledor.Utils.Base.Entidades;
-using Alledor.Utils.Base.Extensions;
 using Alledor.Utils.Controles;
 using Alledor.Utils.Gerenciador;
 using Alledor.Utils.Gerenciador.Configuracao;
 using Alledor.Utils.Gerenciador.Enumeradores;
-using Alledor.Utils.Gerenciador.Extensions;
 
 namespace SRHeSocial
 {

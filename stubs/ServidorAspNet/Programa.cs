@@ -64,14 +64,21 @@ namespace ServidorAspNet
                 contexto.Response.Close();
             }
 
-            AppDomain.Unload(aplicacao.Dominio);
+            aplicacao.Encerrar();
         }
     }
 
     /// <summary> The host in the application's domain: runs each request through HttpRuntime. </summary>
     public class Aplicacao : MarshalByRefObject
     {
-        public AppDomain Dominio => AppDomain.CurrentDomain;
+        /// <summary> Ends the application as ASP.NET does when its host stops (Application_End), and unloads its domain. </summary>
+        public void Encerrar()
+        {
+            var descarregado = new ManualResetEvent(false);
+            AppDomain.CurrentDomain.DomainUnload += (o, e) => descarregado.Set();
+            HostingEnvironment.InitiateShutdown();
+            descarregado.WaitOne(TimeSpan.FromSeconds(30));
+        }
 
         public string Atender(string pagina, string consulta, out int situacao)
         {

@@ -1,7 +1,9 @@
 /*
  * What the two programs need from the machine, made once for all the tests of this project:
  *  - a display: with no DISPLAY set, an Xvfb is started (-displayfd picks a free one) and DISPLAY is
- *    set before WinForms starts, so plain `dotnet test` works; under xvfb-run its display is used;
+ *    set before WinForms starts, so plain `dotnet test` works; under xvfb-run its display is used.
+ *    The Xvfb ends by itself (-terminate) when this process, its only client, closes its connection;
+ *    killing it earlier would bring down the test host while a failed test's form is still open;
  *  - Mono's file-backed registry (MONO_REGISTRY_PATH, read on first use) with the keys the
  *    requirement checks read: .NET 4 and 3.5 installed, and the IIS components;
  *  - both certificate stores MY, which the CertificadoDigital control opens;
@@ -33,8 +35,6 @@ namespace Testes.Programas
 
     public sealed class Ambiente : IDisposable
     {
-        private readonly Process Xvfb;
-
         public string Pasta { get; private set; }
 
         /// <summary>
@@ -49,13 +49,15 @@ namespace Testes.Programas
 
         public Ambiente()
         {
+            if (Environment.GetEnvironmentVariable("MONO_IOMAP") != "all")
+                throw new InvalidOperationException("Os programas montam caminhos com \\: rode os testes com MONO_IOMAP=all.");
             Pasta = Path.Combine(Path.GetTempPath(), "programas-" + Process.GetCurrentProcess().Id);
             Directory.CreateDirectory(Pasta);
 
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
             {
-                Xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp") { UseShellExecute = false, RedirectStandardOutput = true });
-                Environment.SetEnvironmentVariable("DISPLAY", ":" + Xvfb.StandardOutput.ReadLine());
+                Process xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp -terminate") { UseShellExecute = false, RedirectStandardOutput = true });
+                Environment.SetEnvironmentVariable("DISPLAY", ":" + xvfb.StandardOutput.ReadLine());
             }
 
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Pasta, "registro"));
@@ -109,8 +111,6 @@ namespace Testes.Programas
 
         public void Dispose()
         {
-            if (Xvfb != null)
-                Xvfb.Kill();
             try { Directory.Delete(Pasta, true); } catch { }
         }
     }

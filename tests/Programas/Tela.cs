@@ -17,15 +17,13 @@ namespace Testes.Programas
     public sealed class Tela
     {
         private readonly Thread Interface;
-        private readonly HashSet<Form> Vistas;
+        private readonly HashSet<Form> Vistas = new HashSet<Form>();
         public readonly List<string> Mensagens = new List<string>();
         public static Exception Falha;
 
         public Tela(Action<string[]> main, params string[] argumentos)
         {
             Falha = null;
-            // Mono may still list forms of earlier runs in OpenForms; they are not this run's.
-            Vistas = new HashSet<Form>(Abertas());
             Interface = new Thread(() =>
             {
                 try { main(argumentos); }
@@ -40,7 +38,7 @@ namespace Testes.Programas
         public T Janela<T>() where T : Form
         {
             T janela = null;
-            Aguardar(() => (janela = Abertas().OfType<T>().FirstOrDefault(f => !Vistas.Contains(f) && f.IsHandleCreated && f.Visible)) != null);
+            Aguardar(() => (janela = Abertas().OfType<T>().FirstOrDefault(f => f.IsHandleCreated && f.Visible)) != null);
             Executar(janela, () => { });
             return janela;
         }
@@ -72,7 +70,7 @@ namespace Testes.Programas
 
         private void Aguardar(Func<bool> condicao)
         {
-            DateTime limite = DateTime.Now.AddSeconds(90);
+            DateTime limite = DateTime.Now.AddSeconds(60);
             while (true)
             {
                 foreach (Form caixa in Abertas().Where(f => f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated && !Vistas.Contains(f)))
