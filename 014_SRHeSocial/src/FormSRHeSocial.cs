@@ -1153,9 +1153,9 @@ namespace SRHeSocial
 
         /// <summary>
         /// Loads the existing settings from the target folder, overwrites the environment, the
-        /// monitoring interval in seconds, the log switch and the log folder from the preferences control, and
-        /// saves them back. The environment value must parse as an int, and the interval is
-        /// truncated to an int. Returns false after logging any failure.
+        /// monitoring interval in seconds, the log switch and the log folder from the preferences
+        /// control, and saves them back. The environment value must parse as an int, and the
+        /// interval is truncated to an int. Returns false after logging any failure.
         /// </summary>
         private bool SalvarUserSettings()
         {

@@ -13,11 +13,10 @@
  * the test host's, read before any test runs (see tests/Comum/AmbienteDeTeste.cs), and Mono builds
  * ConfigurationManager.AppSettings afresh on each call from the loaded Configuration (the private
  * Configuration of its ClientConfigurationSystem), so the settings are replaced there, in memory.
- * Paths the code roots in the Windows folder,
- * which is "" on Mono, are written relative to "/" and rely on MONO_IOMAP=all, as the programs do.
+ * Paths the code roots in the Windows folder, which is "" on Mono, are written relative to "/" and
+ * rely on MONO_IOMAP=all, as the programs do.
  */
 using System;
-using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
