@@ -7,8 +7,8 @@
  *  - Mono's file-backed registry (MONO_REGISTRY_PATH, read on first use) with the keys the
  *    requirement checks read: .NET 4 and 3.5 installed, and the IIS components;
  *  - both certificate stores MY, which the CertificadoDigital control opens;
- *  - a framework folder holding an aspnet_regiis.exe stand-in script that records its arguments in
- *    aspnet_regiis.log (aspnet_regiis is not part of Mono).
+ *  - the framework folder: this base directory, where the build puts the aspnet_regiis.exe stand-in
+ *    (stubs/AspNetRegIis; aspnet_regiis is not part of Mono).
  * Configurar puts a program's appSettings in place. Under dotnet test on Mono the configuration is
  * the test host's, read before any test runs (see tests/Comum/AmbienteDeTeste.cs), and Mono builds
  * ConfigurationManager.AppSettings afresh on each call from the loaded Configuration (the private
@@ -70,11 +70,6 @@ namespace Testes.Programas
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".config/.mono/certs/MY"));
             Directory.CreateDirectory("/usr/share/.mono/certs/MY");
 
-            string framework = Path.Combine(Pasta, "Framework");
-            Directory.CreateDirectory(framework);
-            File.WriteAllText(Path.Combine(framework, "aspnet_regiis.exe"), "#!/bin/sh\necho \"$@\" >> " + Path.Combine(Pasta, "aspnet_regiis.log") + "\n");
-            Process.Start("chmod", "+x " + Path.Combine(framework, "aspnet_regiis.exe")).WaitForExit();
-
             Application.ThreadException += (o, e) => Tela.Falha = e.Exception;
         }
 
@@ -88,8 +83,8 @@ namespace Testes.Programas
             var carregada = (System.Configuration.Configuration)sistema.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sistema);
             KeyValueConfigurationCollection configuracao = carregada.AppSettings.Settings;
             configuracao.Clear();
-            configuracao.Add("DirDefaultFramework32", Path.Combine(Pasta, "Framework"));
-            configuracao.Add("DirDefaultFramework64", Path.Combine(Pasta, "Framework"));
+            configuracao.Add("DirDefaultFramework32", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'));
+            configuracao.Add("DirDefaultFramework64", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'));
             configuracao.Add("ExeAspNetIIS", "aspnet_regiis.exe");
             configuracao.Add("NomeConexao", nomeDaConexao);
             configuracao.Add("Arquivador", Path.Combine(Pasta, Guid.NewGuid() + ".xml").TrimStart('/').Replace('/', '\\'));
