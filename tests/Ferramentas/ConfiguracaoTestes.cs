@@ -120,7 +120,7 @@ namespace Testes.Ferramentas
             string servidor = Path.Combine(pasta, "bin", "CalculoFARemoto.config");
             File.WriteAllText(servidor, "<configuration><appSettings><add key=\"CalculoFARemotoPorta\" value=\"1\" /><add key=\"Outra\" value=\"mantida\" /></appSettings></configuration>");
             var gerenciador = new GerenciadorDeConfiguracao("SRHConnectionString");
-            var configuracao = new ConfiguracaoDoCalculoFa { TipoDoCalculo = TipoDeCalculoFa.Manual, TipoDeConexao = TipoDeConexaoServCalculo.HTTP, Porta = 8089, IpDoServidor = "10.0.0.5", DiretorioDeLogs = "/logs/fa", TempoLimiteExecConsole = 180 };
+            var configuracao = new ConfiguracaoDoCalculoFa { TipoDoCalculo = TipoDeCalculoFa.Manual, TipoDeConexao = TipoDeConexaoServCalculo.HTTP, Porta = 8089, IpDoServidor = "127.0.0.1", DiretorioDeLogs = "/logs/fa", TempoLimiteExecConsole = 180 };
 
             gerenciador.SalvarConfigClienteCalculoFA(pasta, configuracao);
             gerenciador.SalvarConfigServidorCalculoFA(pasta, configuracao);
@@ -128,7 +128,7 @@ namespace Testes.Ferramentas
             var lida = gerenciador.BuscarConfigClienteCalculoFA(pasta);
             Assert.Equal(TipoDeCalculoFa.FA, lida.TipoDoCalculo);
             Assert.Equal(TipoDeConexaoServCalculo.HTTP, lida.TipoDeConexao);
-            Assert.Equal(new object[] { 8089, "10.0.0.5", "/logs/fa", 180 }, new object[] { lida.Porta, lida.IpDoServidor, lida.DiretorioDeLogs, lida.TempoLimiteExecConsole });
+            Assert.Equal(new object[] { 8089, "127.0.0.1", "/logs/fa", 180 }, new object[] { lida.Porta, lida.IpDoServidor, lida.DiretorioDeLogs, lida.TempoLimiteExecConsole });
             var noServidor = gerenciador.BuscarConfigServidorCalculoFA(pasta).configuration.appSettings;
             Assert.Equal("8089", noServidor.CalculoFARemotoPorta);
             Assert.Equal("", noServidor.CalculoFARemotoDirLog);

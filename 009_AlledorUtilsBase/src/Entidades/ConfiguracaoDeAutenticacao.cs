@@ -18,8 +18,8 @@ namespace Alledor.Utils.Base.Entidades
         /// <summary>
         /// Branches on this instance's Modo. For None, Windows, Aplicacao and Invalido, only the
         /// modes are compared, so two Windows settings with different Dominio are equal. For Ldap,
-        /// Dominio and Endereco must also match, and both must be non-null on this side. A Modo
-        /// outside the enum gives false, even against itself. Expects a non-null other.
+        /// Dominio and Endereco must also match, and both must be non-null on this side. Any other
+        /// Modo (Solicitacoes included) gives false, even against itself. Expects a non-null other.
         /// </summary>
         public bool Equals(ConfiguracaoDeAutenticacao other)
         {

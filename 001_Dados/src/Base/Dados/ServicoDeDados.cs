@@ -72,7 +72,20 @@ namespace Dados.Base.Dados
         {
             if (valor == null)
             {
+                if (TipoBancoDeDados == EnumeradorDeBancoDeDados.SQLServer)
+                {
+                    return System.DBNull.Value;
+                }
+
                 return System.DBNull.Value;
+            }
+
+            if (valor.GetType() == typeof(System.DateTime?))
+            {
+                if (((System.DateTime?)valor).HasValue == false)
+                {
+                    return System.DBNull.Value;
+                }
             }
 
             return valor;
