@@ -1,8 +1,8 @@
 /*
  * Table events S-1000 to S-1070 at every layout version, wired by Configuracao.Configure over the test database of
  * tests/Comum. Each case writes a pending event (RHESOCIALEVENTOS plus its RHESOCIALEVENTOS10xx row and child rows),
- * then does what ServicoDeLote does with it: the factory's service reads it, blocks it (Editar) and maps the event
- * read again to the eSocial XML of the version, serialized by ServicoDeXmlDoeSocial.
+ * then EventoPendente (tests/Comum) does what ServicoDeLote does with it: the factory's service reads it, blocks it
+ * (Editar) and maps the event read again to the eSocial XML of the version, serialized by ServicoDeXmlDoeSocial.
  * Configure reads RHVERSAOSISTEMASCOMPL once and adds its registry to the static ObjectFactory, so a change of
  * version updates the row, starts the container anew (ObjectFactory.Initialize) and configures again.
  */
@@ -10,12 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
-using Dominio;
-using Dominio.Base.Extensoes;
 using Dominio.Base.Logs;
-using Dominio.Base.TiposComplexos;
-using Dominio.Base.Xml.Entidades;
-using Dominio.Base.Xml.Servicos;
 using Inicializador;
 using StructureMap;
 using Testes.Comum;
@@ -172,30 +167,21 @@ namespace Testes.EventosDeTabela
             foreach (string insercao in dados.Insercoes)
                 AmbienteDeTeste.Executar(insercao, id, operacao.Length > 2 ? new DateTime(2019, 3, 1) : (DateTime?)null);
 
-            dynamic servicoDeEvento = ObjectFactory.GetInstance<IFabricaDeServico>().CriarInstancia(tipo.ObterEnumeradorPeloValor<EnumeradorDeTipoDeEventoeSocial>());
-            dynamic evento = servicoDeEvento.ObterPorId(id);
-            evento.BloqueioEventoeSocial = EnumeradorDeBloqueioEventoeSocial.Bloqueado;
-            servicoDeEvento.Editar(evento);
-
-            Assert.Equal("2", AmbienteDeTeste.Consultar("SELECT BLOQUEIOEVENTOESOCIAL FROM RHESOCIALEVENTOS WHERE EVENTOESOCIAL = @p0", id).Rows[0][0]);
-            Assert.Equal("2", AmbienteDeTeste.Consultar("SELECT BLOQUEIOEVENTOESOCIAL FROM RHESOCIALEVENTOS" + tipo.Substring(2) + " WHERE EVENTOESOCIAL = @p0", id).Rows[0][0]);
-
-            evento = servicoDeEvento.ObterPorId(id);
-            XmlElementoDoeSocial xml = ObjectFactory.GetInstance<IServicoDeXmlDoeSocial>().GerarXmlElemento(servicoDeEvento.MapearEventoeSocial(evento));
+            XmlElement xml = EventoPendente.BloquearEMapear(tipo, id);
 
             string ns = "http://www.esocial.gov.br/schema/evt/" + dados.Operacao.Split('/')[0] + "/" + Layouts[versao];
             var nsm = new XmlNamespaceManager(new NameTable());
             nsm.AddNamespace("e", ns);
             string Valor(XmlNode no, string caminho) => no.SelectSingleNode("e:" + caminho.Replace("/", "/e:"), nsm)?.InnerText;
 
-            Assert.Equal("eSocial", xml.Xml.LocalName);
-            Assert.Equal(ns, xml.Xml.NamespaceURI);
-            XmlNode evt = xml.Xml.SelectSingleNode("e:" + dados.Operacao.Split('/')[0], nsm);
+            Assert.Equal("eSocial", xml.LocalName);
+            Assert.Equal(ns, xml.NamespaceURI);
+            XmlNode evt = xml.SelectSingleNode("e:" + dados.Operacao.Split('/')[0], nsm);
             Assert.Equal(id, evt.Attributes["Id"].Value);
             Assert.Equal("12345678", Valor(evt, "ideEmpregador/nrInsc"));
 
             string elemento = operacao == "01" ? "inclusao" : operacao == "03" ? "exclusao" : "alteracao";
-            XmlNode item = xml.Xml.SelectSingleNode("e:" + dados.Operacao.Replace("/", "/e:") + "/e:" + elemento, nsm);
+            XmlNode item = xml.SelectSingleNode("e:" + dados.Operacao.Replace("/", "/e:") + "/e:" + elemento, nsm);
             Assert.NotNull(item);
             for (int i = 0; i < dados.Ide.GetLength(0); i++)
                 Assert.Equal(dados.Ide[i, 1], Valor(item, dados.Ide[i, 0]));

@@ -1,17 +1,12 @@
 /*
  * Worker events S-2100 to S-3000, S-1200 and S-1202 (layout 2_2_02), wired by Configuracao.Configure with
  * RHVERSAOSISTEMASCOMPL = 1.0.0 over the test database of tests/Comum. Each test writes a pending event
- * (RHESOCIALEVENTOS plus its own row and child rows), then does what ServicoDeLote does with it: the factory's
- * service reads it, blocks it (Editar) and maps the event read again to its eSocial XML, serialized by
- * ServicoDeXmlDoeSocial. The asserted paths lie under the event element; [n] picks the n-th repeated group.
+ * (RHESOCIALEVENTOS plus its own row and child rows), then EventoPendente (tests/Comum) does what ServicoDeLote
+ * does with it: the factory's service reads it, blocks it (Editar) and maps the event read again to its eSocial XML,
+ * serialized by ServicoDeXmlDoeSocial. The asserted paths lie under the event element; [n] picks the n-th repeated group.
  */
 using System.Xml;
-using Dominio;
-using Dominio.Base.Extensoes;
-using Dominio.Base.TiposComplexos;
-using Dominio.Base.Xml.Servicos;
 using Inicializador;
-using StructureMap;
 using Testes.Comum;
 using Xunit;
 
@@ -44,16 +39,7 @@ namespace Testes.EventosDeTrabalhador
             foreach (string insercao in insercoes)
                 AmbienteDeTeste.Executar(insercao, id);
 
-            dynamic servicoDeEvento = ObjectFactory.GetInstance<IFabricaDeServico>().CriarInstancia(tipo.ObterEnumeradorPeloValor<EnumeradorDeTipoDeEventoeSocial>());
-            dynamic evento = servicoDeEvento.ObterPorId(id);
-            evento.BloqueioEventoeSocial = EnumeradorDeBloqueioEventoeSocial.Bloqueado;
-            servicoDeEvento.Editar(evento);
-
-            Assert.Equal("2", AmbienteDeTeste.Consultar("SELECT BLOQUEIOEVENTOESOCIAL FROM RHESOCIALEVENTOS WHERE EVENTOESOCIAL = @p0", id).Rows[0][0]);
-            Assert.Equal("2", AmbienteDeTeste.Consultar("SELECT BLOQUEIOEVENTOESOCIAL FROM RHESOCIALEVENTOS" + tipo.Substring(2) + " WHERE EVENTOESOCIAL = @p0", id).Rows[0][0]);
-
-            evento = servicoDeEvento.ObterPorId(id);
-            XmlElement xml = ObjectFactory.GetInstance<IServicoDeXmlDoeSocial>().GerarXmlElemento(servicoDeEvento.MapearEventoeSocial(evento)).Xml;
+            XmlElement xml = EventoPendente.BloquearEMapear(tipo, id);
 
             string ns = "http://www.esocial.gov.br/schema/evt/" + elemento + "/v02_02_02";
             var nsm = new XmlNamespaceManager(xml.OwnerDocument.NameTable);

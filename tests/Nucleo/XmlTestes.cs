@@ -1,4 +1,5 @@
 using Dominio.Base.Xml.Servicos;
+using Dominio.InformacoesDoEmpregador.Versao_2_4_01.EntidadesDoeSocial;
 using StructureMap;
 using Xunit;
 
@@ -15,11 +16,12 @@ namespace Testes.Nucleo
         public void TextoDoEventoChegaAoXmlComoEscritoSemEspacosNasPontas()
         {
             var servicoDeXml = ObjectFactory.GetInstance<IServicoDeXmlDoeSocial>();
-            var evento = new EventoDeTeste { evtTeste = new EvtTeste { Id = "ID1", nrInsc = "  D'AVILA \"FILHO\" & CIA " } };
+            var evento = new EventoDoeSocialDeInformacoesDoEmpregador();
+            evento.evtInfoEmpregador.ideEmpregador.nrInsc = "  D'AVILA \"FILHO\" & CIA ";
 
             var xml = servicoDeXml.GerarXmlTexto(evento).Xml;
 
-            Assert.Equal("D'AVILA \"FILHO\" & CIA", servicoDeXml.GerarObjeto<EventoDeTeste>(xml).evtTeste.nrInsc);
+            Assert.Equal("D'AVILA \"FILHO\" & CIA", servicoDeXml.GerarObjeto<EventoDoeSocialDeInformacoesDoEmpregador>(xml).evtInfoEmpregador.ideEmpregador.nrInsc);
         }
     }
 }
