@@ -750,7 +750,7 @@ namespace Dados.Repositorios.Lotes
             dynamic EventoEncontrado = Servico.ObterPorId(EventoDoLote.Evento.EventoeSocial);
             if (EventoEncontrado == null)
             {
-                throw new Exception("Evento " + Lote.Eventos[0].Evento.EventoeSocial + " não encontrado.");
+                throw new Exception("Evento " + EventoDoLote.Evento.EventoeSocial + " não encontrado.");
             }
             switch (Retorno.retornoEvento.processamento.cdResposta.ObterEnumeradorPeloValor<EnumeradorDeRespostaProcessamentoDoEvento>())
             {
