@@ -14,4 +14,7 @@ fi
 scripts/firebird.sh >/dev/null
 scripts/certificado.sh >/dev/null
 dotnet build Backend.sln -nologo -v q
-dotnet test Backend.sln --no-build -nologo
+saida=$(mktemp)
+dotnet test Backend.sln --no-build -nologo | tee "$saida"
+awk -F'[:,]' '/^(Passed|Failed)!/ {f+=$2; p+=$4} END {printf "%d passed, %d failed\n", p, f}' "$saida"
+rm -f "$saida"
