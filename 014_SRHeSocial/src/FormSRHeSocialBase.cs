@@ -98,7 +98,7 @@ namespace SRHeSocial
                 AgenteLog.Escrever(string.Format("Salvando ConnectionStrings em {0}", caminho));
                 GerenciadorDeConfiguracao.SalvarConnectionStrings(caminho, arquivo, con.TipoBanco, con.Servidor, con.Banco, con.Usuario, con.Senha);
                 AgenteLog.Escrever(string.Format("Criptografando ConnectionStrings em {0}", caminho));
-                FrmDotNet.CriptografarConnectionStrings(caminho, ArquivoDeConfiguracaoDaAplicacao.ProviderDeCriptografia);
+                FrmDotNet.CriptografarConnectionString(caminho, ArquivoDeConfiguracaoDaAplicacao.ProviderDeCriptografia);
             }
             catch (Exception ex)
             {

@@ -12,17 +12,12 @@ namespace Microsoft.Web.Administration
 {
     public enum StartMode
     {
-        OnDemand,
         AlwaysRunning
     }
 
     public enum ProcessModelIdentityType
     {
-        LocalSystem,
-        LocalService,
-        NetworkService,
-        SpecificUser,
-        ApplicationPoolIdentity
+        LocalSystem
     }
 
     public sealed class ApplicationPoolCollection

@@ -18,7 +18,7 @@ namespace Testes.Ferramentas
             File.WriteAllText(exe, "#!/bin/sh\nprintf '%s\\n' \"$@\" > " + argumentos + "\n");
             Process.Start("chmod", "+x " + exe).WaitForExit();
 
-            new FrameworkDotNet(framework, "aspnet_regiis.exe").CriptografarConnectionStrings(@"/srv/Program Files (x86)/Alledor\", "RsaProtectedConfigurationProvider");
+            new FrameworkDotNet(framework, "aspnet_regiis.exe").CriptografarConnectionString(@"/srv/Program Files (x86)/Alledor\", "RsaProtectedConfigurationProvider");
 
             Assert.Equal(new[] { "-pef", "connectionStrings", "/srv/Program Files (x86)/Alledor", "-prov", "RsaProtectedConfigurationProvider" }, File.ReadAllLines(argumentos));
         }

@@ -68,7 +68,7 @@ namespace Testes.Programas
             foreach (string aplicacao in Aplicacoes.Take(2))
                 Ambiente.Criar(Path.Combine(Sites, aplicacao), "web.config", WebConfig("Data Source=srv-rh;Initial Catalog=RH;User ID=sa;Password=segredo"), "bin/Portal.dll", "versão 1",
                     "auth.config", "<ConfiguracaoDeAutenticacao><Modo>Aplicacao</Modo></ConfiguracaoDeAutenticacao>",
-                    "Settings.config", "<Settings><RequererHttps>Sim</RequererHttps><CalculoFARemoto><CalcularRemoto>Sim</CalcularRemoto><IPServidor>127.0.0.1</IPServidor><Porta>9000</Porta><TipoDeConexao>HTTP</TipoDeConexao></CalculoFARemoto></Settings>");
+                    "Settings.config", "<Settings><RequererHttps>Sim</RequererHttps><CalculoFARemoto><CalcularRemoto>Sim</CalcularRemoto><IPServidor>127.0.0.1</IPServidor><Porta>9000</Porta><TipoDeConexao>HTTP</TipoDeConexao><GerarArquivosCalculo>Sim</GerarArquivosCalculo></CalculoFARemoto></Settings>");
         }
 
         [Fact]
@@ -145,8 +145,8 @@ namespace Testes.Programas
             Assert.Equal("versão 2", File.ReadAllText(Aplicacao("PortalRh", "bin/Portal.dll")));
             Assert.Contains("srv-rh", File.ReadAllText(Aplicacao("PortalRh", "web.config")));
             var calculo = XDocument.Load(Aplicacao("PortalRh", "Settings.config")).Root.Element("CalculoFARemoto");
-            Assert.Equal(new[] { "Sim", "127.0.0.1", "9000", "HTTP" },
-                new[] { "CalcularRemoto", "IPServidor", "Porta", "TipoDeConexao" }.Select(e => calculo.Element(e).Value));
+            Assert.Equal(new[] { "Sim", "127.0.0.1", "9000", "HTTP", "Sim" },
+                new[] { "CalcularRemoto", "IPServidor", "Porta", "TipoDeConexao", "GerarArquivosCalculo" }.Select(e => calculo.Element(e).Value));
         }
 
         [Fact]

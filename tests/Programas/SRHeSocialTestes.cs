@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -13,12 +14,15 @@ namespace Testes.Programas
     /// <summary>
     /// SRHeSocial.exe through its Main and forms. The Windows service target is the code's own
     /// CaminhoDoServicoDoWindows, "\Alledor\" under an empty Program Files folder, which is /Alledor
-    /// here; the package is a small ServicoeSocialWindows folder beside the tests.
+    /// here; the package is a small ServicoeSocialWindows folder beside the tests. The IIS target is
+    /// the application ServicoeSocial of a site on the IIS stand-in, and its package is the
+    /// ServicoeSocialWeb folder that the build puts beside SRHeSocial.exe.
     /// </summary>
     [Collection("Programas")]
     public class SRHeSocialTestes : IDisposable
     {
         private const string Destino = "/Alledor";
+        private const string Site = "Site eSocial";
         private const string ConfigDoServico = "<configuration><connectionStrings><add name=\"Alledor\" connectionString=\"\" providerName=\"FirebirdSql.Data.FirebirdClient\" /></connectionStrings></configuration>";
         private readonly Ambiente Ambiente;
         private readonly string Pacote;
@@ -26,21 +30,67 @@ namespace Testes.Programas
         public SRHeSocialTestes(Ambiente ambiente)
         {
             Ambiente = ambiente;
-            Ambiente.Configurar("Alledor", "Insub-1", "ServicoeSocialWindows.exe.config", "Insub-2", "userSettings.config");
+            Ambiente.Configurar("Alledor", "Insub-1", "ServicoeSocialWindows.exe.config", "Insub-2", "web.config", "Insub-3", "userSettings.config");
             Pacote = Ambiente.Pacote("ServicoeSocialWindows");
             Ambiente.Criar(Pacote, "ServicoeSocialWindows.exe", "versão 2", "ServicoeSocialWindows.exe.config", ConfigDoServico);
         }
 
         private static void Gravar(TipoDeServicoDoeSocial tipo)
         {
-            new Arquivista { TipoDeServico = tipo, NomeDoSite = "", NomeDaAplicacao = "" }.SalvarConfiguracoes();
+            bool iis = tipo == TipoDeServicoDoeSocial.ServicoDoIIS;
+            new Arquivista { TipoDeServico = tipo, NomeDoSite = iis ? Site : "", NomeDaAplicacao = iis ? "ServicoeSocial" : "" }.SalvarConfiguracoes();
         }
 
-        [Fact]
-        public void InstalaComoServicoDoWindows()
+        /// <summary>
+        /// The target folder and the file holding the connection for that kind of service. For IIS,
+        /// the stand-in's file gets the site, with the application on a pool of .NET 4.0, and the
+        /// build's package is copied to where the program looks for it.
+        /// </summary>
+        private string Preparar(TipoDeServicoDoeSocial tipo, out string configuracao)
         {
+            configuracao = "ServicoeSocialWindows.exe.config";
+            if (tipo != TipoDeServicoDoeSocial.ServicoDoIIS)
+                return Destino;
+            configuracao = "web.config";
+            string aplicacao = Path.Combine(Ambiente.Pasta, "ServicoeSocial");
+            Directory.CreateDirectory(aplicacao);
+            string iis = Path.Combine(Ambiente.Pasta, "iis.xml");
+            new XElement("configuration", new XElement("system.applicationHost",
+                new XElement("applicationPools", new XElement("add", new XAttribute("name", "eSocial"), new XAttribute("managedRuntimeVersion", "v4.0"))),
+                new XElement("sites", new XElement("site", new XAttribute("name", Site),
+                    new XElement("application", new XAttribute("path", "/"), new XElement("virtualDirectory", new XAttribute("path", "/"), new XAttribute("physicalPath", Ambiente.Pasta))),
+                    new XElement("application", new XAttribute("path", "/ServicoeSocial"), new XAttribute("applicationPool", "eSocial"),
+                        new XElement("virtualDirectory", new XAttribute("path", "/"), new XAttribute("physicalPath", aplicacao))))))).Save(iis);
+            Environment.SetEnvironmentVariable("ARQUIVO_DO_IIS", iis);
+            string construido = AppDomain.CurrentDomain.BaseDirectory.Replace("tests/Programas", "014_SRHeSocial") + "/ServicoeSocialWeb";
+            Process.Start("cp", "-r " + construido + " " + Ambiente.Pacote("ServicoeSocialWeb")).WaitForExit();
+            return aplicacao;
+        }
+
+        private static void PacoteCopiado(TipoDeServicoDoeSocial tipo, string destino)
+        {
+            if (tipo == TipoDeServicoDoeSocial.ServicoDoIIS)
+                Assert.True(File.Exists(Path.Combine(destino, "bin/ServicoeSocialWeb.dll")));
+            else
+                Assert.Equal("versão 2", File.ReadAllText(Path.Combine(Destino, "ServicoeSocialWindows.exe")));
+        }
+
+        [Theory]
+        [InlineData(TipoDeServicoDoeSocial.ServicoDoWindows)]
+        [InlineData(TipoDeServicoDoeSocial.ServicoDoIIS)]
+        public void InstalaComoServicoDoWindowsOuNoIIS(TipoDeServicoDoeSocial tipo)
+        {
+            string configuracao;
+            string destino = Preparar(tipo, out configuracao);
             var tela = new Tela(Program.Main, "/Instala");
             var form = tela.Janela<FormSRHeSocial>();
+            if (tipo == TipoDeServicoDoeSocial.ServicoDoIIS)
+                tela.Executar(form, () =>
+                {
+                    tela.Controle<RadioButton>(form, "rbtServicoIIS").Checked = true;
+                    tela.Controle<ComboBox>(form, "cmbSelecaoSites").SelectedItem = Site;
+                    tela.Controle<ComboBox>(form, "cmbSelecaoServicoeSocial").SelectedItem = "ServicoeSocial";
+                });
             tela.Clicar(form, "btnIniciar");
             tela.Executar(form, () =>
             {
@@ -58,22 +108,27 @@ namespace Testes.Programas
             tela.Terminar();
 
             Assert.Empty(tela.Mensagens);
-            Assert.Equal("versão 2", File.ReadAllText(Path.Combine(Destino, "ServicoeSocialWindows.exe")));
-            Assert.Contains("srv-rh", File.ReadAllText(Path.Combine(Destino, "ServicoeSocialWindows.exe.config")));
-            var preferencias = XDocument.Load(Path.Combine(Destino, "userSettings.config")).Root;
+            PacoteCopiado(tipo, destino);
+            Assert.Contains("Data Source=srv-rh", File.ReadAllText(Path.Combine(destino, configuracao)));
+            var preferencias = XDocument.Load(Path.Combine(destino, "userSettings.config")).Root;
             Assert.Equal("2", preferencias.Element("IdentificacaoDoAmbiente").Value);
             Assert.Equal("true", preferencias.Element("GerarLogs").Value);
             Assert.Contains("Logs", preferencias.Element("DiretorioDeLogs").Value);
             var arquivista = new Arquivista();
             Assert.True(arquivista.AbrirConfiguracoes());
-            Assert.Equal(TipoDeServicoDoeSocial.ServicoDoWindows, arquivista.TipoDeServico);
+            Assert.Equal(tipo, arquivista.TipoDeServico);
         }
 
-        [Fact]
-        public void AtualizaOPacoteEMantemOsArquivosInsubstituiveis()
+        [Theory]
+        [InlineData(TipoDeServicoDoeSocial.ServicoDoWindows)]
+        [InlineData(TipoDeServicoDoeSocial.ServicoDoIIS)]
+        public void AtualizaOPacoteEMantemOsArquivosInsubstituiveis(TipoDeServicoDoeSocial tipo)
         {
-            Gravar(TipoDeServicoDoeSocial.ServicoDoWindows);
-            Ambiente.Criar(Destino, "ServicoeSocialWindows.exe", "versão 1", "userSettings.config", "preferências gravadas");
+            string configuracao;
+            string destino = Preparar(tipo, out configuracao);
+            Gravar(tipo);
+            Ambiente.Criar(Destino, "ServicoeSocialWindows.exe", "versão 1");
+            Ambiente.Criar(destino, "userSettings.config", "preferências gravadas", configuracao, ConfigDoServico.Replace("connectionString=\"\"", "connectionString=\"Data Source=srv-rh\""));
             Ambiente.Criar(Pacote, "userSettings.config", "preferências do pacote");
 
             var tela = new Tela(Program.Main, "/Atualiza");
@@ -84,8 +139,9 @@ namespace Testes.Programas
             tela.Terminar();
 
             Assert.Empty(tela.Mensagens);
-            Assert.Equal("versão 2", File.ReadAllText(Path.Combine(Destino, "ServicoeSocialWindows.exe")));
-            Assert.Equal("preferências gravadas", File.ReadAllText(Path.Combine(Destino, "userSettings.config")));
+            PacoteCopiado(tipo, destino);
+            Assert.Equal("preferências gravadas", File.ReadAllText(Path.Combine(destino, "userSettings.config")));
+            Assert.Contains("Data Source=srv-rh", File.ReadAllText(Path.Combine(destino, configuracao)));
         }
 
         [Fact]
@@ -135,6 +191,8 @@ namespace Testes.Programas
         {
             try { Directory.Delete(Destino, true); } catch { }
             try { Directory.Delete(Pacote, true); } catch { }
+            try { Directory.Delete(Ambiente.Pacote("ServicoeSocialWeb"), true); } catch { }
+            try { Directory.Delete(Path.Combine(Ambiente.Pasta, "ServicoeSocial"), true); } catch { }
         }
     }
 }

@@ -133,14 +133,6 @@ namespace Alledor.Utils.Gerenciador.Servicos
         }
 
         /// <summary>
-        /// Criptografa a seção connectionStrings (nome usado pelo instalador do serviço do eSocial)
-        /// </summary>
-        public void CriptografarConnectionStrings(string diretorio, string prov)
-        {
-            this.CriptografarConnectionString(diretorio, prov);
-        }
-
-        /// <summary>
         /// Descriptografa a seção connectionStrings
         /// </summary>
         /// <param name="diretorio">Diretorio onde está o web.config</param>

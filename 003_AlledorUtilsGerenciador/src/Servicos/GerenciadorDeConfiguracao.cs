@@ -478,6 +478,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
                 retorno.TipoDeConexao = settings.CalculoFARemoto.TipoDeConexao == TipoDeConexaoServCalculo.HTTP.ToString() ? TipoDeConexaoServCalculo.HTTP : TipoDeConexaoServCalculo.TCP;
                 // Only Sim maps to FA; any other stored value reads as PROPRIO.
                 retorno.TipoDoCalculo = settings.CalculoFARemoto.CalcularRemoto == CalcularRemoto.Sim ? TipoDeCalculoFa.FA : TipoDeCalculoFa.PROPRIO;
+                retorno.GerarArqCalculo = settings.CalculoFARemoto.GerarArquivosCalculo == GerarArquivosCalculo.Sim.ToString() ? GerarArquivosCalculo.Sim : GerarArquivosCalculo.Nao;
                 return retorno;
             }
             catch (Exception ex)
