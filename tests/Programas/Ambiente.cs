@@ -20,8 +20,10 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Microsoft.Win32;
 using Xunit;
 
@@ -90,6 +92,23 @@ namespace Testes.Programas
             configuracao.Add("Arquivador", Path.Combine(Pasta, Guid.NewGuid() + ".xml").TrimStart('/').Replace('/', '\\'));
             for (int i = 0; i < chavesEValores.Length; i += 2)
                 configuracao.Add(chavesEValores[i], chavesEValores[i + 1]);
+        }
+
+        /// <summary>
+        /// Writes the IIS stand-in's file (ARQUIVO_DO_IIS) of this run: one pool on .NET 4.0 and one
+        /// site on port 80 whose applications (paths without their "/", "" for the root) use that
+        /// pool and the folders of the same names under pastas.
+        /// </summary>
+        public void Iis(string site, string pool, string pastas, params string[] aplicacoes)
+        {
+            string iis = Path.Combine(Pasta, "iis.xml");
+            new XElement("configuration", new XElement("system.applicationHost",
+                new XElement("applicationPools", new XElement("add", new XAttribute("name", pool), new XAttribute("managedRuntimeVersion", "v4.0"))),
+                new XElement("sites", new XElement("site", new XAttribute("name", site),
+                    aplicacoes.Select(a => new XElement("application", new XAttribute("path", "/" + a), new XAttribute("applicationPool", pool),
+                        new XElement("virtualDirectory", new XAttribute("path", "/"), new XAttribute("physicalPath", Path.Combine(pastas, a))))),
+                    new XElement("bindings", new XElement("binding", new XAttribute("protocol", "http"), new XAttribute("bindingInformation", "*:80:"))))))).Save(iis);
+            Environment.SetEnvironmentVariable("ARQUIVO_DO_IIS", iis);
         }
 
         /// <summary> Writes the files, relative to pasta, creating their folders. </summary>

@@ -31,14 +31,7 @@ namespace Testes.Programas
                 "ArquivoCoresPortal", "cores.css", "Map-Pasta-SQL", "\\map\\", "Map-Schema-SQL", "dbo", "Insub-1", "web.config", "Insub-2", "Settings.config");
 
             Sites = Path.Combine(ambiente.Pasta, "sites");
-            string iis = Path.Combine(ambiente.Pasta, "iis.xml");
-            new XElement("configuration", new XElement("system.applicationHost",
-                new XElement("applicationPools", new XElement("add", new XAttribute("name", "SRH"), new XAttribute("managedRuntimeVersion", "v4.0"))),
-                new XElement("sites", new XElement("site", new XAttribute("name", Site),
-                    new[] { "" }.Concat(Aplicacoes).Select(a => new XElement("application", new XAttribute("path", "/" + a), new XAttribute("applicationPool", "SRH"),
-                        new XElement("virtualDirectory", new XAttribute("path", "/"), new XAttribute("physicalPath", Path.Combine(Sites, a))))),
-                    new XElement("bindings", new XElement("binding", new XAttribute("protocol", "http"), new XAttribute("bindingInformation", "*:80:"))))))).Save(iis);
-            Environment.SetEnvironmentVariable("ARQUIVO_DO_IIS", iis);
+            Ambiente.Iis(Site, "SRH", Sites, new[] { "" }.Concat(Aplicacoes).ToArray());
 
             foreach (string aplicacao in Aplicacoes)
             {

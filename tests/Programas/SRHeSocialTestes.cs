@@ -43,8 +43,8 @@ namespace Testes.Programas
 
         /// <summary>
         /// The target folder and the file holding the connection for that kind of service. For IIS,
-        /// the stand-in's file gets the site, with the application on a pool of .NET 4.0, and the
-        /// build's package is copied to where the program looks for it.
+        /// the stand-in's file gets the site with the application, and the build's package is
+        /// copied to where the program looks for it.
         /// </summary>
         private string Preparar(TipoDeServicoDoeSocial tipo, out string configuracao)
         {
@@ -54,14 +54,7 @@ namespace Testes.Programas
             configuracao = "web.config";
             string aplicacao = Path.Combine(Ambiente.Pasta, "ServicoeSocial");
             Directory.CreateDirectory(aplicacao);
-            string iis = Path.Combine(Ambiente.Pasta, "iis.xml");
-            new XElement("configuration", new XElement("system.applicationHost",
-                new XElement("applicationPools", new XElement("add", new XAttribute("name", "eSocial"), new XAttribute("managedRuntimeVersion", "v4.0"))),
-                new XElement("sites", new XElement("site", new XAttribute("name", Site),
-                    new XElement("application", new XAttribute("path", "/"), new XElement("virtualDirectory", new XAttribute("path", "/"), new XAttribute("physicalPath", Ambiente.Pasta))),
-                    new XElement("application", new XAttribute("path", "/ServicoeSocial"), new XAttribute("applicationPool", "eSocial"),
-                        new XElement("virtualDirectory", new XAttribute("path", "/"), new XAttribute("physicalPath", aplicacao))))))).Save(iis);
-            Environment.SetEnvironmentVariable("ARQUIVO_DO_IIS", iis);
+            Ambiente.Iis(Site, "eSocial", Ambiente.Pasta, "", "ServicoeSocial");
             string construido = AppDomain.CurrentDomain.BaseDirectory.Replace("tests/Programas", "014_SRHeSocial") + "/ServicoeSocialWeb";
             Process.Start("cp", "-r " + construido + " " + Ambiente.Pacote("ServicoeSocialWeb")).WaitForExit();
             return aplicacao;
