@@ -85,7 +85,7 @@ namespace Dados.Base.Facilidades
             Where 
               A.EMPRESA = :Empresa").Rows[0];
 
-                string naturezajuridica = string.IsNullOrEmpty(dr.Campo<string>("NaturezaJuridicaInicio")) ? dr.Campo<string>("NaturezaJuridicaAtual").Trim() : dr.Campo<string>("NaturezaJuridicaInicio").Trim();
+                string naturezajuridica = string.IsNullOrEmpty(dr.Campo<string>("NaturezaJuridicaInicio")) ? (dr.Campo<string>("NaturezaJuridicaAtual") ?? string.Empty).Trim() : dr.Campo<string>("NaturezaJuridicaInicio").Trim();
 
                 if (!naturezajuridica.Equals(string.Empty))
                 {
