@@ -37,7 +37,7 @@ namespace Dados.Repositorios.Eventos
         {
             ServicoDeDados.AdicionarParametro("EventoeSocial", EventoeSocial);
 
-            DataRow DataRow = ServicoDeDados.ExecutarConsulta(
+            var Resultado = ServicoDeDados.ExecutarConsulta(
                 @"
             Select
                 RHeSocialEventos.EventoeSocial,
@@ -62,7 +62,12 @@ namespace Dados.Repositorios.Eventos
               ( RHeSocialEventos.Empresa = RHEmpresas.Empresa )
             Where
                 EventoeSocial = :EventoeSocial
-        ").Rows[0];
+        ");
+
+            if (Resultado.Rows.Count == 0)
+                throw new Exception("Evento " + EventoeSocial + " não encontrado.");
+
+            DataRow DataRow = Resultado.Rows[0];
 
 
             //Montar o objeto
