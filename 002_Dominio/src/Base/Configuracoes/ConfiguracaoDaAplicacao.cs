@@ -9,14 +9,18 @@ namespace Dominio.Base.Configuracoes
         public ConfiguracaoDaAplicacao()
         {
             var XmlUserSetting = new XmlSerializer(typeof(UserSettings));
-            var ReaderUserSetting = new StreamReader(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "userSettings.config"));
-            UserSettings = (UserSettings)XmlUserSetting.Deserialize(ReaderUserSetting);
-            ReaderUserSetting.Close();
+            using (var ReaderUserSetting = new StreamReader(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "userSettings.config")))
+            {
+                UserSettings = (UserSettings)XmlUserSetting.Deserialize(ReaderUserSetting);
+                ReaderUserSetting.Close();
+            }
 
             var XmlAppSetting = new XmlSerializer(typeof(AppSettings));
-            var ReaderAppSetting = new StreamReader(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "appSettings.config"));
-            AppSettings = (AppSettings)XmlAppSetting.Deserialize(ReaderAppSetting);
-            ReaderAppSetting.Close();
+            using (var ReaderAppSetting = new StreamReader(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "appSettings.config")))
+            {
+                AppSettings = (AppSettings)XmlAppSetting.Deserialize(ReaderAppSetting);
+                ReaderAppSetting.Close();
+            }
         }
 
         public AppSettings AppSettings { get; set; }
