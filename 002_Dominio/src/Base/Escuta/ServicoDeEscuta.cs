@@ -20,10 +20,10 @@ namespace Dominio.Base.Escuta {
         public void Parar() => this._habilitado = false;
 
         private void OnEscutar() {
-            this.Escutar();
-            Thread.Sleep(this.IntervaloDeTempoEmSegundos * 1000);
-            if (this._habilitado)
-                this.OnEscutar();
+            do {
+                this.Escutar();
+                Thread.Sleep(this.IntervaloDeTempoEmSegundos * 1000);
+            } while (this._habilitado);
         }
     }
 }
