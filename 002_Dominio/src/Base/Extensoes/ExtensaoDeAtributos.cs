@@ -25,8 +25,8 @@ namespace Dominio.Base.Extensoes
         }
         public static string ObterDescricao(this Enum Valor)
         {
-            var Atributo = ExtensaoDeAtributos.ObterAtributo<DescriptionAttribute>(Valor).FirstOrDefault();
-            return Atributo.Description;
+            var Atributo = ExtensaoDeAtributos.ObterAtributo<DescriptionAttribute>(Valor)?.FirstOrDefault();
+            return Atributo != null ? Atributo.Description : Valor.ToString();
         }
     }
 }
