@@ -34,7 +34,7 @@ namespace Dominio.Base {
         }
 
         public IServicoDeEvento<IRepositorioDeEvento<Evento, EventoDoeSocial>, Evento, EventoDoeSocial> CriarInstanciaTipada(EnumeradorDeTipoDeEventoeSocial Tipo) {
-            return this._Servico[Tipo] as IServicoDeEvento<IRepositorioDeEvento<Evento, EventoDoeSocial>, Evento, EventoDoeSocial>;
+            return ObjectFactory.GetInstance(this._Servico[Tipo]) as IServicoDeEvento<IRepositorioDeEvento<Evento, EventoDoeSocial>, Evento, EventoDoeSocial>;
         }
     }
 }
