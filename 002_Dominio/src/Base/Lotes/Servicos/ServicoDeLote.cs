@@ -167,6 +167,9 @@ namespace Dominio.Base.Lotes.Servicos
                 }
             }
 
+            if (_msgsErro.Count > 0)
+                throw new Exception("Erros de validação do XML do lote: " + String.Join(Environment.NewLine, _msgsErro));
+
             return _envioLoteEventos;
         }
 
