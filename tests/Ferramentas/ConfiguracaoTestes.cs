@@ -133,6 +133,10 @@ namespace Testes.Ferramentas
             Assert.Equal("8089", noServidor.CalculoFARemotoPorta);
             Assert.Equal("", noServidor.CalculoFARemotoDirLog);
             Assert.Contains("value=\"mantida\"", File.ReadAllText(servidor));
+
+            File.WriteAllText(servidor, "<configuration><!-- servidor --><appSettings><!-- porta --><add key=\"CalculoFARemotoPorta\" value=\"1\" /></appSettings></configuration>");
+            gerenciador.SalvarConfigServidorCalculoFA(pasta, configuracao);
+            Assert.Equal("8089", gerenciador.BuscarConfigServidorCalculoFA(pasta).configuration.appSettings.CalculoFARemotoPorta);
         }
 
         [Fact]
@@ -144,6 +148,8 @@ namespace Testes.Ferramentas
             gerenciador.SalvarUrlSolicitacoes("http://rh01:8080/SolicitacoesRh", pasta);
 
             Assert.Equal("http://rh01:8080/SolicitacoesRh/default.xamlx", gerenciador.BuscarUrlSolicitacoes(pasta));
+            gerenciador.SalvarUrlSolicitacoes("http://rh01:8080/SolicitacoesRh/default.xamlx/", pasta);
+            Assert.Equal("http://rh01:8080/SolicitacoesRh/default.xamlx/", gerenciador.BuscarUrlSolicitacoes(pasta));
             Assert.Throws<Exception>(() => gerenciador.SalvarUrlPortal("http://LocalHost/PortalRh", pasta));
         }
 

@@ -65,9 +65,8 @@ namespace Alledor.Utils.Gerenciador.Servicos
         /// </summary>
         private const string csIniciarServico = "I";
         /// <summary>
-        /// RegistrarServicosPortal also passes this value, only to learn whether a service is
-        /// registered; because ExisteServico acts on it, a registered service that is running and
-        /// can stop is stopped during that check.
+        /// ID identificador da operação de parar o Serviço; a registered service that is running
+        /// and can stop is stopped when ExisteServico receives this value.
         /// </summary>
         private const string csPararServico = "P";
 
@@ -325,9 +324,8 @@ namespace Alledor.Utils.Gerenciador.Servicos
                     if (System.IO.File.Exists(sDirServico))
                     {
                         // Only when no installed service has this exact name is the executable
-                        // installed; a service that exists is left registered, and is stopped if
-                        // running.
-                        if (!this.ExisteServico(sAListaServicos[i], psDirApp, csPararServico))
+                        // installed; a service that exists is left registered and untouched.
+                        if (!this.ExisteServico(sAListaServicos[i], psDirApp, System.String.Empty))
                         {
                             // Installation registers the service but does not start it;
                             // IniciarServicosPortal must be called afterwards for that.
@@ -725,8 +723,8 @@ namespace Alledor.Utils.Gerenciador.Servicos
             try
             {
 
-                // Opening the writer truncates the file before any branch runs, so the old URL is
-                // gone even when no branch writes.
+                // Opening the writer truncates the file before any branch runs, and each branch
+                // writes the URL.
                 using (StreamWriter sw = new StreamWriter(arquivo))
                 {
                     if (urlSolicitacoes.EndsWith(ArquivosWeb.Solicitacoes))
@@ -735,6 +733,8 @@ namespace Alledor.Utils.Gerenciador.Servicos
                         sw.Write(string.Format("{0}{1}", urlSolicitacoes, ArquivosWeb.Solicitacoes));
                     else if (!urlSolicitacoes.Contains(ArquivosWeb.Solicitacoes))
                         sw.Write(string.Format(@"{0}/{1}", urlSolicitacoes, ArquivosWeb.Solicitacoes));
+                    else
+                        sw.Write(urlSolicitacoes);
                 }
 
                 return true;
@@ -1219,7 +1219,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
                 // missing file makes Load throw, which the catch below wraps.
                 xml.Load(dirApp + @"\\bin\\" + ArquivosWeb.ConfigServidorCalculoFA);
 
-                foreach (XmlElement element in xml.DocumentElement)
+                foreach (XmlNode element in xml.DocumentElement)
                 {
                     // Only direct children of the root named appSettings are edited; every other
                     // section is kept as loaded.
@@ -1227,6 +1227,8 @@ namespace Alledor.Utils.Gerenciador.Servicos
                     {
                         foreach (XmlNode node in element.ChildNodes)
                         {
+                            if (node.NodeType != XmlNodeType.Element)
+                                continue;
                             //Salva as configurações
                             if (node.Attributes["key"].Value == "CalculoFARemotoPorta")
                                 node.Attributes["value"].Value = settingsServerCalculoFA.configuration.appSettings.CalculoFARemotoPorta;
@@ -1285,6 +1287,8 @@ namespace Alledor.Utils.Gerenciador.Servicos
                         // the last occurrence wins because each match overwrites the previous one.
                         for (int j = 0; j < appSettings.ChildNodes.Count; j++)
                         {
+                            if (appSettings.ChildNodes[j].NodeType != XmlNodeType.Element)
+                                continue;
                             //Busca as configurações
                             if (appSettings.ChildNodes[j].Attributes["key"].Value == "CalculoFARemotoPorta")
                                 resultados.configuration.appSettings.CalculoFARemotoPorta = appSettings.ChildNodes[j].Attributes["value"].Value;
