@@ -16,19 +16,19 @@ namespace Alledor.Utils.Gerenciador.Servicos
     public class GerenciadorDoWindows
     {
         /// <summary>
-        /// Windows 7 and Server 2008 R2 pass only when OsInfo reports service pack 3 or higher, and
-        /// Windows 8 only with service pack 2 or higher. A version above all three passes, and
+        /// Windows 7 and Server 2008 R2 pass only when OsInfo reports service pack 1 or higher, and
+        /// Windows 8 passes at any service pack level. A version above all three passes, and
         /// anything else falls through to false.
         /// </summary>
         public bool VersaoMinimaParaServicoDoWindows()
         {
             if (System.Environment.OSVersion.IsEqualTo(OsInfo.OsVersion.WindowsSeven) || System.Environment.OSVersion.IsEqualTo(OsInfo.OsVersion.WindowsServer2008R2))
             {
-                return System.Environment.OSVersion.GetServicePackVersion() >= 3;
+                return System.Environment.OSVersion.GetServicePackVersion() >= 1;
             }
             else if (System.Environment.OSVersion.IsEqualTo(OsInfo.OsVersion.WindowsEight))
             {
-                return System.Environment.OSVersion.GetServicePackVersion() >= 2;
+                return System.Environment.OSVersion.GetServicePackVersion() >= 0;
             }
             else if (System.Environment.OSVersion.IsGreaterThan(OsInfo.OsVersion.WindowsSeven) && System.Environment.OSVersion.IsGreaterThan(OsInfo.OsVersion.WindowsServer2008R2) && System.Environment.OSVersion.IsGreaterThan(OsInfo.OsVersion.WindowsEight))
             {
@@ -45,8 +45,8 @@ namespace Alledor.Utils.Gerenciador.Servicos
         /// <summary>
         /// On 64-bit Windows the 32-bit Program Files folder is used. On 32-bit Windows the folder
         /// name comes from the system drive root and the installed UI culture, so C:\ with pt-BR
-        /// gives C:\Arquivos de Programas\Alledor\. Any other culture on 32-bit leaves the prefix
-        /// empty, and the result is just \Alledor\.
+        /// gives C:\Arquivos de Programas\Alledor\. Any other culture on 32-bit uses the Program
+        /// Files folder reported by the system.
         /// </summary>
         public string CaminhoDoServicoDoWindows()
         {
@@ -65,6 +65,10 @@ namespace Alledor.Utils.Gerenciador.Servicos
                 else if (System.Globalization.CultureInfo.InstalledUICulture.Name.ToLower() == "en-us")
                 {
                     pastaDoPrograma = System.IO.Path.GetPathRoot(System.Environment.SystemDirectory) + "Program Files";
+                }
+                else
+                {
+                    pastaDoPrograma = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles);
                 }
             }
 
@@ -266,7 +270,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
                         // registered; the Parar call also stops it first if it is Running.
                         if (ExisteServicoDoWindows(servico, DiretorioDaAplicacao, Enumeradores.OperacaoParaServicoDoWindows.Parar))
                         {
-                            DesinstalarServicoDoWindows(servico);
+                            DesinstalarServicoDoWindows(caminhoDoServico);
                         }
                     }
                 }
@@ -293,14 +297,18 @@ namespace Alledor.Utils.Gerenciador.Servicos
                     string DiretorioFramework = System.Environment.OSVersion.IsEqualTo(OsInfo.OsVersion.WindowsServer2008R2) ? ConfiguracaoDoarquivoDaAplicacao.DiretorioFramework64 : ConfiguracaoDoarquivoDaAplicacao.DiretorioFramework;
                     System.Diagnostics.ProcessStartInfo processo = new System.Diagnostics.ProcessStartInfo();
 
-                    // The argument is the quoted service name, not an executable path.
+                    // The argument is the quoted executable path.
                     processo.Arguments = string.Format("{0} \"{1}\"", "/u", NomeDoServico);
                     processo.FileName = string.Format("{0}\\{1}", DiretorioFramework, "InstallUtil.exe");
                     processo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
 
-                    // Only process completion is awaited and the exit code is not read, so a
-                    // failed uninstall here raises no exception.
-                    System.Diagnostics.Process.Start(processo).WaitForExit();
+                    // Process completion is awaited and a non-zero exit code raises an exception.
+                    using (System.Diagnostics.Process execucao = System.Diagnostics.Process.Start(processo))
+                    {
+                        execucao.WaitForExit();
+                        if (execucao.ExitCode != 0)
+                            throw new System.Exception("InstallUtil.exe terminou com o código " + execucao.ExitCode);
+                    }
                 }
                 else
                 {
@@ -309,7 +317,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
                     // no saved state is passed.
                     System.Configuration.Install.InstallContext contexto = new System.Configuration.Install.InstallContext();
                     servico.Context = contexto;
-                    servico.ServiceName = NomeDoServico;
+                    servico.ServiceName = System.IO.Path.GetFileNameWithoutExtension(NomeDoServico);
                     servico.Uninstall(null);
                 }
 
@@ -338,7 +346,12 @@ namespace Alledor.Utils.Gerenciador.Servicos
                     processo.Arguments = string.Format("{0} \"{1}\"", "/i", CaminhoDoServico);
                     processo.FileName = string.Format("{0}\\{1}", DiretorioFramework, "InstallUtil.exe");
                     processo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                    System.Diagnostics.Process.Start(processo).WaitForExit();
+                    using (System.Diagnostics.Process execucao = System.Diagnostics.Process.Start(processo))
+                    {
+                        execucao.WaitForExit();
+                        if (execucao.ExitCode != 0)
+                            throw new System.Exception("InstallUtil.exe terminou com o código " + execucao.ExitCode);
+                    }
                 }
                 else
                 {
@@ -398,10 +411,8 @@ namespace Alledor.Utils.Gerenciador.Servicos
             }
             catch
             {
-                // Every exception ends here, and the result is whatever Existe held at that
-                // moment. A failing Start or Stop after a match still returns true, and a failure
-                // before any match returns false.
-                return Existe;
+                // Every exception is passed on to the caller, which wraps it.
+                throw;
             }
         }
     }
