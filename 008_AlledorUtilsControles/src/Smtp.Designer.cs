@@ -99,21 +99,24 @@ namespace Alledor.Utils.Controles
         {
             try
             {
-                SmtpClient smtp = new SmtpClient();
-                var config = this.ConfiguracaoDeSmtp();
+                using (SmtpClient smtp = new SmtpClient())
+                {
+                    var config = this.ConfiguracaoDeSmtp();
 
-                smtp.Host = config.Host;
-                smtp.EnableSsl = config.HabilitarSsl;
-                smtp.UseDefaultCredentials = config.CredemciaisPadrao;
-                smtp.Port = config.Porta;
-                smtp.Credentials = new NetworkCredential(config.Usuario, config.Senha);
+                    smtp.Host = config.Host;
+                    smtp.EnableSsl = config.HabilitarSsl;
+                    smtp.UseDefaultCredentials = config.CredemciaisPadrao;
+                    smtp.Port = config.Porta;
+                    smtp.Credentials = new NetworkCredential(config.Usuario, config.Senha);
 
-                MailMessage message = new MailMessage(config.De, config.De);
+                    using (MailMessage message = new MailMessage(config.De, config.De))
+                    {
+                        message.Body = "Teste de Configurações";
+                        message.Subject = string.Format("Realizado em {0}", DateTime.Now);
 
-                message.Body = "Teste de Configurações";
-                message.Subject = string.Format("Realizado em {0}", DateTime.Now);
-
-                smtp.Send(message);
+                        smtp.Send(message);
+                    }
+                }
                 
                 return true;
             }
