@@ -101,7 +101,12 @@ namespace Alledor.Utils.Controles
         {
             try
             {
+                var imagemAnterior = this.pcbAmostra.Image;
                 this.pcbAmostra.Image = Image.FromFile(string.Format(@"{0}\bg_login_content.png", this.PastaDoTemaSelecionado()));
+                if (imagemAnterior != null)
+                {
+                    imagemAnterior.Dispose();
+                }
             }
             catch (Exception)
             {
