@@ -15,8 +15,8 @@ namespace Alledor.Utils.Base.Entidades
         public bool Equals(TemaDaPaginaDeLogin other)
         {
             return (
-                Chave.Equals(other.Chave) &&
-                Descricao.Equals(other.Descricao));
+                string.Equals(Chave, other.Chave) &&
+                string.Equals(Descricao, other.Descricao));
         }
     }
 }
