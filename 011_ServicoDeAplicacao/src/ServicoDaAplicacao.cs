@@ -288,10 +288,10 @@ namespace ServicoDeAplicacao
                         throw new Exception(ObterLogDeRetornoDoEnvioDoLoteDeEventos("Ocorreu um problema no retorno do envio do lote", LoteEnvio, ObjetoDeRetornoDoEnvioDoLote));
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     _ServicoDeLote.DesbloquearEventos(LoteEnvio.Eventos);
-                    throw ex;
+                    throw;
                 }
             }
         }
