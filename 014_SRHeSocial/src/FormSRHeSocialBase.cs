@@ -103,6 +103,7 @@ namespace SRHeSocial
             catch (Exception ex)
             {
                 AgenteLog.EscreverComExcecao("Erro ao salvar as ConnectionStrings", ex);
+                throw;
             }
         }
 
