@@ -283,7 +283,7 @@ namespace SRHWeb
                 // The control always receives the portal's configuration, which also stands for
                 // the kiosk once the comparison has passed.
                 ctlAutPortalQuiosque.MontarConfiguracaoDeAutenticaao(authPortal);
-                return false;
+                return true;
             }
             catch (Exception ex)
             {
