@@ -65,6 +65,7 @@ namespace SRHWeb
             catch(Exception ex)
             {
                 Mensagem.OkEmFalha(ex.Message);
+                return;
             }
 
             try
@@ -168,9 +169,9 @@ namespace SRHWeb
 
             try
             {
-                var lm = RegEdit.AbrirChaveEmLocalMachine();
-                var fw = lm.OpenSubKey(@"Software\Microsoft\NET Framework Setup\NDP\v4\Full");
-                retorno = fw.GetValue("Install").ToString().Equals("1");
+                using (var lm = RegEdit.AbrirChaveEmLocalMachine())
+                using (var fw = lm.OpenSubKey(@"Software\Microsoft\NET Framework Setup\NDP\v4\Full"))
+                    retorno = fw.GetValue("Install").ToString().Equals("1");
             }
             catch
             {
@@ -194,9 +195,9 @@ namespace SRHWeb
 
             try
             {
-                var lm = RegEdit.AbrirChaveEmLocalMachine();
-                var fw = lm.OpenSubKey(@"Software\Microsoft\NET Framework Setup\NDP\v3.5");
-                retorno = fw.GetValue("Install").ToString().Equals("1");
+                using (var lm = RegEdit.AbrirChaveEmLocalMachine())
+                using (var fw = lm.OpenSubKey(@"Software\Microsoft\NET Framework Setup\NDP\v3.5"))
+                    retorno = fw.GetValue("Install").ToString().Equals("1");
             }
             catch
             {
@@ -350,6 +351,7 @@ namespace SRHWeb
             catch (Exception e)
             {
                 AgenteLog.EscreverComExcecao("Erro ao salvar as ConnectionStrings", e);
+                throw;
             }
         }
 
@@ -366,6 +368,7 @@ namespace SRHWeb
             catch (Exception e)
             {
                 AgenteLog.EscreverComExcecao("Erro ao salvar as configurações de SMTP", e);
+                throw;
             }
         }
 
@@ -524,6 +527,7 @@ namespace SRHWeb
             {
                 AgenteLog.EscreverComExcecao("Erro gerenciar as autenticações do IIS.", e);
                 Mensagem.OkEmFalha(string.Format("Não foi possível manipular as autenticações do IIS para a aplicação {0} em {1}", aplicacao, site));
+                return false;
             }
            
             AgenteLog.Escrever("Autenticações do IIS aplicadas com sucesso.");
@@ -544,6 +548,7 @@ namespace SRHWeb
             catch (Exception e)
             {
                 AgenteLog.EscreverComExcecao(string.Format("Erro ao salvar as configurações de autenticação do {0}", tipoAplicacao), e);
+                return false;
             }
 
             return true;
