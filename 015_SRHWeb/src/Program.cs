@@ -33,9 +33,9 @@ namespace SRHWeb
                         }
 
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-                        Mensagem.OkEmFalha("É necessário realizar uma instalação com o Instalador de Recursos Humanos Web da Exemplar Sistemas antes de utilizar o Configurador.");
+                        Mensagem.OkEmFalha(ex.Message);
                     }
                 }
                 else if (args[0].Contains(ArgumentosSRHWeb.Instalador))
@@ -66,9 +66,9 @@ namespace SRHWeb
                             Mensagem.OkEmFalha("É necessário realizar uma instalação com o Instalador de Recursos Humanos Web da Exemplar Sistemas antes de utilizar o Atualizador.");
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        Mensagem.OkEmFalha("É necessário realizar uma instalação com o Instalador de Recursos Humanos Web da Exemplar Sistemas antes de utilizar o Atualizador.");
+                        Mensagem.OkEmFalha(ex.Message);
                     }
                 }
                 else if (args[0].Contains(ArgumentosSRHWeb.Ajuda))

@@ -56,7 +56,7 @@ namespace SRHWeb.Configuracao
                 throw new Exception("Arquivo de configurações não informado.");
 
             if (!File.Exists(arqApps))
-                throw new Exception("Arquivo de configurações não encontrado.");
+                return false;
 
             try
             {
