@@ -35,7 +35,7 @@ namespace SRHeSocial
                 {
                     try
                     {
-                        if (arquivista.AbrirConfiguracoes(true))
+                        if (arquivista.AbrirConfiguracoes(false))
                         {
                             FormSRHeSocial frm = new FormSRHeSocial();
                             frm.Modo = Alledor.Utils.Base.Entidades.Enumeradores.ModoOperante.Atualizador;
@@ -49,9 +49,9 @@ namespace SRHeSocial
                             Mensagem.OkEmFalha("É necessário realizar uma instalação com o Instalador do Serviço do eSocial da Empresa Exemplo antes de utilizar o Atualizador.");
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        Mensagem.OkEmFalha("É necessário realizar uma instalação com o Instalador do Serviço do eSocial da Empresa Exemplo antes de utilizar o Atualizador.");
+                        Mensagem.OkEmFalha(ex.Message);
                     }
                 }
                 //Configuração
@@ -59,7 +59,7 @@ namespace SRHeSocial
                 {
                     try
                     {
-                        if (arquivista.AbrirConfiguracoes(true))
+                        if (arquivista.AbrirConfiguracoes(false))
                         {
                             FormCfgSRHeSocial frm = new FormCfgSRHeSocial();
                             frm.Modo = Alledor.Utils.Base.Entidades.Enumeradores.ModoOperante.Configurador;
@@ -73,9 +73,9 @@ namespace SRHeSocial
                             Mensagem.OkEmFalha("É necessário realizar uma instalação com o Instalador do Serviço do eSocial da Empresa Exemplo antes de utilizar o Configurador.");
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-                        Mensagem.OkEmFalha("É necessário realizar uma instalação com o Instalador do Serviço do eSocial da Empresa Exemplo antes de utilizar o Configurador.");
+                        Mensagem.OkEmFalha(ex.Message);
                     }
                 }
                 //Ajuda
