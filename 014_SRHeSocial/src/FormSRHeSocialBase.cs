@@ -154,9 +154,9 @@ namespace SRHeSocial
             bool retorno = false;
             try
             {
-                Microsoft.Win32.RegistryKey global = RegEdit.AbrirChaveEmLocalMachine();
-                Microsoft.Win32.RegistryKey subKey = global.OpenSubKey("Software\\Microsoft\\NET Framework Setup\\NDP\\v4\\Full");
-                retorno = subKey.GetValue("Install").ToString().Equals("1");
+                using (Microsoft.Win32.RegistryKey global = RegEdit.AbrirChaveEmLocalMachine())
+                using (Microsoft.Win32.RegistryKey subKey = global.OpenSubKey("Software\\Microsoft\\NET Framework Setup\\NDP\\v4\\Full"))
+                    retorno = subKey.GetValue("Install").ToString().Equals("1");
             }
             //Registro não instalado
             catch { retorno = false; }
@@ -176,9 +176,9 @@ namespace SRHeSocial
             {
                 try
                 {
-                    Microsoft.Win32.RegistryKey global = RegEdit.AbrirChaveEmLocalMachine();
-                    Microsoft.Win32.RegistryKey subKey = global.OpenSubKey("Software\\Microsoft\\NET Framework Setup\\NDP\\v4\\Full");
-                    retorno = (int.Parse(subKey.GetValue("Release").ToString()) >= 378389);
+                    using (Microsoft.Win32.RegistryKey global = RegEdit.AbrirChaveEmLocalMachine())
+                    using (Microsoft.Win32.RegistryKey subKey = global.OpenSubKey("Software\\Microsoft\\NET Framework Setup\\NDP\\v4\\Full"))
+                        retorno = (int.Parse(subKey.GetValue("Release").ToString()) >= 378389);
                 }
                 //Registro não instalado
                 catch { retorno = false; }
