@@ -62,9 +62,9 @@ namespace ServicoDeComunicacao
                 ? null
                 : RetornoDoEnvioDoLoteDeEventos.OuterXml;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                throw ex;
+                throw;
             }
             finally
             {
