@@ -2,7 +2,7 @@
 # Starts the eSocial service in one of its three starts, after what each needs before it:
 #  - Firebird 3 running (scripts/firebird.sh);
 #  - the database /var/lib/firebird/3.0/data/esocial.fdb (the "Alledor" connection string of every start's config),
-#    created from 001_Dados/sql/esquema.sql when missing, with the user ESOCIAL (password esocial, role RDB$ADMIN)
+#    created from Dados/sql/esquema.sql when missing, with the user ESOCIAL (password esocial, role RDB$ADMIN)
 #    the configs connect with; the row RHVERSAOSISTEMASCOMPL 'ServicoDoeSocial' set to $VERSAO (default 1.2.1,
 #    the layout version Configuracao.Configure wires) and a RHVERSAOSISTEMA row;
 #  - the test certificate in Mono's store "MY" (scripts/certificado.sh) and mapped, in RHESOCIALEMPRESACERTIFICADO,
@@ -11,7 +11,7 @@
 #  - the start built (dotnet build) with its userSettings.config, appSettings.config and the log directory they name.
 # Then:
 #   windows  mono-service -d:<bin> --no-daemon ServicoeSocialWindows.exe  (stop with SIGTERM or Ctrl+C)
-#   web      xsp4 --root 005_ServicoeSocialWeb --address 127.0.0.1 --port $PORTA_WEB (default 8080) --nonstop, through
+#   web      xsp4 --root ServicoeSocialWeb --address 127.0.0.1 --port $PORTA_WEB (default 8080) --nonstop, through
 #            its stand-in stubs/ServidorAspNet, plus the first request that starts the application (stop: SIGTERM)
 #   console  mono Testes.exe: in this terminal, or without one in the tmux session "esocial-testes"
 #            (a key ends it: tmux send-keys -t esocial-testes Enter)
@@ -22,9 +22,9 @@ raiz=$PWD
 export MONO_IOMAP=all
 
 case "${1:-}" in
-  windows) projeto=013_ServicoeSocialWindows/ServicoeSocialWindows.csproj; base=013_ServicoeSocialWindows/bin/Debug/net48 ;;
-  web)     projeto=005_ServicoeSocialWeb/ServicoeSocialWeb.csproj; base=005_ServicoeSocialWeb ;;
-  console) projeto=007_Testes/Testes.csproj; base=007_Testes/bin/Debug/net48 ;;
+  windows) projeto=ServicoeSocialWindows/ServicoeSocialWindows.csproj; base=ServicoeSocialWindows/bin/Debug/net48 ;;
+  web)     projeto=ServicoeSocialWeb/ServicoeSocialWeb.csproj; base=ServicoeSocialWeb ;;
+  console) projeto=Testes/Testes.csproj; base=Testes/bin/Debug/net48 ;;
   *) echo "Uso: $0 windows|web|console" >&2; exit 2 ;;
 esac
 versao="${VERSAO:-1.2.1}"
@@ -36,7 +36,7 @@ banco=/var/lib/firebird/3.0/data/esocial.fdb
 sql() { isql-fb -q -b -user SYSDBA -password "$senha" "127.0.0.1/3050:$banco"; }
 if [ ! -f "$banco" ]; then
   { echo "CREATE DATABASE '127.0.0.1/3050:$banco' USER 'SYSDBA' PASSWORD '$senha' DEFAULT CHARACTER SET UTF8;"
-    cat 001_Dados/sql/esquema.sql
+    cat Dados/sql/esquema.sql
     echo "INSERT INTO RHVERSAOSISTEMA (VERSAOSISTEMA) VALUES ('1.0');"
     echo "CREATE OR ALTER USER ESOCIAL PASSWORD 'esocial';"
     echo 'GRANT RDB$ADMIN TO ESOCIAL;'

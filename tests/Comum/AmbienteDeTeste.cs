@@ -1,14 +1,14 @@
 /*
  * Test environment of the eSocial service, shared by the test projects.
- * Link it into a test project that references 001_Dados/Dados.csproj with
+ * Link it into a test project that references Dados/Dados.csproj with
  *   <Compile Include="../Comum/*.cs" />
- *   <None Include="../../001_Dados/sql/esquema.sql" Link="esquema.sql" CopyToOutputDirectory="PreserveNewest" />
+ *   <None Include="../../Dados/sql/esquema.sql" Link="esquema.sql" CopyToOutputDirectory="PreserveNewest" />
  *
  * Entry point: AmbienteDeTeste.Preparar(tamanhoDoPacoteDeEventos, versaoDoServico), called before
  * anything reads the configuration (e.g. in the test class constructor). It does its work once per
  * test assembly (later calls only return):
  *  1. Creates a fresh UTF8 Firebird database, /tmp/esocial-<assembly>-<pid>.fdb, from
- *     001_Dados/sql/esquema.sql (copied next to the tests) with isql-fb. The server is Firebird 3 on
+ *     Dados/sql/esquema.sql (copied next to the tests) with isql-fb. The server is Firebird 3 on
  *     127.0.0.1:3050, started by scripts/firebird.sh; the SYSDBA password is read from
  *     /etc/firebird/3.0/SYSDBA.password.
  *     The database is dropped when the test assembly ends.

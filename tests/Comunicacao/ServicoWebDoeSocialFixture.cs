@@ -16,7 +16,7 @@ namespace Testes.Comunicacao
 {
     /// <summary>
     /// Starts the eSocial stand-in (stubs/ServicoWebDoeSocial) on a free port, points the client endpoints of
-    /// 012_ServicoDeComunicacao/system.serviceModel.config at it, writes the start's userSettings/appSettings.config
+    /// ServicoDeComunicacao/system.serviceModel.config at it, writes the start's userSettings/appSettings.config
     /// and makes a test certificate with openssl (kept in memory only).
     /// </summary>
     public class ServicoWebDoeSocialFixture : IDisposable

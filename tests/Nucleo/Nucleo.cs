@@ -1,5 +1,5 @@
 /*
- * The core wired by Configuracao.Configure (010_Inicializador) with RHVERSAOSISTEMASCOMPL = 1.2.1 over the test
+ * The core wired by Configuracao.Configure (Inicializador) with RHVERSAOSISTEMASCOMPL = 1.2.1 over the test
  * database of tests/Comum; IFabricaDeServico is the layout's factory, so each pending event gets its own
  * RHESOCIALEVENTOS1000 / RHESOCIALEVENTOS1005 row too.
  */

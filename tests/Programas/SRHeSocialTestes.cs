@@ -55,7 +55,7 @@ namespace Testes.Programas
             string aplicacao = Path.Combine(Ambiente.Pasta, "ServicoeSocial");
             Directory.CreateDirectory(aplicacao);
             Ambiente.Iis(Site, "eSocial", Ambiente.Pasta, "", "ServicoeSocial");
-            string construido = AppDomain.CurrentDomain.BaseDirectory.Replace("tests/Programas", "014_SRHeSocial") + "/ServicoeSocialWeb";
+            string construido = AppDomain.CurrentDomain.BaseDirectory.Replace("tests/Programas", "SRHeSocial") + "/ServicoeSocialWeb";
             Process.Start("cp", "-r " + construido + " " + Ambiente.Pacote("ServicoeSocialWeb")).WaitForExit();
             return aplicacao;
         }

@@ -1,7 +1,7 @@
 /*
  * The service as mono-service runs it, over the test database of tests/Comum and the eSocial stand-in
  * (stubs/ServicoWebDoeSocial, started on a free port). Each run is a fresh AppDomain whose configuration file
- * carries the connection string "Alledor" and the client endpoints of 012_ServicoDeComunicacao/system.serviceModel.config
+ * carries the connection string "Alledor" and the client endpoints of ServicoDeComunicacao/system.serviceModel.config
  * pointed at the stand-in (Mono reads a domain's configuration once; ObjectFactory is static per domain).
  * There the Windows service (013) is created and OnStart/OnStop are called as mono-service calls them.
  * The service's cycles run every 2 seconds; company E1 signs with the test certificate of scripts/certificado.sh.
