@@ -7,7 +7,6 @@ using StructureMap;
 
 using Dominio.Base.Escuta;
 using Dominio.Base.Logs;
-using Dominio.Base.Binarios.LibZlib;
 using Dominio.Base.Lotes;
 using Dominio.Base.Lotes.Entidades;
 using Dominio.Base.Lotes.EntidadesDoeSocial;

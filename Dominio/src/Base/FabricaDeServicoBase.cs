@@ -3,7 +3,6 @@ namespace Dominio.Base {
     using Base.Eventos.Repositorios;
     using Base.Eventos.Servicos;
     using Base.Extensoes;
-    using Base.Serializador;
     using Base.TiposComplexos;
     using StructureMap;
     using System;

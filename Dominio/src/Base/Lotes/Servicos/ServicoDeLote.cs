@@ -10,7 +10,6 @@ using Dominio.Base.Extensoes;
 using Dominio.Base.Lotes.EntidadesDoeSocial.Envio;
 using Dominio.Base.TiposComplexos;
 using Dominio.Base.Lotes.EntidadesDoeSocial.Lote;
-using Dominio.Base.Lotes.EntidadesDoeSocial.Retorno;
 using Dominio.Base.Xml.Servicos;
 
 namespace Dominio.Base.Lotes.Servicos
