@@ -701,7 +701,7 @@ namespace Dados.AdmissaoIngressoDeTrabalhador.Versao_2_2_02.Repositorios
 
         public override EventoDoeSocialDeAdmissaoIngressoDeTrabalhador MapearEventoParaEventoDoeSocial(EventoDeAdmissaoIngressoDeTrabalhador Evento)
         {
-            EventoDoeSocialDeAdmissaoIngressoDeTrabalhador EValueDoeSocial = new EventoDoeSocialDeAdmissaoIngressoDeTrabalhador()
+            EventoDoeSocialDeAdmissaoIngressoDeTrabalhador eventoDoeSocial = new EventoDoeSocialDeAdmissaoIngressoDeTrabalhador()
             {
                 evtAdmissao = new eSocialEvtAdmissao()
                 {
@@ -725,15 +725,15 @@ namespace Dados.AdmissaoIngressoDeTrabalhador.Versao_2_2_02.Repositorios
             try
             {
                 // Trabalhador / Vínculo
-                EValueDoeSocial.evtAdmissao.trabalhador = MapearTrabalhador(Evento);
-                EValueDoeSocial.evtAdmissao.vinculo = MapearVinculo(Evento);
+                eventoDoeSocial.evtAdmissao.trabalhador = MapearTrabalhador(Evento);
+                eventoDoeSocial.evtAdmissao.vinculo = MapearVinculo(Evento);
             }
             catch (System.Exception exc)
             {
                 throw new System.Exception(String.Format("Erro ao mapear {0} do evento S-2200 - Admissão / Ingresso de Trabalhador. EventoeSocial: {1}.", Evento.TipoOperacaoeSocial.ObterDescricao(), Evento.EventoeSocial), exc);
             }
 
-            return EValueDoeSocial;
+            return eventoDoeSocial;
         }
     }
 }

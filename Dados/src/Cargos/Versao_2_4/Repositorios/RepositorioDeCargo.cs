@@ -136,7 +136,7 @@ namespace Dados.Cargos.Versao_2_4.Repositorios
 
         public override EventoDoeSocialDeCargo MapearEventoParaEventoDoeSocial(EventoDeCargo Evento)
         {            
-            var eventoReinfR1050 = new EventoDoeSocialDeCargo()
+            var eventoDoeSocial = new EventoDoeSocialDeCargo()
             {
                 evtTabCargo = new eSocialEvtTabCargo()
                 {
@@ -159,13 +159,13 @@ namespace Dados.Cargos.Versao_2_4.Repositorios
             try
             {
                 if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Inclusao)
-                    eventoReinfR1050.evtTabCargo.infoCargo.Item = MapearEventoParaInclusao(Evento);
+                    eventoDoeSocial.evtTabCargo.infoCargo.Item = MapearEventoParaInclusao(Evento);
 
                 else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Alteracao)
-                    eventoReinfR1050.evtTabCargo.infoCargo.Item = MapearEventoParaAlteracao(Evento);
+                    eventoDoeSocial.evtTabCargo.infoCargo.Item = MapearEventoParaAlteracao(Evento);
 
                 else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Exclusao)
-                    eventoReinfR1050.evtTabCargo.infoCargo.Item = MapearEventoParaExclusao(Evento);
+                    eventoDoeSocial.evtTabCargo.infoCargo.Item = MapearEventoParaExclusao(Evento);
             }
             catch (Exception ex)
             {
@@ -176,7 +176,7 @@ namespace Dados.Cargos.Versao_2_4.Repositorios
                     ex);
             }
 
-            return eventoReinfR1050;
+            return eventoDoeSocial;
         }
     }
 }

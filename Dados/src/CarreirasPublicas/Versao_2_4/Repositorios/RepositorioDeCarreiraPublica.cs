@@ -36,7 +36,7 @@ namespace Dados.CarreirasPublicas.Versao_2_4.Repositorios
         }
         private eSocialEvtTabCarreiraInfoCarreiraAlteracao MapearEventoParaAlteracao(EventoDeCarreiraPublica Evento)
         {
-            var EventoAInserir = new eSocialEvtTabCarreiraInfoCarreiraAlteracao
+            var EventoAAlterar = new eSocialEvtTabCarreiraInfoCarreiraAlteracao
             {
                 ideCarreira = new TIdeCarreira
                 {
@@ -58,11 +58,11 @@ namespace Dados.CarreirasPublicas.Versao_2_4.Repositorios
                 },
             };
 
-            return EventoAInserir;
+            return EventoAAlterar;
         }
         private eSocialEvtTabCarreiraInfoCarreiraExclusao MapearEventoParaExclusao(EventoDeCarreiraPublica Evento)
         {
-            var EventoAInserir = new eSocialEvtTabCarreiraInfoCarreiraExclusao
+            var EventoAExcluir = new eSocialEvtTabCarreiraInfoCarreiraExclusao
             {
                 ideCarreira = new TIdeCarreira
                 {
@@ -72,7 +72,7 @@ namespace Dados.CarreirasPublicas.Versao_2_4.Repositorios
                 },
             };
 
-            return EventoAInserir;
+            return EventoAExcluir;
         }
 
         public override EventoDeCarreiraPublica ObterPorId(string EventoeSocial)

@@ -13,7 +13,7 @@ namespace Dados.Funcoes.Versao_2_2_02.Repositorios
     {
         private eSocialEvtTabFuncaoInfoFuncaoInclusao MapearEventoParaInclusao(EventoDeFuncao Evento)
         {
-            var __retorno = new eSocialEvtTabFuncaoInfoFuncaoInclusao()
+            var retorno = new eSocialEvtTabFuncaoInfoFuncaoInclusao()
             {
                 ideFuncao = new TIdeFuncao
                 {
@@ -27,11 +27,11 @@ namespace Dados.Funcoes.Versao_2_2_02.Repositorios
                     dscFuncao = Evento.DescricaoFuncao
                 }
             };
-            return __retorno;
+            return retorno;
         }
         private eSocialEvtTabFuncaoInfoFuncaoAlteracao MapearEventoParaAlteracao(EventoDeFuncao Evento)
         {
-            var __retorno = new eSocialEvtTabFuncaoInfoFuncaoAlteracao()
+            var retorno = new eSocialEvtTabFuncaoInfoFuncaoAlteracao()
             {
                 ideFuncao = new TIdeFuncao
                 {
@@ -52,11 +52,11 @@ namespace Dados.Funcoes.Versao_2_2_02.Repositorios
                     fimValid = Evento.NovaValidadeFim.FormatoAnoMes()
                 }
             };
-            return __retorno;
+            return retorno;
         }
         private eSocialEvtTabFuncaoInfoFuncaoExclusao MapearEventoParaExclusao(EventoDeFuncao Evento)
         {
-            var __retorno = new eSocialEvtTabFuncaoInfoFuncaoExclusao()
+            var retorno = new eSocialEvtTabFuncaoInfoFuncaoExclusao()
             {
                 ideFuncao = new TIdeFuncao
                 {
@@ -65,15 +65,15 @@ namespace Dados.Funcoes.Versao_2_2_02.Repositorios
                     fimValid = Evento.TerminoValidade.FormatoAnoMes()
                 }
             };
-            return __retorno;
+            return retorno;
         }
 
         public override EventoDeFuncao ObterPorId(String EventoeSocial)
         {
-            var __retorno = base.ObterPorId(EventoeSocial);
+            var retorno = base.ObterPorId(EventoeSocial);
 
             ServicoDeDados.AdicionarParametro("EventoeSocial", EventoeSocial);
-            var __Sql = @"
+            var sql = @"
             Select
                 FuncaoeSocial,
                 InicioValidade,
@@ -88,17 +88,17 @@ namespace Dados.Funcoes.Versao_2_2_02.Repositorios
                 EventoeSocial = :EventoeSocial
         ";
 
-            var __row = ServicoDeDados.ExecutarConsulta(__Sql).Rows[0];
+            var registro = ServicoDeDados.ExecutarConsulta(sql).Rows[0];
 
-            __retorno.FuncaoeSocial = __row.Campo<String>("FuncaoeSocial");
-            __retorno.InicioValidade = __row.Campo<DateTime>("InicioValidade");
-            __retorno.TerminoValidade = __row.Campo<DateTime?>("TerminoValidade");
-            __retorno.DescricaoFuncao = __row.Campo<String>("DescricaoFuncao");
-            __retorno.CBOeSocial = __row.Campo<String>("CBOeSocial");
-            __retorno.NovaValidadeIni = __row.Campo<DateTime?>("NovaValidadeIni");
-            __retorno.NovaValidadeFim = __row.Campo<DateTime?>("NovaValidadeFim");
+            retorno.FuncaoeSocial = registro.Campo<String>("FuncaoeSocial");
+            retorno.InicioValidade = registro.Campo<DateTime>("InicioValidade");
+            retorno.TerminoValidade = registro.Campo<DateTime?>("TerminoValidade");
+            retorno.DescricaoFuncao = registro.Campo<String>("DescricaoFuncao");
+            retorno.CBOeSocial = registro.Campo<String>("CBOeSocial");
+            retorno.NovaValidadeIni = registro.Campo<DateTime?>("NovaValidadeIni");
+            retorno.NovaValidadeFim = registro.Campo<DateTime?>("NovaValidadeFim");
 
-            return __retorno;
+            return retorno;
         }
 
         public override void Editar(EventoDeFuncao Evento)
@@ -109,7 +109,7 @@ namespace Dados.Funcoes.Versao_2_2_02.Repositorios
 
         public override EventoDoeSocialDeFuncao MapearEventoParaEventoDoeSocial(EventoDeFuncao Evento)
         {
-            var __retorno = new EventoDoeSocialDeFuncao()
+            var retorno = new EventoDoeSocialDeFuncao()
             {
                 evtTabFuncao = new eSocialEvtTabFuncao()
                 {
@@ -133,15 +133,15 @@ namespace Dados.Funcoes.Versao_2_2_02.Repositorios
             {
                 if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Inclusao)
                 {
-                    __retorno.evtTabFuncao.infoFuncao.Item = this.MapearEventoParaInclusao(Evento);
+                    retorno.evtTabFuncao.infoFuncao.Item = this.MapearEventoParaInclusao(Evento);
                 }
                 else if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Alteracao)
                 {
-                    __retorno.evtTabFuncao.infoFuncao.Item = this.MapearEventoParaAlteracao(Evento);
+                    retorno.evtTabFuncao.infoFuncao.Item = this.MapearEventoParaAlteracao(Evento);
                 }
                 else if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Exclusao)
                 {
-                    __retorno.evtTabFuncao.infoFuncao.Item = this.MapearEventoParaExclusao(Evento);
+                    retorno.evtTabFuncao.infoFuncao.Item = this.MapearEventoParaExclusao(Evento);
                 }
             }
             catch (Exception ex)
@@ -149,7 +149,7 @@ namespace Dados.Funcoes.Versao_2_2_02.Repositorios
                 throw new Exception(String.Format("Erro ao mapear {0} do evento S-1040 - Funções. EventoeSocial: {1}.", Evento.TipoOperacaoeSocial.ObterDescricao(), Evento.EventoeSocial), ex);
             }
 
-            return __retorno;
+            return retorno;
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
 
         private eSocialEvtInfoEmpregadorInfoEmpregadorInclusao MapearEventoParaInclusao(EventoDeInformacoesDoEmpregador Evento)
         {
-            var BeneficioeSocial = new eSocialEvtInfoEmpregadorInfoEmpregadorInclusao
+            var inclusao = new eSocialEvtInfoEmpregadorInfoEmpregadorInclusao
                                            {
                                                idePeriodo = new TIdePeriodo
                                                                 {
@@ -42,7 +42,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
 
             #region dados de isenção
 
-            BeneficioeSocial.infoCadastro.dadosIsencao = string.IsNullOrEmpty(Evento.SiglaMinLeiIsencao) ? null :
+            inclusao.infoCadastro.dadosIsencao = string.IsNullOrEmpty(Evento.SiglaMinLeiIsencao) ? null :
                                                         new TInfoEmpregadorDadosIsencao
                                                             {
                                                                 ideMinLei = Evento.SiglaMinLeiIsencao,
@@ -61,7 +61,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
 
             #region dados de contato 
 
-            BeneficioeSocial.infoCadastro.contato = new TInfoEmpregadorContato
+            inclusao.infoCadastro.contato = new TInfoEmpregadorContato
                                                         {
                                                             nmCtt = Evento.NomeContatoeSocial,
                                                             cpfCtt = Evento.CPFContatoeSocial,
@@ -74,7 +74,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
 
             #region dados da ops
 
-            BeneficioeSocial.infoCadastro.infoOP = string.IsNullOrEmpty(Evento.NumeroSIAFI) ? null :
+            inclusao.infoCadastro.infoOP = string.IsNullOrEmpty(Evento.NumeroSIAFI) ? null :
                                                    new TInfoEmpregadorInfoOP
                                                        {
                                                            nrSiafi = Evento.NumeroSIAFI,
@@ -96,7 +96,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
                                                                           }
                                                        };
 
-            BeneficioeSocial.infoCadastro.infoOrgInternacional = string.IsNullOrEmpty(Evento.IndicAcordoInternac) ? null :
+            inclusao.infoCadastro.infoOrgInternacional = string.IsNullOrEmpty(Evento.IndicAcordoInternac) ? null :
                                                       new TInfoEmpregadorInfoOrgInternacional()
                                                           {
                                                               indAcordoIsenMulta = Evento.IndicAcordoInternac.ConverterParaSByte()
@@ -106,7 +106,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
 
             #region dados do software house
 
-            BeneficioeSocial.infoCadastro.softwareHouse =
+            inclusao.infoCadastro.softwareHouse =
                 string.IsNullOrEmpty(Evento.InscricaoSoftHouse) ? null :
                 new List<TInfoEmpregadorSoftwareHouse>()
                     {
@@ -124,7 +124,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
 
             #region dados dos indicadores
 
-            BeneficioeSocial.infoCadastro.infoComplementares = new TInfoEmpregadorInfoComplementares
+            inclusao.infoCadastro.infoComplementares = new TInfoEmpregadorInfoComplementares
                                                                               {
                                                                                   situacaoPJ = string.IsNullOrEmpty(Evento.IndicSituacaoEspecial) ? null :
                                                                                                new TInfoEmpregadorInfoComplementaresSituacaoPJ()
@@ -140,12 +140,12 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
 
             #endregion
 
-            return BeneficioeSocial;
+            return inclusao;
         }
 
         private eSocialEvtInfoEmpregadorInfoEmpregadorAlteracao MapearEventoParaAlteracao(EventoDeInformacoesDoEmpregador Evento)
         {
-            var BeneficioeSocial = new eSocialEvtInfoEmpregadorInfoEmpregadorAlteracao
+            var alteracao = new eSocialEvtInfoEmpregadorInfoEmpregadorAlteracao
             {
                 idePeriodo = new TIdePeriodo
                 {
@@ -170,7 +170,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
 
             #region dados de isenção
 
-            BeneficioeSocial.infoCadastro.dadosIsencao = string.IsNullOrEmpty(Evento.SiglaMinLeiIsencao) ? null :
+            alteracao.infoCadastro.dadosIsencao = string.IsNullOrEmpty(Evento.SiglaMinLeiIsencao) ? null :
                                                         new TInfoEmpregadorDadosIsencao
                                                         {
                                                             ideMinLei = Evento.SiglaMinLeiIsencao,
@@ -189,7 +189,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
 
             #region dados de contato 
 
-            BeneficioeSocial.infoCadastro.contato = new TInfoEmpregadorContato
+            alteracao.infoCadastro.contato = new TInfoEmpregadorContato
                                                         {
                                                             nmCtt = Evento.NomeContatoeSocial,
                                                             cpfCtt = Evento.CPFContatoeSocial,
@@ -202,7 +202,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
 
             #region dados da ops
 
-            BeneficioeSocial.infoCadastro.infoOP = string.IsNullOrEmpty(Evento.NumeroSIAFI) ? null :
+            alteracao.infoCadastro.infoOP = string.IsNullOrEmpty(Evento.NumeroSIAFI) ? null :
                                                    new TInfoEmpregadorInfoOP
                                                        {
                                                            nrSiafi = Evento.NumeroSIAFI,
@@ -224,7 +224,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
                                                                       }
                                                        };
 
-            BeneficioeSocial.infoCadastro.infoOrgInternacional = string.IsNullOrEmpty(Evento.IndicAcordoInternac) ? null :
+            alteracao.infoCadastro.infoOrgInternacional = string.IsNullOrEmpty(Evento.IndicAcordoInternac) ? null :
                                                       new TInfoEmpregadorInfoOrgInternacional()
                                                       {
                                                           indAcordoIsenMulta = Evento.IndicAcordoInternac.ConverterParaSByte()
@@ -234,7 +234,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
 
             #region dados do software house
 
-            BeneficioeSocial.infoCadastro.softwareHouse =
+            alteracao.infoCadastro.softwareHouse =
                 string.IsNullOrEmpty(Evento.InscricaoSoftHouse) ? null :
                 new List<TInfoEmpregadorSoftwareHouse>()
                     {
@@ -252,7 +252,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
 
             #region dados dos indicadores
 
-            BeneficioeSocial.infoCadastro.infoComplementares = new TInfoEmpregadorInfoComplementares
+            alteracao.infoCadastro.infoComplementares = new TInfoEmpregadorInfoComplementares
             {
                 situacaoPJ = string.IsNullOrEmpty(Evento.IndicSituacaoEspecial) ? null :
                                 new TInfoEmpregadorInfoComplementaresSituacaoPJ()
@@ -270,7 +270,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
 
             #region dados de nova validade
             
-            BeneficioeSocial.novaValidade = Evento.NovaValidadeIni == null ? null :
+            alteracao.novaValidade = Evento.NovaValidadeIni == null ? null :
                                                     new TPeriodoValidade
                                                         {
                                                             iniValid = Evento.NovaValidadeIni.FormatoAnoMes(),
@@ -279,12 +279,12 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
 
             #endregion
 
-            return BeneficioeSocial;
+            return alteracao;
         }
 
         private eSocialEvtInfoEmpregadorInfoEmpregadorExclusao MapearEventoParaExclusao(EventoDeInformacoesDoEmpregador Evento)
         {
-            var BeneficioeSocial = new eSocialEvtInfoEmpregadorInfoEmpregadorExclusao
+            var exclusao = new eSocialEvtInfoEmpregadorInfoEmpregadorExclusao
                                            {
                                                idePeriodo = new TIdePeriodo
                                                                 {
@@ -293,7 +293,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
                                                                 }
                                            };
 
-            return BeneficioeSocial;
+            return exclusao;
         }
 
         #endregion
@@ -425,7 +425,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
         {
             #region Montando a entidade do evento
 
-            var BeneficioeSocial = new EventoDoeSocialDeInformacoesDoEmpregador
+            var eventoDoeSocial = new EventoDoeSocialDeInformacoesDoEmpregador
                                        {
                                            #region evtInfoEmpregador
 
@@ -462,11 +462,11 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
                 #region Monta o evento(Inclusão, Alteração e Exclusão - Precisa verificar o tipo de evento antes de montar a estrutura)
 
                 if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Inclusao)
-                    BeneficioeSocial.evtInfoEmpregador.infoEmpregador.Item = MapearEventoParaInclusao(Evento);
+                    eventoDoeSocial.evtInfoEmpregador.infoEmpregador.Item = MapearEventoParaInclusao(Evento);
                 else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Alteracao)
-                    BeneficioeSocial.evtInfoEmpregador.infoEmpregador.Item = MapearEventoParaAlteracao(Evento);
+                    eventoDoeSocial.evtInfoEmpregador.infoEmpregador.Item = MapearEventoParaAlteracao(Evento);
                 else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Exclusao)
-                    BeneficioeSocial.evtInfoEmpregador.infoEmpregador.Item = MapearEventoParaExclusao(Evento);
+                    eventoDoeSocial.evtInfoEmpregador.infoEmpregador.Item = MapearEventoParaExclusao(Evento);
 
                 #endregion
             }
@@ -477,7 +477,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_2_02.Repositorios
 
             #endregion
 
-            return BeneficioeSocial;
+            return eventoDoeSocial;
         }
 
         #endregion

@@ -399,7 +399,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_4_01.Repositorios
 
         public override EventoDoeSocialDeInformacoesDoEmpregador MapearEventoParaEventoDoeSocial(EventoDeInformacoesDoEmpregador Evento)
         {
-            var SocialEvento = new EventoDoeSocialDeInformacoesDoEmpregador {
+            var eventoDoeSocial = new EventoDoeSocialDeInformacoesDoEmpregador {
                 evtInfoEmpregador = new eSocialEvtInfoEmpregador {
                     Id = Evento.EventoeSocial,
                     ideEvento = new TIdeCadastro {
@@ -418,18 +418,18 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_4_01.Repositorios
             try
             {
                 if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Inclusao)
-                    SocialEvento.evtInfoEmpregador.infoEmpregador.Item = MapearEventoParaInclusao(Evento);
+                    eventoDoeSocial.evtInfoEmpregador.infoEmpregador.Item = MapearEventoParaInclusao(Evento);
                 else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Alteracao)
-                    SocialEvento.evtInfoEmpregador.infoEmpregador.Item = MapearEventoParaAlteracao(Evento);
+                    eventoDoeSocial.evtInfoEmpregador.infoEmpregador.Item = MapearEventoParaAlteracao(Evento);
                 else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Exclusao)
-                    SocialEvento.evtInfoEmpregador.infoEmpregador.Item = MapearEventoParaExclusao(Evento);
+                    eventoDoeSocial.evtInfoEmpregador.infoEmpregador.Item = MapearEventoParaExclusao(Evento);
             }
             catch (Exception ex)
             {
                 throw new Exception(string.Format("Erro ao mapear {0} do evento S-1000 - Informações do Empregador. EventoeSocial: {1}.", Evento.TipoOperacaoeSocial.ObterDescricao(), Evento.EventoeSocial), ex);
             }
 
-            return SocialEvento;
+            return eventoDoeSocial;
         }
 
         #endregion

@@ -12,7 +12,7 @@ namespace Dados.ProcessosAdministrativos.Versao_2_4_01.Repositorios
     {
         private eSocialEvtTabProcessoInfoProcessoInclusao MapearEventoParaInclusao(EventoDeProcessoAdministrativo evento)
         {
-            var intEvtTabProcessoInfoProcessoInclusao = new eSocialEvtTabProcessoInfoProcessoInclusao
+            var inclusao = new eSocialEvtTabProcessoInfoProcessoInclusao
             {
                 ideProcesso = new TIdeProcesso
                 {
@@ -29,7 +29,7 @@ namespace Dados.ProcessosAdministrativos.Versao_2_4_01.Repositorios
                 }
             };
 
-            intEvtTabProcessoInfoProcessoInclusao.dadosProc.dadosProcJud = String.IsNullOrEmpty(evento.UFVara) ? null : new TDadosProcDadosProcJud
+            inclusao.dadosProc.dadosProcJud = String.IsNullOrEmpty(evento.UFVara) ? null : new TDadosProcDadosProcJud
             {
                 ufVara = evento.UFVara.ConverterParaEnumerador<TDadosProcDadosProcJudUfVara>(),
                 codMunic = evento.CodigoMunicipioIBGE,
@@ -38,10 +38,10 @@ namespace Dados.ProcessosAdministrativos.Versao_2_4_01.Repositorios
 
             if (evento.InformacoesDeSuspensao.Count > 0)
             {
-                intEvtTabProcessoInfoProcessoInclusao.dadosProc.infoSusp = new List<TDadosProcInfoSusp>();
+                inclusao.dadosProc.infoSusp = new List<TDadosProcInfoSusp>();
 
                 foreach (var item in evento.InformacoesDeSuspensao)
-                    intEvtTabProcessoInfoProcessoInclusao.dadosProc.infoSusp.Add(new TDadosProcInfoSusp
+                    inclusao.dadosProc.infoSusp.Add(new TDadosProcInfoSusp
                     {
                         codSusp = item.CodigoIndicSuspProc,
                         indSusp = item.IndicativoDecisao,
@@ -50,13 +50,13 @@ namespace Dados.ProcessosAdministrativos.Versao_2_4_01.Repositorios
                     });
             }
 
-            return intEvtTabProcessoInfoProcessoInclusao;
+            return inclusao;
         }
 
 
         private eSocialEvtTabProcessoInfoProcessoAlteracao MapearEventoParaAlteracao(EventoDeProcessoAdministrativo evento)
         {
-            var intEvtTabProcessoInfoProcessoAlteracao = new eSocialEvtTabProcessoInfoProcessoAlteracao
+            var alteracao = new eSocialEvtTabProcessoInfoProcessoAlteracao
             {
                 ideProcesso = new TIdeProcesso
                 {
@@ -73,7 +73,7 @@ namespace Dados.ProcessosAdministrativos.Versao_2_4_01.Repositorios
                 }
             };
 
-            intEvtTabProcessoInfoProcessoAlteracao.dadosProc.dadosProcJud = String.IsNullOrEmpty(evento.UFVara) ? null : new TDadosProcDadosProcJud
+            alteracao.dadosProc.dadosProcJud = String.IsNullOrEmpty(evento.UFVara) ? null : new TDadosProcDadosProcJud
             {
                 ufVara = evento.UFVara.ConverterParaEnumerador<TDadosProcDadosProcJudUfVara>(),
                 codMunic = evento.CodigoMunicipioIBGE,
@@ -82,10 +82,10 @@ namespace Dados.ProcessosAdministrativos.Versao_2_4_01.Repositorios
 
             if (evento.InformacoesDeSuspensao.Count > 0)
             {
-                intEvtTabProcessoInfoProcessoAlteracao.dadosProc.infoSusp = new List<TDadosProcInfoSusp>();
+                alteracao.dadosProc.infoSusp = new List<TDadosProcInfoSusp>();
 
                 foreach (var item in evento.InformacoesDeSuspensao)
-                    intEvtTabProcessoInfoProcessoAlteracao.dadosProc.infoSusp.Add(new TDadosProcInfoSusp
+                    alteracao.dadosProc.infoSusp.Add(new TDadosProcInfoSusp
                     {
                         codSusp = item.CodigoIndicSuspProc,
                         indSusp = item.IndicativoDecisao,
@@ -94,13 +94,13 @@ namespace Dados.ProcessosAdministrativos.Versao_2_4_01.Repositorios
                     });
             }
 
-            intEvtTabProcessoInfoProcessoAlteracao.novaValidade = !evento.NovaValidadeIni.HasValue ? null : new TPeriodoValidade
+            alteracao.novaValidade = !evento.NovaValidadeIni.HasValue ? null : new TPeriodoValidade
             {
                 iniValid = evento.NovaValidadeIni.FormatoAnoMes(),
                 fimValid = !evento.NovaValidadeFim.HasValue ? null : evento.NovaValidadeFim.FormatoAnoMes(),
             };
 
-            return intEvtTabProcessoInfoProcessoAlteracao;
+            return alteracao;
         }
 
         private eSocialEvtTabProcessoInfoProcessoExclusao MapearEventoParaExclusao(EventoDeProcessoAdministrativo evento)

@@ -613,7 +613,7 @@ namespace Dados.RemuneracaoDeTrabalhador.Versao_2_2_02.Repositorios
 
 		public override EventoDoeSocialDeRemuneracaoDeTrabalhador MapearEventoParaEventoDoeSocial(EventoDeRemuneracaoDeTrabalhador Evento)
 		{
-			var eventoDoC = new EventoDoeSocialDeRemuneracaoDeTrabalhador
+			var eventoDoeSocial = new EventoDoeSocialDeRemuneracaoDeTrabalhador
 			{
 				evtRemun = new eSocialEvtRemun
 				{
@@ -640,15 +640,15 @@ namespace Dados.RemuneracaoDeTrabalhador.Versao_2_2_02.Repositorios
 			};
 			try
 			{
-				eventoDoC.evtRemun.ideTrabalhador.infoMV = Evento.IndicadorContribPrev == null ? null : new eSocialEvtRemunIdeTrabalhadorInfoMV
+				eventoDoeSocial.evtRemun.ideTrabalhador.infoMV = Evento.IndicadorContribPrev == null ? null : new eSocialEvtRemunIdeTrabalhadorInfoMV
 				{
 					indMV = Evento.IndicadorContribPrev.ConverterParaSByte()
 				};
-				if ((eventoDoC.evtRemun.ideTrabalhador.infoMV != null) && (Evento.OutrasEmpresas.Count > 0))
+				if ((eventoDoeSocial.evtRemun.ideTrabalhador.infoMV != null) && (Evento.OutrasEmpresas.Count > 0))
 				{
-					eventoDoC.evtRemun.ideTrabalhador.infoMV.remunOutrEmpr = new List<TRemunOutrasEmpresas>();
+					eventoDoeSocial.evtRemun.ideTrabalhador.infoMV.remunOutrEmpr = new List<TRemunOutrasEmpresas>();
 					foreach (var outra in Evento.OutrasEmpresas)
-						eventoDoC.evtRemun.ideTrabalhador.infoMV.remunOutrEmpr.Add(new TRemunOutrasEmpresas
+						eventoDoeSocial.evtRemun.ideTrabalhador.infoMV.remunOutrEmpr.Add(new TRemunOutrasEmpresas
 						{
 							tpInsc = outra.TipoInscrEmpregador.ConverterParaSByte(),
 							nrInsc = outra.InscricaoEmpregador,
@@ -658,7 +658,7 @@ namespace Dados.RemuneracaoDeTrabalhador.Versao_2_2_02.Repositorios
 				}
 				if (!String.IsNullOrEmpty(Evento.NomeTrabalhador))
 				{
-					eventoDoC.evtRemun.ideTrabalhador.infoComplem = new eSocialEvtRemunIdeTrabalhadorInfoComplem
+					eventoDoeSocial.evtRemun.ideTrabalhador.infoComplem = new eSocialEvtRemunIdeTrabalhadorInfoComplem
 					{
 						nmTrab = Evento.NomeTrabalhador,
 						dtNascto = (DateTime)Evento.Nascimento,
@@ -666,17 +666,17 @@ namespace Dados.RemuneracaoDeTrabalhador.Versao_2_2_02.Repositorios
 						codCBO = Evento.CBOeSocial?.ToString("000000"),
 						qtdDiasTrabSpecified = false
 					};
-					if (eventoDoC.evtRemun.ideTrabalhador.infoComplem.natAtividadeSpecified)
-						eventoDoC.evtRemun.ideTrabalhador.infoComplem.natAtividade = Evento.NaturezaAtividade.ConverterParaSByte();
+					if (eventoDoeSocial.evtRemun.ideTrabalhador.infoComplem.natAtividadeSpecified)
+						eventoDoeSocial.evtRemun.ideTrabalhador.infoComplem.natAtividade = Evento.NaturezaAtividade.ConverterParaSByte();
 				}
 				if (Evento.Demonstrativos.Count > 0)
-					eventoDoC.evtRemun.dmDev = Mapear(Evento);
+					eventoDoeSocial.evtRemun.dmDev = Mapear(Evento);
 			}
 			catch (Exception ex)
 			{
 				throw new Exception("Erro ao mapear " + Evento.TipoOperacaoeSocial.ObterDescricao() + " do evento S-1200 - Remuneração de trabalhador vinculado ao Regime Geral de Previd. Social. EventoeSocial: " + Evento.EventoeSocial + ".", ex);
 			}
-			return eventoDoC;
+			return eventoDoeSocial;
 		}
 		#endregion
 	}

@@ -397,7 +397,7 @@ namespace Dados.Rubricas.Versao_2_4_01.Repositorios
 
         public override EventoDoeSocialDeRubrica MapearEventoParaEventoDoeSocial(EventoDeRubrica Evento)
         {
-            var eventoSalva = new EventoDoeSocialDeRubrica
+            var eventoDoeSocial = new EventoDoeSocialDeRubrica
             {
                 evtTabRubrica = new eSocialEvtTabRubrica
                 {
@@ -423,13 +423,13 @@ namespace Dados.Rubricas.Versao_2_4_01.Repositorios
             try
             {
                 if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Inclusao)
-                    eventoSalva.evtTabRubrica.infoRubrica.Item = MapearEventoParaInclusao(Evento);
+                    eventoDoeSocial.evtTabRubrica.infoRubrica.Item = MapearEventoParaInclusao(Evento);
 
                 else if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Alteracao)
-                    eventoSalva.evtTabRubrica.infoRubrica.Item = MapearEventoParaAlteracao(Evento);
+                    eventoDoeSocial.evtTabRubrica.infoRubrica.Item = MapearEventoParaAlteracao(Evento);
 
                 else if (Evento.TipoOperacaoeSocial == Dominio.Base.TiposComplexos.EnumeradorDeTipoDeOperacaoeSocial.Exclusao)
-                    eventoSalva.evtTabRubrica.infoRubrica.Item = MapearEventoParaExclusao(Evento);
+                    eventoDoeSocial.evtTabRubrica.infoRubrica.Item = MapearEventoParaExclusao(Evento);
             }
             catch (Exception e)
             {
@@ -440,7 +440,7 @@ namespace Dados.Rubricas.Versao_2_4_01.Repositorios
                  e);
             }
 
-            return eventoSalva;
+            return eventoDoeSocial;
         }
 
         #endregion

@@ -223,7 +223,7 @@ namespace Dados.LotacoesTributarias.Versao_2_4.Repositorios
 
         public override EventoDoeSocialDeLotacaoTributaria MapearEventoParaEventoDoeSocial(EventoDeLotacaoTributaria Evento)
         {
-            var eventoDoe = new EventoDoeSocialDeLotacaoTributaria()
+            var eventoDoeSocial = new EventoDoeSocialDeLotacaoTributaria()
             {
                 evtTabLotacao = new eSocialEvtTabLotacao()
                 {
@@ -247,15 +247,15 @@ namespace Dados.LotacoesTributarias.Versao_2_4.Repositorios
             {
                 if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Inclusao)
                 {
-                    eventoDoe.evtTabLotacao.infoLotacao.Item = MapearEventoParaInclusao(Evento);
+                    eventoDoeSocial.evtTabLotacao.infoLotacao.Item = MapearEventoParaInclusao(Evento);
                 }
                 else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Alteracao)
                 {
-                    eventoDoe.evtTabLotacao.infoLotacao.Item = MapearEventoParaAlteracao(Evento);
+                    eventoDoeSocial.evtTabLotacao.infoLotacao.Item = MapearEventoParaAlteracao(Evento);
                 }
                 else if (Evento.TipoOperacaoeSocial == EnumeradorDeTipoDeOperacaoeSocial.Exclusao)
                 {
-                    eventoDoe.evtTabLotacao.infoLotacao.Item = MapearEventoParaExclusao(Evento);
+                    eventoDoeSocial.evtTabLotacao.infoLotacao.Item = MapearEventoParaExclusao(Evento);
                 }
             }
             catch (Exception err)
@@ -263,7 +263,7 @@ namespace Dados.LotacoesTributarias.Versao_2_4.Repositorios
                 throw new Exception(string.Format("Erro ao mapear {0} do evento S-1020 - Tabela de Lotações Tributárias. EventoeSocial: {1}.", Evento.TipoOperacaoeSocial.ObterDescricao(), Evento.EventoeSocial), err);
             }
 
-            return eventoDoe;
+            return eventoDoeSocial;
         }
     }
 }
