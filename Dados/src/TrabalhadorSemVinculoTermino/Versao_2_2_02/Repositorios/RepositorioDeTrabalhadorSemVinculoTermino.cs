@@ -46,39 +46,39 @@ namespace Dados.TrabalhadorSemVinculoTermino.Versao_2_2_02.Repositorios
                         if (item.Estabelecimentos.Count > 0)
                         {
                             DmDev.ideEstabLot = new List<eSocialEvtTSVTerminoInfoTSVTerminoVerbasRescDmDevIdeEstabLot>();
-                            foreach (var x in item.Estabelecimentos)
+                            foreach (var estabelecimento in item.Estabelecimentos)
                             {
                                 var ideEstabLot = new eSocialEvtTSVTerminoInfoTSVTerminoVerbasRescDmDevIdeEstabLot
                                                       {
-                                                          tpInsc = x.TipoInscricaoLotacao.ConverterParaSByte(),
-                                                          nrInsc = x.InscricaoLotacao,
-                                                          codLotacao = x.LotacaoeSocial,
-                                                          infoAgNocivo = x.GrauExposicaoAgNocivoeSocial == null ? null : new eSocialEvtTSVTerminoInfoTSVTerminoVerbasRescDmDevIdeEstabLotInfoAgNocivo
+                                                          tpInsc = estabelecimento.TipoInscricaoLotacao.ConverterParaSByte(),
+                                                          nrInsc = estabelecimento.InscricaoLotacao,
+                                                          codLotacao = estabelecimento.LotacaoeSocial,
+                                                          infoAgNocivo = estabelecimento.GrauExposicaoAgNocivoeSocial == null ? null : new eSocialEvtTSVTerminoInfoTSVTerminoVerbasRescDmDevIdeEstabLotInfoAgNocivo
                                                                                                                              {
-                                                                                                                                 grauExp = x.GrauExposicaoAgNocivoeSocial.ConverterParaSByte()
+                                                                                                                                 grauExp = estabelecimento.GrauExposicaoAgNocivoeSocial.ConverterParaSByte()
                                                                                                                              },
-                                                          infoSimples = x.IndicSubstContrSimples == null ? null : new eSocialEvtTSVTerminoInfoTSVTerminoVerbasRescDmDevIdeEstabLotInfoSimples
+                                                          infoSimples = estabelecimento.IndicSubstContrSimples == null ? null : new eSocialEvtTSVTerminoInfoTSVTerminoVerbasRescDmDevIdeEstabLotInfoSimples
                                                                                                                               {
-                                                                                                                                  indSimples = x.IndicSubstContrSimples.ConverterParaSByte()
+                                                                                                                                  indSimples = estabelecimento.IndicSubstContrSimples.ConverterParaSByte()
                                                                                                                               }
                                                       };
-                                if (x.Rubricas.Count > 0)
+                                if (estabelecimento.Rubricas.Count > 0)
                                 {
                                     ideEstabLot.detVerbas = new List<eSocialEvtTSVTerminoInfoTSVTerminoVerbasRescDmDevIdeEstabLotDetVerbas>();
-                                    foreach (var y in x.Rubricas)
+                                    foreach (var rubrica in estabelecimento.Rubricas)
                                     {
                                         var detVerbas = new eSocialEvtTSVTerminoInfoTSVTerminoVerbasRescDmDevIdeEstabLotDetVerbas
                                                             {
-                                                                codRubr = y.RubricaeSocial,
-                                                                ideTabRubr = y.IdentificacaoTabRubrica,
-                                                                qtdRubrSpecified = y.QuantidadeRubrica.HasValue,
-                                                                fatorRubrSpecified = y.FatorRubrica.HasValue,
-                                                                vrUnitSpecified = y.ValorUnitarioRubrica.HasValue,
-                                                                vrRubr = y.ValorTotalRubrica
+                                                                codRubr = rubrica.RubricaeSocial,
+                                                                ideTabRubr = rubrica.IdentificacaoTabRubrica,
+                                                                qtdRubrSpecified = rubrica.QuantidadeRubrica.HasValue,
+                                                                fatorRubrSpecified = rubrica.FatorRubrica.HasValue,
+                                                                vrUnitSpecified = rubrica.ValorUnitarioRubrica.HasValue,
+                                                                vrRubr = rubrica.ValorTotalRubrica
                                                             };
-                                        if (detVerbas.qtdRubrSpecified) detVerbas.qtdRubr = y.QuantidadeRubrica.Value;
-                                        if (detVerbas.fatorRubrSpecified) detVerbas.fatorRubr = y.FatorRubrica.Value;
-                                        if (detVerbas.vrUnitSpecified) detVerbas.vrUnit = y.ValorUnitarioRubrica.Value;
+                                        if (detVerbas.qtdRubrSpecified) detVerbas.qtdRubr = rubrica.QuantidadeRubrica.Value;
+                                        if (detVerbas.fatorRubrSpecified) detVerbas.fatorRubr = rubrica.FatorRubrica.Value;
+                                        if (detVerbas.vrUnitSpecified) detVerbas.vrUnit = rubrica.ValorUnitarioRubrica.Value;
                                         ideEstabLot.detVerbas.Add(detVerbas);
                                     }
                                 }
@@ -117,16 +117,16 @@ namespace Dados.TrabalhadorSemVinculoTermino.Versao_2_2_02.Repositorios
 
         public override EventoDeTrabalhadorSemVinculoTermino ObterPorId(string EventoeSocial)
         {
-            var x = base.ObterPorId(EventoeSocial);
+            var evento = base.ObterPorId(EventoeSocial);
             ServicoDeDados.AdicionarParametro("EventoeSocial", EventoeSocial);
             var Registro = ServicoDeDados.ExecutarConsulta(Operacoes.OperacoesDeTrabalhadorSemVinculoTermino.Consulta).Rows[0];
-            x.NrReciboeSocialRetificacao = Registro.Campo<string>("NrReciboeSocialRetificacao");
-            x.CPF = Registro.Campo<string>("CPF");
-            x.PIS = Registro.Campo<string>("PIS");
-            x.CategoriaTrabalhador = Registro.Campo<string>("CategoriaTrabalhador");
-            x.DataDesligamento = Registro.Campo<DateTime>("DataDesligamento");
-            x.CausaRescisaoDiretoreSocial = Registro.Campo<string>("CausaRescisaoDiretoreSocial");
-            x.IndicadorContribPrev = Registro.Campo<string>("IndicadorContribPrev");
+            evento.NrReciboeSocialRetificacao = Registro.Campo<string>("NrReciboeSocialRetificacao");
+            evento.CPF = Registro.Campo<string>("CPF");
+            evento.PIS = Registro.Campo<string>("PIS");
+            evento.CategoriaTrabalhador = Registro.Campo<string>("CategoriaTrabalhador");
+            evento.DataDesligamento = Registro.Campo<DateTime>("DataDesligamento");
+            evento.CausaRescisaoDiretoreSocial = Registro.Campo<string>("CausaRescisaoDiretoreSocial");
+            evento.IndicadorContribPrev = Registro.Campo<string>("IndicadorContribPrev");
             ServicoDeDados.AdicionarParametro("EventoeSocial", EventoeSocial);
             var RegistrosRecibos = ServicoDeDados.ExecutarConsulta(Operacoes.OperacoesDeTrabalhadorSemVinculoTermino.ConsultaVerbaRescisoria).Rows;
             if (RegistrosRecibos != null && RegistrosRecibos.Count > 0)
@@ -142,40 +142,40 @@ namespace Dados.TrabalhadorSemVinculoTermino.Versao_2_2_02.Repositorios
                     var RegistrosEstabelecimentos = ServicoDeDados.ExecutarConsulta(Operacoes.OperacoesDeTrabalhadorSemVinculoTermino.ConsultaVerbaRescisoriaEstabelecimento).Rows;
                     if (RegistrosEstabelecimentos != null && RegistrosEstabelecimentos.Count > 0)
                     {
-                        foreach (DataRow y in RegistrosEstabelecimentos)
+                        foreach (DataRow registroEstabelecimento in RegistrosEstabelecimentos)
                         {
-                            var VerbaRescisoriaEsbelecimento = new EventoDeTrabalhadorSemVinculoTerminoVerbaRescisoriaEstabelecimento
+                            var VerbaRescisoriaEstabelecimento = new EventoDeTrabalhadorSemVinculoTerminoVerbaRescisoriaEstabelecimento
                                                                    {
-                                                                       TipoInscricaoLotacao = y.Campo<string>("TipoInscricaoLotacao"),
-                                                                       InscricaoLotacao = y.Campo<string>("InscricaoLotacao"),
-                                                                       LotacaoeSocial = y.Campo<string>("LotacaoeSocial"),
-                                                                       GrauExposicaoAgNocivoeSocial = y.Campo<string>("GrauExposicaoAgNocivoeSocial"),
-                                                                       IndicSubstContrSimples = y.Campo<string>("IndicSubstContrSimples")
+                                                                       TipoInscricaoLotacao = registroEstabelecimento.Campo<string>("TipoInscricaoLotacao"),
+                                                                       InscricaoLotacao = registroEstabelecimento.Campo<string>("InscricaoLotacao"),
+                                                                       LotacaoeSocial = registroEstabelecimento.Campo<string>("LotacaoeSocial"),
+                                                                       GrauExposicaoAgNocivoeSocial = registroEstabelecimento.Campo<string>("GrauExposicaoAgNocivoeSocial"),
+                                                                       IndicSubstContrSimples = registroEstabelecimento.Campo<string>("IndicSubstContrSimples")
                                                                    };
                             ServicoDeDados.AdicionarParametro("EventoeSocial", EventoeSocial);
-                            ServicoDeDados.AdicionarParametro("NroOrdemRecibo", y.Campo<int>("NroOrdemRecibo"));
-                            ServicoDeDados.AdicionarParametro("NroOrdemLotacao", y.Campo<int>("NroOrdemLotacao"));
+                            ServicoDeDados.AdicionarParametro("NroOrdemRecibo", registroEstabelecimento.Campo<int>("NroOrdemRecibo"));
+                            ServicoDeDados.AdicionarParametro("NroOrdemLotacao", registroEstabelecimento.Campo<int>("NroOrdemLotacao"));
                             var RegistrosRubricas = ServicoDeDados.ExecutarConsulta(Operacoes.OperacoesDeTrabalhadorSemVinculoTermino.ConsultaVerbaRescisoriaEstabelecimentoRubrica).Rows;
                             if (RegistrosRubricas != null && RegistrosRubricas.Count > 0)
                             {
-                                foreach (DataRow z in RegistrosRubricas)
+                                foreach (DataRow registroRubrica in RegistrosRubricas)
                                 {
                                     var Detalhe = new EventoDeTrabalhadorSemVinculoTerminoVerbaRescisoriaEstabelecimentoRubrica
                                                       {
-                                                          RubricaeSocial = z.Campo<string>("RubricaeSocial"),
-                                                          IdentificacaoTabRubrica = z.Campo<string>("IdentificacaoTabRubrica"),
-                                                          QuantidadeRubrica = z.Campo<decimal?>("QuantidadeRubrica"),
-                                                          FatorRubrica = z.Campo<decimal?>("FatorRubrica"),
-                                                          ValorUnitarioRubrica = z.Campo<decimal?>("ValorUnitarioRubrica"),
-                                                          ValorTotalRubrica = z.Campo<decimal>("ValorTotalRubrica")
+                                                          RubricaeSocial = registroRubrica.Campo<string>("RubricaeSocial"),
+                                                          IdentificacaoTabRubrica = registroRubrica.Campo<string>("IdentificacaoTabRubrica"),
+                                                          QuantidadeRubrica = registroRubrica.Campo<decimal?>("QuantidadeRubrica"),
+                                                          FatorRubrica = registroRubrica.Campo<decimal?>("FatorRubrica"),
+                                                          ValorUnitarioRubrica = registroRubrica.Campo<decimal?>("ValorUnitarioRubrica"),
+                                                          ValorTotalRubrica = registroRubrica.Campo<decimal>("ValorTotalRubrica")
                                                       };
-                                    VerbaRescisoriaEsbelecimento.Rubricas.Add(Detalhe);
+                                    VerbaRescisoriaEstabelecimento.Rubricas.Add(Detalhe);
                                 }
                             }
-                            VerbaRescisoria.Estabelecimentos.Add(VerbaRescisoriaEsbelecimento);
+                            VerbaRescisoria.Estabelecimentos.Add(VerbaRescisoriaEstabelecimento);
                         }
                     }
-                    x.VerbasRescisorias.Add(VerbaRescisoria);
+                    evento.VerbasRescisorias.Add(VerbaRescisoria);
                 }
             }
             ServicoDeDados.AdicionarParametro("EventoeSocial", EventoeSocial);
@@ -184,7 +184,7 @@ namespace Dados.TrabalhadorSemVinculoTermino.Versao_2_2_02.Repositorios
             {
                 foreach (DataRow item in RegistrosOutrasEmpresas)
                 {
-                    x.RemuneracoesOutraEmpresa.Add(new EventoDeTrabalhadorSemVinculoTerminoOutraEmpresa
+                    evento.RemuneracoesOutraEmpresa.Add(new EventoDeTrabalhadorSemVinculoTerminoOutraEmpresa
                                                        {
                                                            TipoInscrEmpregador = item.Campo<string>("TipoInscrEmpregador"),
                                                            InscricaoEmpregador = item.Campo<string>("InscricaoEmpregador"),
@@ -193,7 +193,7 @@ namespace Dados.TrabalhadorSemVinculoTermino.Versao_2_2_02.Repositorios
                                                        });
                 }
             }
-            return x;
+            return evento;
         }
 
         public override void Editar(EventoDeTrabalhadorSemVinculoTermino Evento)
