@@ -33,9 +33,9 @@ namespace Dominio.Base.Extensoes
 
                 if (atributo != null)
                 {
-                    var enumaradorTemp = (ValorDoEnumeradorAttribute)atributo;
+                    var valorDoEnumerador = (ValorDoEnumeradorAttribute)atributo;
 
-                    if (enumaradorTemp.Valor.ToString() == valor.ToString())
+                    if (valorDoEnumerador.Valor.ToString() == valor.ToString())
                     {
                         return (T)Enum.Parse(tipoEnum, memInfo.Name, true);
                     }

@@ -53,15 +53,15 @@ namespace Dominio.Base.Lotes.Servicos
 
         public void BloquearEventos(List<EventoDoLote> Eventos) 
         {
-            foreach (var _eventoDoLote in Eventos) 
+            foreach (var eventoDoLote in Eventos) 
             {
-                dynamic servicoDeEvento = _fabricaDeServico.CriarInstancia(_eventoDoLote.Evento.TipoEventoeSocial);
+                dynamic servicoDeEvento = _fabricaDeServico.CriarInstancia(eventoDoLote.Evento.TipoEventoeSocial);
 
                 if (servicoDeEvento == null)
-                    throw new Exception("Não foi possível bloquear os eventos. Evento " + ((Enum)_eventoDoLote.Evento.TipoEventoeSocial).ObterValorDoEnumerador() +
+                    throw new Exception("Não foi possível bloquear os eventos. Evento " + ((Enum)eventoDoLote.Evento.TipoEventoeSocial).ObterValorDoEnumerador() +
                         " não implementado.");
 
-                dynamic evento = servicoDeEvento.ObterPorId(_eventoDoLote.Evento.EventoeSocial);
+                dynamic evento = servicoDeEvento.ObterPorId(eventoDoLote.Evento.EventoeSocial);
                 evento.BloqueioEventoeSocial = EnumeradorDeBloqueioEventoeSocial.Bloqueado;
                 servicoDeEvento.Editar(evento);
             }
@@ -69,17 +69,17 @@ namespace Dominio.Base.Lotes.Servicos
 
         public void DesbloquearEventos(List<EventoDoLote> Eventos)
         {
-            foreach (var _eventoDoLote in Eventos)
+            foreach (var eventoDoLote in Eventos)
             {
-                dynamic servicoDeEvento = _fabricaDeServico.CriarInstancia(_eventoDoLote.Evento.TipoEventoeSocial);
+                dynamic servicoDeEvento = _fabricaDeServico.CriarInstancia(eventoDoLote.Evento.TipoEventoeSocial);
 
                 if (servicoDeEvento == null)
-                    throw new Exception("Evento " + ((Enum)_eventoDoLote.Evento.TipoEventoeSocial).ObterValorDoEnumerador() + " não implementado.");
+                    throw new Exception("Evento " + ((Enum)eventoDoLote.Evento.TipoEventoeSocial).ObterValorDoEnumerador() + " não implementado.");
 
-                dynamic evento = servicoDeEvento.ObterPorId(_eventoDoLote.Evento.EventoeSocial);
+                dynamic evento = servicoDeEvento.ObterPorId(eventoDoLote.Evento.EventoeSocial);
 
                 if (evento == null)
-                    throw new Exception("Evento " + _eventoDoLote.Evento.EventoeSocial + " não encontrado.");
+                    throw new Exception("Evento " + eventoDoLote.Evento.EventoeSocial + " não encontrado.");
 
                 evento.BloqueioEventoeSocial = EnumeradorDeBloqueioEventoeSocial.Desbloqueado;
 
@@ -106,7 +106,7 @@ namespace Dominio.Base.Lotes.Servicos
         
         public EnvioLoteEventos MapearEnvioDeLoteDeEventos(Lote Lote) 
         {
-            EnvioLoteEventos _envioLoteEventos = new EnvioLoteEventos()
+            EnvioLoteEventos envioLoteEventos = new EnvioLoteEventos()
             {
                 envioLoteEventos = new eSocialEnvioLoteEventos()
                 {
@@ -128,7 +128,7 @@ namespace Dominio.Base.Lotes.Servicos
                 }
             };
 
-            List<String> _msgsErro = new List<String>();
+            List<String> msgsErro = new List<String>();
 
             foreach (EventoDoLote eventoDoLote in Lote.Eventos)
             {
@@ -144,37 +144,37 @@ namespace Dominio.Base.Lotes.Servicos
 
                 dynamic eventoDoeSocial = servicoDeEvento.MapearEventoeSocial(evento);
 
-                dynamic _xmlElemento = _servicoDeXmlDoeSocial.GerarXmlElemento(eventoDoeSocial);
-                _xmlElemento = _servicoDeXmlDoeSocial.Assinar(_xmlElemento);
+                dynamic xmlElemento = _servicoDeXmlDoeSocial.GerarXmlElemento(eventoDoeSocial);
+                xmlElemento = _servicoDeXmlDoeSocial.Assinar(xmlElemento);
 
                 if (_configuracaoDaAplicacao.AppSettings.LogarXml)
-                    _agenteDeLog.EscreverComAreaDeTexto(_xmlElemento.Xml.OuterXml, "XML do Evento Assinado para Envio");
+                    _agenteDeLog.EscreverComAreaDeTexto(xmlElemento.Xml.OuterXml, "XML do Evento Assinado para Envio");
 
-                if (_xmlElemento.ErrosValidacao.Count == 0)
+                if (xmlElemento.ErrosValidacao.Count == 0)
                 {
-                    _envioLoteEventos.envioLoteEventos.eventos.evento.Add(new TArquivoEsocial()
+                    envioLoteEventos.envioLoteEventos.eventos.evento.Add(new TArquivoEsocial()
                     {
                         Id = eventoDoLote.Evento.EventoeSocial,
-                        Any = (XmlElement)_xmlElemento.Xml
+                        Any = (XmlElement)xmlElemento.Xml
                     });
                 }
                 else 
                 {
-                    _msgsErro.AddRange(_xmlElemento.ErrosValidacao);
+                    msgsErro.AddRange(xmlElemento.ErrosValidacao);
 
                     break;
                 }
             }
 
-            if (_msgsErro.Count > 0)
-                throw new Exception("Erros de validação do XML do lote: " + String.Join(Environment.NewLine, _msgsErro));
+            if (msgsErro.Count > 0)
+                throw new Exception("Erros de validação do XML do lote: " + String.Join(Environment.NewLine, msgsErro));
 
-            return _envioLoteEventos;
+            return envioLoteEventos;
         }
 
         public ConsultaLoteEventos MapearConsultaDeLoteDeEventos(Lote Lote)
         {
-            ConsultaLoteEventos _consultaLoteEventos = new ConsultaLoteEventos() 
+            ConsultaLoteEventos consultaLoteEventos = new ConsultaLoteEventos() 
             {
                 consultaLoteEventos = new eSocialConsultaLoteEventos() 
                 {
@@ -182,7 +182,7 @@ namespace Dominio.Base.Lotes.Servicos
                 }
             };
 
-            return _consultaLoteEventos;
+            return consultaLoteEventos;
         }
     }
 }

@@ -187,15 +187,15 @@ namespace Dominio.Base.Xml.Servicos {
         /// <returns> Xml assinado </returns>
         public XmlElement Assinar(XmlElement Xml, X509Certificate2 Certificado, AsymmetricAlgorithm ProvedorDeServicoDeCriptografia) {
 
-            const string RSAPSS_SIGNATURE_URI = "http://www.w3.org/2001/04/xmldsig-more#rsa-sha256";
+            const string RSA_SHA256_SIGNATURE_URI = "http://www.w3.org/2001/04/xmldsig-more#rsa-sha256";
 
-            CryptoConfig.AddAlgorithm(typeof(RSAPKCS1SHA256SignatureDescription), RSAPSS_SIGNATURE_URI);
+            CryptoConfig.AddAlgorithm(typeof(RSAPKCS1SHA256SignatureDescription), RSA_SHA256_SIGNATURE_URI);
 
             var signedXml = new SignedXml(Xml);
 
             signedXml.SigningKey = ProvedorDeServicoDeCriptografia;
 
-            signedXml.SignedInfo.SignatureMethod = RSAPSS_SIGNATURE_URI;
+            signedXml.SignedInfo.SignatureMethod = RSA_SHA256_SIGNATURE_URI;
 
             var r = new Reference();
             r.Uri = "";
