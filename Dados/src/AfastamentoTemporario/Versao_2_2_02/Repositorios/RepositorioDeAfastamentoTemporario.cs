@@ -67,7 +67,7 @@ namespace Dados.AfastamentoTemporario.Versao_2_2_02.Repositorios
                     ideEmpregador = new TEmpregador
                     {
                         tpInsc = Evento.TipoDeInscricaoDoEmpregador,
-                        nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, (int)Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador)
+                        nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador)
                     },
                     ideVinculo = new TIdeVinculoEstag
                     {

@@ -150,7 +150,7 @@ namespace Dados.Cargos.Versao_2_2_02.Repositorios
                     ideEmpregador = new TEmpregador()
                     {
                         tpInsc = Evento.TipoDeInscricaoDoEmpregador,
-                        nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, (int)Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador)
+                        nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador)
                     },
                     infoCargo = new eSocialEvtTabCargoInfoCargo()
                 }

@@ -148,7 +148,7 @@ namespace Dados.CarreirasPublicas.Versao_2_2_02.Repositorios
                         ideEmpregador = new TEmprPJ()
                         {
                             tpInsc = Evento.TipoDeInscricaoDoEmpregador,
-                            nrInsc = this._servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, (int)Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador),
+                            nrInsc = this._servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador),
                         },
                         infoCarreira = new eSocialEvtTabCarreiraInfoCarreira()
                     }

@@ -135,7 +135,7 @@ namespace Dados.CarreirasPublicas.Versao_2_4.Repositorios
                     ideEmpregador = new TEmprPJ
                     {
                         tpInsc = Evento.TipoDeInscricaoDoEmpregador,
-                        nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, (int)Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador)
+                        nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador)
                     },
                     infoCarreira = new eSocialEvtTabCarreiraInfoCarreira()
                 }

@@ -19,7 +19,7 @@ namespace Dados.Estabelecimentos.Versao_2_2_02.Repositorios
                 ideEstab = new TIdeEstab
                 {
                     iniValid = evento.InicioValidade.FormatoAnoMes(),
-                    fimValid = evento.TerminoValidade == null ? (string)null : evento.TerminoValidade.FormatoAnoMes(),
+                    fimValid = evento.TerminoValidade == null ? null : evento.TerminoValidade.FormatoAnoMes(),
                     tpInsc = evento.TipoInscricaoeSocial.ConverterParaSByte(),
                     nrInsc = evento.InscricaoeSocial
                 },
@@ -45,7 +45,7 @@ namespace Dados.Estabelecimentos.Versao_2_2_02.Repositorios
                 {
                     tpProc = evento.TipoProcessoRAT.Value.ConverterParaSByte(),
                     nrProc = evento.NrProcessoRAT,
-                    codSusp = evento.CodigoIndicSuspProcRAT == null ? (string)null : evento.CodigoIndicSuspProcRAT.Value.ToString()
+                    codSusp = evento.CodigoIndicSuspProcRAT == null ? null : evento.CodigoIndicSuspProcRAT.Value.ToString()
                 };
 
             evtTabEstabInfoEstabInclusao.dadosEstab.aliqGilrat.procAdmJudFap = evento.TipoProcessoFAP == null
@@ -117,7 +117,7 @@ namespace Dados.Estabelecimentos.Versao_2_2_02.Repositorios
                 ideEstab = new TIdeEstab
                 {
                     iniValid = evento.InicioValidade.FormatoAnoMes(),
-                    fimValid = evento.TerminoValidade == null ? (string)null : evento.TerminoValidade.FormatoAnoMes(),
+                    fimValid = evento.TerminoValidade == null ? null : evento.TerminoValidade.FormatoAnoMes(),
                     tpInsc = evento.TipoInscricaoeSocial.ConverterParaSByte(),
                     nrInsc = evento.InscricaoeSocial
                 },
@@ -138,32 +138,32 @@ namespace Dados.Estabelecimentos.Versao_2_2_02.Repositorios
             evtTabEstabInfoEstabAlteracao.dadosEstab.aliqGilrat = aliqGilrat;
 
             evtTabEstabInfoEstabAlteracao.dadosEstab.aliqGilrat.procAdmJudRat = evento.TipoProcessoRAT == null
-                ? (TDadosEstabAliqGilratProcAdmJudRat)null
+                ? null
                 : new TDadosEstabAliqGilratProcAdmJudRat
                 {
                     tpProc = evento.TipoProcessoRAT.Value.ConverterParaSByte(),
                     nrProc = evento.NrProcessoRAT,
-                    codSusp = evento.CodigoIndicSuspProcRAT == null ? (string)null : evento.CodigoIndicSuspProcRAT.Value.ToString()
+                    codSusp = evento.CodigoIndicSuspProcRAT == null ? null : evento.CodigoIndicSuspProcRAT.Value.ToString()
                 };
 
             evtTabEstabInfoEstabAlteracao.dadosEstab.aliqGilrat.procAdmJudFap = evento.TipoProcessoFAP == null
-                ? (TDadosEstabAliqGilratProcAdmJudFap)null
+                ? null
                 : new TDadosEstabAliqGilratProcAdmJudFap
                 {
                     tpProc = evento.TipoProcessoFAP.Value.ConverterParaSByte(),
                     nrProc = evento.NrProcessoFAP,
-                    codSusp = evento.CodigoIndicSuspProcFAP == null ? (string)null : evento.CodigoIndicSuspProcFAP.ToString()
+                    codSusp = evento.CodigoIndicSuspProcFAP == null ? null : evento.CodigoIndicSuspProcFAP.ToString()
                 };
 
             evtTabEstabInfoEstabAlteracao.dadosEstab.infoCaepf = evento.TipoCAEPF == null
-                ? (TDadosEstabInfoCaepf)null
+                ? null
                 : new TDadosEstabInfoCaepf
                 {
                     tpCaepf = evento.TipoCAEPF.Value.ConverterParaSByte()
                 };
 
             evtTabEstabInfoEstabAlteracao.dadosEstab.infoObra = evento.IndicSubstContrObra == null
-                ? (TDadosEstabInfoObra)null
+                ? null
                 : new TDadosEstabInfoObra
                 {
                     indSubstPatrObra = evento.IndicSubstContrObra.Value.ConverterParaSByte()
@@ -198,18 +198,18 @@ namespace Dados.Estabelecimentos.Versao_2_2_02.Repositorios
             }
 
             evtTabEstabInfoEstabAlteracao.dadosEstab.infoTrab.infoPCD = evento.IndicContratPCD == null
-                ? (TDadosEstabInfoTrabInfoPCD)null
+                ? null
                 : new TDadosEstabInfoTrabInfoPCD
                 {
                     contPCD = evento.IndicContratPCD.Value.ConverterParaSByte(),
                     nrProcJud = evento.NrProcessoPCD
                 };
 
-            evtTabEstabInfoEstabAlteracao.novaValidade = evento.NovaValidadeIni == null ? (TPeriodoValidade)null :
+            evtTabEstabInfoEstabAlteracao.novaValidade = evento.NovaValidadeIni == null ? null :
                 new TPeriodoValidade
                 {
                     iniValid = evento.NovaValidadeIni.FormatoAnoMes(),
-                    fimValid = evento.NovaValidadeFim == null ? (string)null : evento.NovaValidadeFim.FormatoAnoMes()
+                    fimValid = evento.NovaValidadeFim == null ? null : evento.NovaValidadeFim.FormatoAnoMes()
                 };
             return evtTabEstabInfoEstabAlteracao;
         }
@@ -221,7 +221,7 @@ namespace Dados.Estabelecimentos.Versao_2_2_02.Repositorios
                 ideEstab = new TIdeEstab
                 {
                     iniValid = evento.InicioValidade.FormatoAnoMes(),
-                    fimValid = evento.TerminoValidade == null ? (string)null : evento.TerminoValidade.FormatoAnoMes(),
+                    fimValid = evento.TerminoValidade == null ? null : evento.TerminoValidade.FormatoAnoMes(),
                     tpInsc = evento.TipoInscricaoeSocial.ConverterParaSByte(),
                     nrInsc = evento.InscricaoeSocial
                 }

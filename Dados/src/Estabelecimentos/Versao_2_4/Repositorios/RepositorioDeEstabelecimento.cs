@@ -273,7 +273,7 @@ namespace Dados.Estabelecimentos.Versao_2_4.Repositorios
                         tpInsc = Evento.TipoDeInscricaoDoEmpregador,
                         nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(
                             Evento.Empresa,
-                            (int)Evento.TipoDeInscricaoDoEmpregador,
+                            Evento.TipoDeInscricaoDoEmpregador,
                             Evento.NumeroDeInscricaoDoEmpregador
                         )
                     },

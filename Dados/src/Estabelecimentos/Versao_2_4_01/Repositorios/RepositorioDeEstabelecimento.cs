@@ -273,7 +273,7 @@ namespace Dados.Estabelecimentos.Versao_2_4_01.Repositorios
                     ideEmpregador = new TEmpregador
                     {
                         tpInsc = Evento.TipoDeInscricaoDoEmpregador,
-                        nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, (int)Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador)
+                        nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador)
                     },
                     infoEstab = new eSocialEvtTabEstabInfoEstab()
                 }

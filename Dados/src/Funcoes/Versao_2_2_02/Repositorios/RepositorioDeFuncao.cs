@@ -123,7 +123,7 @@ namespace Dados.Funcoes.Versao_2_2_02.Repositorios
                     ideEmpregador = new TEmpregador()
                     {
                         tpInsc = Evento.TipoDeInscricaoDoEmpregador,
-                        nrInsc = this._servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, (int)Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador)
+                        nrInsc = this._servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador)
                     },
                     infoFuncao = new eSocialEvtTabFuncaoInfoFuncao()
                 }

@@ -196,7 +196,7 @@ namespace Dados.Horarios.Versao_2_4_01.Repositorios
                     ideEmpregador = new TEmpregador()
                     {
                         tpInsc = Evento.TipoDeInscricaoDoEmpregador,
-                        nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, (int)Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador),
+                        nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador),
                     },
                     infoHorContratual = new eSocialEvtTabHorTurInfoHorContratual()
                 }

@@ -357,7 +357,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_3.Repositorios
                     ideEmpregador = new TEmpregador
                     {
                         tpInsc = Evento.TipoDeInscricaoDoEmpregador,
-                        nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, (int)Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador),
+                        nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador),
                     },
                     //Dados do Evento.
                     infoEmpregador = new eSocialEvtInfoEmpregadorInfoEmpregador { }

@@ -409,7 +409,7 @@ namespace Dados.InformacoesDoEmpregador.Versao_2_4_01.Repositorios
                     },
                     ideEmpregador = new TEmpregador {
                         tpInsc = Evento.TipoDeInscricaoDoEmpregador,
-                        nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, (int)Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador)
+                        nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador)
                     },
                     infoEmpregador = new eSocialEvtInfoEmpregadorInfoEmpregador()
                 }

@@ -263,7 +263,7 @@ namespace Dados.LotacoesTributarias.Versao_2_4_01.Repositorios
                             {
                                 tpInsc = Evento.TipoDeInscricaoDoEmpregador,
                                 nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(
-                                    Evento.Empresa, (int)Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador),
+                                    Evento.Empresa, Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador),
                             },
                         infoLotacao =
                             new eSocialEvtTabLotacaoInfoLotacao()

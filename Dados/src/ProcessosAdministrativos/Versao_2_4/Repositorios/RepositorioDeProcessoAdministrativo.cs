@@ -213,7 +213,7 @@ namespace Dados.ProcessosAdministrativos.Versao_2_4.Repositorios
                     ideEmpregador = new TEmpregador
                     {
                         tpInsc = Evento.TipoDeInscricaoDoEmpregador,
-                        nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, (int)Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador),
+                        nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador),
                     },
                     infoProcesso = new eSocialEvtTabProcessoInfoProcesso()
                 }

@@ -564,7 +564,7 @@ namespace Dados.RemuneracaoDeServidor.Versao_2_2_02.Repositorios
                     ideEmpregador = new TEmprPJ
                     {
                         tpInsc = Evento.TipoDeInscricaoDoEmpregador,
-                        nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, (int)Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador)
+                        nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(Evento.Empresa, Evento.TipoDeInscricaoDoEmpregador, Evento.NumeroDeInscricaoDoEmpregador)
                     },
                     ideTrabalhador = new eSocialEvtRmnRPPSIdeTrabalhador
                     {

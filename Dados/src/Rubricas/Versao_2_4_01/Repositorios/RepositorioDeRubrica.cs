@@ -413,7 +413,7 @@ namespace Dados.Rubricas.Versao_2_4_01.Repositorios
                         tpInsc = Evento.TipoDeInscricaoDoEmpregador,
                         nrInsc = _servicoDeInformacoesComuns.ObterInscricaoEmpregador(
                                     Evento.Empresa,
-                                    (int)Evento.TipoDeInscricaoDoEmpregador,
+                                    Evento.TipoDeInscricaoDoEmpregador,
                                     Evento.NumeroDeInscricaoDoEmpregador)
                     },
                     infoRubrica = new eSocialEvtTabRubricaInfoRubrica()
