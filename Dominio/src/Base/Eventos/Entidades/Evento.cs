@@ -1,6 +1,6 @@
 /*
  * Base entity shared by every event: employer identity, generation, batch, status, processing,
- * receipt and inconsistency data. Both admission entities derive from it, and the generic event
+ * receipt and inconsistency data. Every event entity derives from it, and the generic event
  * service accepts only types that do.
  */
 using System;
@@ -17,9 +17,8 @@ namespace Dominio.Base.Eventos.Entidades
         public string OperadorGeracao { get; set; }
         public string Empresa { get; set; }
         /// <summary>
-        /// Type sbyte, which reads as 0 when unset, the same type as tpInsc in the
-        /// preliminary-registration employer layout. NumeroDeInscricaoDoEmpregador is a string,
-        /// like nrInsc there.
+        /// Type sbyte, which reads as 0 when unset, the same type as tpInsc in the events' employer
+        /// identification. NumeroDeInscricaoDoEmpregador is a string, like nrInsc there.
         /// </summary>
         public sbyte TipoDeInscricaoDoEmpregador { get; set; }
         public string NumeroDeInscricaoDoEmpregador { get; set; }
