@@ -1,6 +1,6 @@
 /*
  * Stands in for Microsoft.Web.Administration.ServerManager (IIS configuration), which is not
- * served here. Only the members the tools call (003 GerenciadorDoIIS and
+ * served here. Only the members the tools call (Alledor.Utils.Gerenciador's GerenciadorDoIIS and
  * GerenciadorServicoInformacao). Instead of IIS's applicationHost.config it reads and writes a
  * small XML file of the same shape, named by the environment variable ARQUIVO_DO_IIS:
  *

@@ -1,6 +1,6 @@
 /*
  * Stands in for OsInfo.OsVersion of the OsInfo library (Windows version checks), which is not
- * served here. Only the members the tools name (003 GerenciadorDoWindows, 008 Preferencias).
+ * served here. Only the members the tools name (Alledor.Utils.Gerenciador's GerenciadorDoWindows, Alledor.Utils.Controles' Preferencias).
  */
 namespace OsInfo
 {

@@ -1,5 +1,5 @@
 /*
- * The transmission cycle (011) through its Windows service start (013): Configuracao.Configure wires layout 1.2.1,
+ * The transmission cycle (ServicoDeAplicacao) through its Windows service start (ServicoeSocialWindows): Configuracao.Configure wires layout 1.2.1,
  * the service's timer runs the cycle against the eSocial stand-in, which gives a receipt only to an event whose
  * XML signature checks against its certificate.
  */

@@ -3,7 +3,7 @@
  * (stubs/ServicoWebDoeSocial, started on a free port). Each run is a fresh AppDomain whose configuration file
  * carries the connection string "Alledor" and the client endpoints of ServicoDeComunicacao/system.serviceModel.config
  * pointed at the stand-in (Mono reads a domain's configuration once; ObjectFactory is static per domain).
- * There the Windows service (013) is created and OnStart/OnStop are called as mono-service calls them.
+ * There the Windows service (ServicoeSocialWindows) is created and OnStart/OnStop are called as mono-service calls them.
  * The service's cycles run every 2 seconds; company E1 signs with the test certificate of scripts/certificado.sh.
  */
 using System;
@@ -92,7 +92,7 @@ namespace Testes.Servico
         }
     }
 
-    /// <summary> The Windows service of 013 in the service's domain, driven as mono-service drives it. </summary>
+    /// <summary> The Windows service of ServicoeSocialWindows in the service's domain, driven as mono-service drives it. </summary>
     public class ServicoNoDominio : MarshalByRefObject
     {
         private ServiceBase _servico;
