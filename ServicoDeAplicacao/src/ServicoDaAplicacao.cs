@@ -72,8 +72,7 @@ namespace ServicoDeAplicacao
         {
             try
             {
-                string Retorno = _ServicoDeTransmissao.Enviar(Xml);
-                return Retorno;
+                return _ServicoDeTransmissao.Enviar(Xml);
             }
             catch (Exception ex)
             {
@@ -85,8 +84,7 @@ namespace ServicoDeAplicacao
         {
             try
             {
-                string Retorno = _ServicoDeTransmissao.Consultar(Xml);
-                return Retorno;
+                return _ServicoDeTransmissao.Consultar(Xml);
             }
             catch (Exception ex)
             {
@@ -342,9 +340,9 @@ namespace ServicoDeAplicacao
                     throw new Exception("Não foi possível interpretar o retorno da 'Consulta do Processamento do Lote' do WebService do eSocial.", ex);
                 }
 
-                EnumeradorDeRespostaProcessamentoDoLote RepostaDoRetornoDoProcessamentoDoLote = ExtensaoDeEnumerador.ObterEnumeradorPeloValor<EnumeradorDeRespostaProcessamentoDoLote>(ObjetoDeRetornoDoProcessamentoDoLote.retornoProcessamentoLoteEventos.status.cdResposta);
+                EnumeradorDeRespostaProcessamentoDoLote RespostaDoRetornoDoProcessamentoDoLote = ExtensaoDeEnumerador.ObterEnumeradorPeloValor<EnumeradorDeRespostaProcessamentoDoLote>(ObjetoDeRetornoDoProcessamentoDoLote.retornoProcessamentoLoteEventos.status.cdResposta);
 
-                if (RepostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.LoteProcessadoComSucesso || RepostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.LoteProcessadoComAdvertencias || RepostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.LoteAguardandoProcessamento)
+                if (RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.LoteProcessadoComSucesso || RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.LoteProcessadoComAdvertencias || RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.LoteAguardandoProcessamento)
                 {
                     _ServicoDeLote.PersistirRetornoDoProcessamentoDoLote(Lote, ObjetoDeRetornoDoProcessamentoDoLote);
                     _agenteDeLog.Escrever(ObterLogDeRetornoDoProcessamentoDoLote("Lote processado com sucesso", Lote, ObjetoDeRetornoDoProcessamentoDoLote));
@@ -353,8 +351,6 @@ namespace ServicoDeAplicacao
                 {
                     _agenteDeLog.EscreverComErro(ObterLogDeRetornoDoProcessamentoDoLote("Ocorreu um erro no Retorno do Processamento do Lote", Lote, ObjetoDeRetornoDoProcessamentoDoLote));
                 }
-
-                EnumeradorDeRespostaProcessamentoDoLote RespostaDoRetornoDoProcessamentoDoLote = ExtensaoDeEnumerador.ObterEnumeradorPeloValor<EnumeradorDeRespostaProcessamentoDoLote>(ObjetoDeRetornoDoProcessamentoDoLote.retornoProcessamentoLoteEventos.status.cdResposta);
 
                 if (RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.LoteAguardandoProcessamento ||
                     RespostaDoRetornoDoProcessamentoDoLote == EnumeradorDeRespostaProcessamentoDoLote.LoteProcessadoComSucesso ||

@@ -62,10 +62,6 @@ namespace ServicoDeComunicacao
                 ? null
                 : RetornoDoEnvioDoLoteDeEventos.OuterXml;
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally
             {
                 //Caso esteja com erro, aborta o cliente!
@@ -98,10 +94,6 @@ namespace ServicoDeComunicacao
                 return RetornoDoConsultaDeLoteDeEventos == null
                 ? null
                 : RetornoDoConsultaDeLoteDeEventos.OuterXml;
-            }
-            catch
-            {
-                throw;
             }
             finally
             {
