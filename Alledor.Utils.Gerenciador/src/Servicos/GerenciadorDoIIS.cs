@@ -209,11 +209,11 @@ namespace Alledor.Utils.Gerenciador.Servicos
         {
             try
             {
-                using (var m = new ServerManager())
+                using (var srvMan = new ServerManager())
                 {
 
-                    m.ApplicationPools[Pool].Enable32BitAppOnWin64 = true;
-                    m.CommitChanges();
+                    srvMan.ApplicationPools[Pool].Enable32BitAppOnWin64 = true;
+                    srvMan.CommitChanges();
                     return true;
                 }
             }
@@ -232,11 +232,11 @@ namespace Alledor.Utils.Gerenciador.Servicos
         {
             try
             {
-                using (var x = new ServerManager())
+                using (var srvMan = new ServerManager())
                 {
-                    x.ApplicationPools[NomeDoPool].AutoStart = true;
-                    x.ApplicationPools[NomeDoPool].StartMode = StartMode.AlwaysRunning;
-                    x.CommitChanges();
+                    srvMan.ApplicationPools[NomeDoPool].AutoStart = true;
+                    srvMan.ApplicationPools[NomeDoPool].StartMode = StartMode.AlwaysRunning;
+                    srvMan.CommitChanges();
                     return true;
                 }
             }
@@ -253,10 +253,10 @@ namespace Alledor.Utils.Gerenciador.Servicos
         {
             try
             {
-                using (var x = new ServerManager())
+                using (var srvMan = new ServerManager())
                 {
-                    x.ApplicationPools[NomeDoPool].ProcessModel.IdentityType = ProcessModelIdentityType.LocalSystem;
-                    x.CommitChanges();
+                    srvMan.ApplicationPools[NomeDoPool].ProcessModel.IdentityType = ProcessModelIdentityType.LocalSystem;
+                    srvMan.CommitChanges();
                     return true;
                 }
             }
@@ -274,10 +274,10 @@ namespace Alledor.Utils.Gerenciador.Servicos
         {
             try
             {
-                using (var x = new ServerManager())
+                using (var srvMan = new ServerManager())
                 {
-                    x.ApplicationPools[NomeDoPool].ProcessModel.IdleTimeout = TimeSpan.Zero;
-                    x.CommitChanges();
+                    srvMan.ApplicationPools[NomeDoPool].ProcessModel.IdleTimeout = TimeSpan.Zero;
+                    srvMan.CommitChanges();
                     return true;
                 }
             }
@@ -296,10 +296,10 @@ namespace Alledor.Utils.Gerenciador.Servicos
         {
             try
             {
-                using (var x = new ServerManager())
+                using (var srvMan = new ServerManager())
                 {
-                    x.ApplicationPools[NomeDoPool].Recycling.DisallowOverlappingRotation = true;
-                    x.CommitChanges();
+                    srvMan.ApplicationPools[NomeDoPool].Recycling.DisallowOverlappingRotation = true;
+                    srvMan.CommitChanges();
                     return true;
                 }
             }
@@ -318,9 +318,9 @@ namespace Alledor.Utils.Gerenciador.Servicos
         {
             try
             {
-                using (var gc = new ServerManager())
+                using (var srvMan = new ServerManager())
                 {
-                    var config = gc.GetApplicationHostConfiguration();
+                    var config = srvMan.GetApplicationHostConfiguration();
                     var section = config.GetSection(secao);
                     return section.OverrideModeEffective == OverrideMode.Allow;
                 }
@@ -497,11 +497,11 @@ namespace Alledor.Utils.Gerenciador.Servicos
         {
             try
             {
-                using (var x = new ServerManager())
+                using (var srvMan = new ServerManager())
                 {
-                    if (x.Sites[site].Bindings.Count(bi => bi.Protocol.Equals("http")) > 0)
+                    if (srvMan.Sites[site].Bindings.Count(bi => bi.Protocol.Equals("http")) > 0)
                     {
-                        var bind = x.Sites[site].Bindings.Where(bi => bi.Protocol == "http").First();
+                        var bind = srvMan.Sites[site].Bindings.Where(bi => bi.Protocol == "http").First();
                         var host = bind.EndPoint.Address.ToString();
                         if (!bind.Host.Equals(""))
                         {
@@ -518,7 +518,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
                     }
                     else
                     {
-                        var bind = x.Sites[site].Bindings.Where(bi => bi.Protocol == "https").First();
+                        var bind = srvMan.Sites[site].Bindings.Where(bi => bi.Protocol == "https").First();
                         var host = bind.EndPoint.Address.ToString();
                         if (!bind.Host.Equals(""))
                         {
