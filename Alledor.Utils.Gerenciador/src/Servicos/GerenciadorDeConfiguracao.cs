@@ -540,8 +540,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
             {
                 // Adds only an error message of its own; the lookup and its defaults come from
                 // BuscarSettingsServidorCalculoFA.
-                SettingsServidorCalculoFA settingsServerCalculoFA = BuscarSettingsServidorCalculoFA(dirApp);
-                return settingsServerCalculoFA;
+                return BuscarSettingsServidorCalculoFA(dirApp);
             }
             catch (Exception ex)
             {
