@@ -466,8 +466,7 @@ namespace Dados.Repositorios.Lotes
             DataTable TabelaDeLote = ServicoDeDados.ExecutarConsulta(Comando);
             if (TabelaDeLote != null && TabelaDeLote.Rows.Count > 0)
             {
-                var Lote = ObterPorId(TabelaDeLote.Rows[0].Campo<string>("LoteeSocial"));
-                return Lote;
+                return ObterPorId(TabelaDeLote.Rows[0].Campo<string>("LoteeSocial"));
             }
             return null;
         }

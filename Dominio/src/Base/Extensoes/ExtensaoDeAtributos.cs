@@ -10,8 +10,7 @@ namespace Dominio.Base.Extensoes
         public static List<T> ObterAtributo<T>(this Type tipo) where T : Attribute
         {
             object[] atributos = tipo.GetCustomAttributes(typeof(T), true);
-            List<T> resultado = atributos.Select(r => r as T).ToList();
-            return resultado;
+            return atributos.Select(r => r as T).ToList();
         }
         public static List<T> ObterAtributo<T>(this Enum valorDoEnum) where T : Attribute
         {
