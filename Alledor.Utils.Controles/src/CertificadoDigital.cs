@@ -73,8 +73,8 @@ namespace Alledor.Utils.Controles
             // and the details list is then left as it is.
             if (cmbCertificados.SelectedItem != null)
             {
-                string assinatura = ((KeyValuePair<string, string>)cmbCertificados.SelectedItem).Key;
-                var c = _certificados.FirstOrDefault(x => x.ImpressaoDigital == assinatura);
+                string impressaoDigital = ((KeyValuePair<string, string>)cmbCertificados.SelectedItem).Key;
+                var c = _certificados.FirstOrDefault(x => x.ImpressaoDigital == impressaoDigital);
                 // Only A3 certificates take a PIN. For any other type, both the PIN box and the
                 // show-password box are disabled.
                 txtSenhaPIN.Enabled = c.TipoDoCertificado == "A3";
@@ -129,8 +129,8 @@ namespace Alledor.Utils.Controles
         /// </summary>
         public CertificadoDigitalInfo ObterCertificadoSelecionado()
         {
-            string assinatura = ((KeyValuePair<string, string>)cmbCertificados.SelectedItem).Key;
-            var c = _certificados.FirstOrDefault(x => x.ImpressaoDigital == assinatura);
+            string impressaoDigital = ((KeyValuePair<string, string>)cmbCertificados.SelectedItem).Key;
+            var c = _certificados.FirstOrDefault(x => x.ImpressaoDigital == impressaoDigital);
             return new CertificadoDigitalInfo()
             {
                 AlgoritmoDeAssinatura = c.AlgoritmoDeAssinatura,

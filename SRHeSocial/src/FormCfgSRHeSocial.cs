@@ -72,7 +72,7 @@ namespace SRHeSocial
             }
             MontarCabecalho();
             MontarValorConexao();
-            MontarCertificadoDigitalEPreferencias();
+            MontarPreferencias();
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace SRHeSocial
             }
         }
 
-        private void MontarCertificadoDigitalEPreferencias()
+        private void MontarPreferencias()
         {
             try
             {

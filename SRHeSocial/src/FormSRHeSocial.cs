@@ -1163,12 +1163,12 @@ namespace SRHeSocial
             try
             {
                 AgenteLog.Escrever("Salvando preferências do usuário.");
-                Alledor.Utils.Base.Entidades.UserSettings _UserSetings = GerenciadorDeConfiguracao.BuscarUserSettings(this.CaminhoFisicoDaAplicacaoSelecionada());
-                _UserSetings.IdentificacaoDoAmbiente = int.Parse(ctlPreferencias.cmbAmbiente.SelectedValue.ToString());
-                _UserSetings.IntervaloDeMonitoracaoDeEventosEmSegundos = (int)ctlPreferencias.nudIntervalo.Value;
-                _UserSetings.GerarLogs = ctlPreferencias.ObterUserSettings().GerarLogs;
-                _UserSetings.DiretorioDeLogs = ctlPreferencias.DiretorioDeLogs;
-                GerenciadorDeConfiguracao.SalvarUserSettings(this.CaminhoFisicoDaAplicacaoSelecionada(), _UserSetings);
+                Alledor.Utils.Base.Entidades.UserSettings userSettings = GerenciadorDeConfiguracao.BuscarUserSettings(this.CaminhoFisicoDaAplicacaoSelecionada());
+                userSettings.IdentificacaoDoAmbiente = int.Parse(ctlPreferencias.cmbAmbiente.SelectedValue.ToString());
+                userSettings.IntervaloDeMonitoracaoDeEventosEmSegundos = (int)ctlPreferencias.nudIntervalo.Value;
+                userSettings.GerarLogs = ctlPreferencias.ObterUserSettings().GerarLogs;
+                userSettings.DiretorioDeLogs = ctlPreferencias.DiretorioDeLogs;
+                GerenciadorDeConfiguracao.SalvarUserSettings(this.CaminhoFisicoDaAplicacaoSelecionada(), userSettings);
 
                 AgenteLog.Escrever("Salvamento concluído das preferências do usuário.");
 

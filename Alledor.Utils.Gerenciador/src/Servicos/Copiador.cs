@@ -179,10 +179,10 @@ namespace Alledor.Utils.Gerenciador.Servicos
                     // With origem "C:\a", destino "D:\b" and a file in "C:\a\css", the target
                     // directory becomes "D:\b\css". origem must be written exactly as
                     // DirectoryName reports it.
-                    string origemDoArquivo = arquivo.DirectoryName.Replace(origem, destino);
-                    if (!Directory.Exists(origemDoArquivo))
-                        Directory.CreateDirectory(origemDoArquivo);
-                    string arquivoDestino = string.Format("{0}\\{1}", origemDoArquivo, arquivo.Name);
+                    string pastaDeDestino = arquivo.DirectoryName.Replace(origem, destino);
+                    if (!Directory.Exists(pastaDeDestino))
+                        Directory.CreateDirectory(pastaDeDestino);
+                    string arquivoDestino = string.Format("{0}\\{1}", pastaDeDestino, arquivo.Name);
                     // verificando se é um arquivo preservavel
                     if (!ArquivoInsubstituivel(arquivoDestino, destino))
                     {

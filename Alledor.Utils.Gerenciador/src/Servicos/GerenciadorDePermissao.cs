@@ -21,7 +21,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
         /// </summary>
         public event OnErroPermissao ErroAdicionarPermissao;
 
-        #region DeleTes
+        #region Delegates
 
         /// <summary>
         /// Executa os métodos que devem ser chamado depois que as permissões foram adicionadas ao arquivo.

@@ -45,10 +45,10 @@ namespace Alledor.Utils.Gerenciador.Servicos
         {
             try
             {
-                using (var dir = new ServerManager())
+                using (var srvMan = new ServerManager())
                 {
                     var sites = new List<string>();
-                    foreach (Site s in dir.Sites)
+                    foreach (Site s in srvMan.Sites)
                     {
                         sites.Add(s.Name);
                     }
@@ -68,11 +68,11 @@ namespace Alledor.Utils.Gerenciador.Servicos
         /// </summary>
         public void RemoverSite(string NomeDoSite)
         {
-            using(var dir = new ServerManager())
+            using(var srvMan = new ServerManager())
             {
-                Site s = dir.Sites[NomeDoSite];
-                dir.Sites.Remove(s);
-                dir.CommitChanges();
+                Site s = srvMan.Sites[NomeDoSite];
+                srvMan.Sites.Remove(s);
+                srvMan.CommitChanges();
             }
         }
 
@@ -83,24 +83,24 @@ namespace Alledor.Utils.Gerenciador.Servicos
         /// </summary>
         public void RemoverAplicacoes(string NomeDoSite)
         {
-            using (var dir = new ServerManager())
+            using (var srvMan = new ServerManager())
             {
-                var s = dir.Sites[NomeDoSite];
+                var s = srvMan.Sites[NomeDoSite];
                 var apps = s.Applications.ToList();
                 while( s.Applications.Count > 0)
                     s.Applications.Remove(s.Applications[0]);
-                dir.CommitChanges();
+                srvMan.CommitChanges();
 
             }
         }
 
         public void RemoverPool(string NomeDoPool)
         {
-            using (var dir = new ServerManager())
+            using (var srvMan = new ServerManager())
             {
                 
-                dir.ApplicationPools.Remove(dir.ApplicationPools[NomeDoPool]);
-                dir.CommitChanges();
+                srvMan.ApplicationPools.Remove(srvMan.ApplicationPools[NomeDoPool]);
+                srvMan.CommitChanges();
 
             }
         }
@@ -113,10 +113,10 @@ namespace Alledor.Utils.Gerenciador.Servicos
         {
             try
             {
-                using (var dir = new ServerManager())
+                using (var srvMan = new ServerManager())
                 {
                     var apps = new List<string>();
-                    foreach (Application app in dir.Sites[nomeDoSite].Applications)
+                    foreach (Application app in srvMan.Sites[nomeDoSite].Applications)
                     {
                         string n = app.Path.Remove(0, 1);
                         if (!string.IsNullOrEmpty(n))
@@ -146,12 +146,12 @@ namespace Alledor.Utils.Gerenciador.Servicos
         {
             try
             {
-                using (var dir = new ServerManager())
+                using (var srvMan = new ServerManager())
                 {
-                    if (dir.Sites[NomeDoSite].Applications.Count > 0)
+                    if (srvMan.Sites[NomeDoSite].Applications.Count > 0)
                     {
                         return
-                            System.IO.Directory.GetParent(dir.Sites[NomeDoSite].Applications[0].VirtualDirectories.First().PhysicalPath);
+                            System.IO.Directory.GetParent(srvMan.Sites[NomeDoSite].Applications[0].VirtualDirectories.First().PhysicalPath);
                     }
                     
                 }
@@ -170,7 +170,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
         {
             try
             {
-                using (var dir = new ServerManager())
+                using (var srvMan = new ServerManager())
                 {
                     var app = nomeDaApp;
                     if (!app.StartsWith("/"))
@@ -179,9 +179,9 @@ namespace Alledor.Utils.Gerenciador.Servicos
                     }
                     // Only a single virtual directory is accepted. Zero or several directories
                     // both raise the "Muitos" exception, which the catch below wraps again.
-                    if (dir.Sites[nomeDoSite].Applications[app].VirtualDirectories.Count == 1)
+                    if (srvMan.Sites[nomeDoSite].Applications[app].VirtualDirectories.Count == 1)
                     {
-                        return dir.Sites[nomeDoSite].Applications[app].VirtualDirectories[0];
+                        return srvMan.Sites[nomeDoSite].Applications[app].VirtualDirectories[0];
                     }
                     else
                     {
@@ -384,9 +384,9 @@ namespace Alledor.Utils.Gerenciador.Servicos
                 {
                     appN = String.Format("/{0}", appN);
                 }
-                using (var server = new ServerManager())
+                using (var srvMan = new ServerManager())
                 {
-                    return server.Sites[site].Applications[appN];
+                    return srvMan.Sites[site].Applications[appN];
                 }
             }
             catch (Exception ex)

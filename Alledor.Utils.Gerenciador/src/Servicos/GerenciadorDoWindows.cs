@@ -287,7 +287,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
         /// Windows 7 and Server 2008 R2 run InstallUtil /u, and only Server 2008 R2 uses the 64-bit
         /// framework folder. Other versions unregister by service name through ServiceInstaller.
         /// </summary>
-        private bool DesinstalarServicoDoWindows(string NomeDoServico)
+        private bool DesinstalarServicoDoWindows(string CaminhoDoServico)
         {
             try
             {
@@ -298,7 +298,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
                     System.Diagnostics.ProcessStartInfo processo = new System.Diagnostics.ProcessStartInfo();
 
                     // The argument is the quoted executable path.
-                    processo.Arguments = string.Format("{0} \"{1}\"", "/u", NomeDoServico);
+                    processo.Arguments = string.Format("{0} \"{1}\"", "/u", CaminhoDoServico);
                     processo.FileName = string.Format("{0}\\{1}", DiretorioFramework, "InstallUtil.exe");
                     processo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
 
@@ -317,7 +317,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
                     // no saved state is passed.
                     System.Configuration.Install.InstallContext contexto = new System.Configuration.Install.InstallContext();
                     servico.Context = contexto;
-                    servico.ServiceName = System.IO.Path.GetFileNameWithoutExtension(NomeDoServico);
+                    servico.ServiceName = System.IO.Path.GetFileNameWithoutExtension(CaminhoDoServico);
                     servico.Uninstall(null);
                 }
 
