@@ -72,7 +72,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
         /// </summary>
         private static ConfiguracaoDoCertificadoDigital ObterInformacoes(X509Certificate2 Certificado, string Localizacao)
         {
-            var _attr = new ConfiguracaoDoCertificadoDigital
+            return new ConfiguracaoDoCertificadoDigital
                             {
                                 Localizacao = Localizacao,
                                 ImpressaoDigital = Certificado.Thumbprint,
@@ -88,7 +88,6 @@ namespace Alledor.Utils.Gerenciador.Servicos
                                 DataDeExpiracaoTexto = Certificado.GetExpirationDateString(),
                                 TamanhoDaChaveCriptografica = Certificado.PublicKey.Key.KeySize + " bits"
                             };
-            return _attr;
         }
 
         /// <summary>

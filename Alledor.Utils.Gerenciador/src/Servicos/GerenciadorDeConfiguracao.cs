@@ -844,7 +844,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
 
                 // The key name comes from ChavesDeConfig; only the stored value is returned, not a
                 // full path.
-                string arquivoDeErros = configAppConfig.AppSettings.Settings[ChavesDeConfig.ArquivoDeErros].Value.ToString();
+                string arquivoDeErros = configAppConfig.AppSettings.Settings[ChavesDeConfig.ArquivoDeErros].Value;
 
                 // An empty value raises ArgumentNullException, which the catch below wraps like
                 // every other failure, so callers see only the generic message at the top level.
