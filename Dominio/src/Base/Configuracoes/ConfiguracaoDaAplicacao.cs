@@ -12,14 +12,12 @@ namespace Dominio.Base.Configuracoes
             using (var ReaderUserSetting = new StreamReader(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "userSettings.config")))
             {
                 UserSettings = (UserSettings)XmlUserSetting.Deserialize(ReaderUserSetting);
-                ReaderUserSetting.Close();
             }
 
             var XmlAppSetting = new XmlSerializer(typeof(AppSettings));
             using (var ReaderAppSetting = new StreamReader(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "appSettings.config")))
             {
                 AppSettings = (AppSettings)XmlAppSetting.Deserialize(ReaderAppSetting);
-                ReaderAppSetting.Close();
             }
         }
 
