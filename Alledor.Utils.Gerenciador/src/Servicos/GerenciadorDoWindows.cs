@@ -383,37 +383,29 @@ namespace Alledor.Utils.Gerenciador.Servicos
         {
             bool Existe = false;
 
-            try
+            System.Collections.Generic.List<System.ServiceProcess.ServiceController> Servicos = new System.Collections.Generic.List<System.ServiceProcess.ServiceController>(System.ServiceProcess.ServiceController.GetServices());
+
+            if (Servicos != null)
             {
-                System.Collections.Generic.List<System.ServiceProcess.ServiceController> Servicos = new System.Collections.Generic.List<System.ServiceProcess.ServiceController>(System.ServiceProcess.ServiceController.GetServices());
-
-                if (Servicos != null)
+                foreach (var Encontrado in Servicos)
                 {
-                    foreach (var Encontrado in Servicos)
+                    if (Encontrado.ServiceName == NomeDoServico)
                     {
-                        if (Encontrado.ServiceName == NomeDoServico)
-                        {
-                            Existe = true;
+                        Existe = true;
 
-                            if (Operacao == Enumeradores.OperacaoParaServicoDoWindows.Iniciar && (Encontrado.Status == System.ServiceProcess.ServiceControllerStatus.Stopped))
-                            {
-                                Encontrado.Start();
-                            }
-                            else if (Operacao == Enumeradores.OperacaoParaServicoDoWindows.Parar && Encontrado.Status == System.ServiceProcess.ServiceControllerStatus.Running && Encontrado.CanStop)
-                            {
-                                Encontrado.Stop();
-                            }
+                        if (Operacao == Enumeradores.OperacaoParaServicoDoWindows.Iniciar && (Encontrado.Status == System.ServiceProcess.ServiceControllerStatus.Stopped))
+                        {
+                            Encontrado.Start();
+                        }
+                        else if (Operacao == Enumeradores.OperacaoParaServicoDoWindows.Parar && Encontrado.Status == System.ServiceProcess.ServiceControllerStatus.Running && Encontrado.CanStop)
+                        {
+                            Encontrado.Stop();
                         }
                     }
                 }
+            }
 
-                return Existe;
-            }
-            catch
-            {
-                // Every exception is passed on to the caller, which wraps it.
-                throw;
-            }
+            return Existe;
         }
     }
 }
