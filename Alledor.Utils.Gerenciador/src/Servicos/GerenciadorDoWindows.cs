@@ -302,13 +302,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
                     processo.FileName = string.Format("{0}\\{1}", DiretorioFramework, "InstallUtil.exe");
                     processo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
 
-                    // Process completion is awaited and a non-zero exit code raises an exception.
-                    using (System.Diagnostics.Process execucao = System.Diagnostics.Process.Start(processo))
-                    {
-                        execucao.WaitForExit();
-                        if (execucao.ExitCode != 0)
-                            throw new System.Exception("InstallUtil.exe terminou com o código " + execucao.ExitCode);
-                    }
+                    ExecutarInstallUtil(processo);
                 }
                 else
                 {
@@ -346,12 +340,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
                     processo.Arguments = string.Format("{0} \"{1}\"", "/i", CaminhoDoServico);
                     processo.FileName = string.Format("{0}\\{1}", DiretorioFramework, "InstallUtil.exe");
                     processo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                    using (System.Diagnostics.Process execucao = System.Diagnostics.Process.Start(processo))
-                    {
-                        execucao.WaitForExit();
-                        if (execucao.ExitCode != 0)
-                            throw new System.Exception("InstallUtil.exe terminou com o código " + execucao.ExitCode);
-                    }
+                    ExecutarInstallUtil(processo);
                 }
                 else
                 {
@@ -371,6 +360,19 @@ namespace Alledor.Utils.Gerenciador.Servicos
             catch (System.Exception ex)
             {
                 throw new System.Exception("InstalacaoDoServicoDoWindows: " + ex.Message, ex);
+            }
+        }
+
+        /// <summary>
+        /// Waits for InstallUtil.exe to finish; a non-zero exit code raises an exception.
+        /// </summary>
+        private static void ExecutarInstallUtil(System.Diagnostics.ProcessStartInfo processo)
+        {
+            using (System.Diagnostics.Process execucao = System.Diagnostics.Process.Start(processo))
+            {
+                execucao.WaitForExit();
+                if (execucao.ExitCode != 0)
+                    throw new System.Exception("InstallUtil.exe terminou com o código " + execucao.ExitCode);
             }
         }
 
