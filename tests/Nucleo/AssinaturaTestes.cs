@@ -61,5 +61,25 @@ namespace Testes.Nucleo
             Assert.Contains("xmlns=\"http://www.esocial.gov.br/schema/lote/eventos/envio/v1_1_1\"", lotexml);
             Assert.Contains("<nrInsc>12345678</nrInsc>", lotexml);
         }
+
+        [Fact]
+        public void CertificadoA3SemPinNaoDaAChaveEACargaFalha()
+        {
+            var servicoDeCertificado = ObjectFactory.GetInstance<IServicoDeCertificadoDigital>();
+            servicoDeCertificado.Atualizar();
+            const string certificadoDeTeste = " WHERE EMITIDOPARACERTIFICADO LIKE '%Empresa de Teste do eSocial%'";
+            AmbienteDeTeste.Executar("DELETE FROM RHESOCIALEMPRESACERTIFICADO");
+            AmbienteDeTeste.Executar("INSERT INTO RHESOCIALEMPRESACERTIFICADO VALUES ('E1', @p0)", AmbienteDeTeste.Consultar("SELECT IMPRESSAODIGITALCERTIFICADO FROM RHESOCIALCERTIFICADOSDIGITAIS" + certificadoDeTeste).Rows[0][0]);
+            AmbienteDeTeste.Executar("UPDATE RHESOCIALCERTIFICADOSDIGITAIS SET TIPOCERTIFICADO = 'A3', SENHAPINCERTIFICADO = NULL" + certificadoDeTeste);
+            try
+            {
+                Assert.False(servicoDeCertificado.Carregar("E1"));
+                Assert.Null(servicoDeCertificado.ProvedorDeServicoDeCriptografia);
+            }
+            finally
+            {
+                AmbienteDeTeste.Executar("UPDATE RHESOCIALCERTIFICADOSDIGITAIS SET TIPOCERTIFICADO = 'A1'" + certificadoDeTeste);
+            }
+        }
     }
 }

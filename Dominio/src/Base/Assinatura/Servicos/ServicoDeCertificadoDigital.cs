@@ -300,7 +300,7 @@ namespace Dominio.Base.Assinatura.Servicos
                 _agenteDeLog.EscreverComExcecao(string.Format("Ocorreu um erro ao carregar o certificado digital da empresa '{0}'.", Empresa), ex);
             }
 
-            return Certificado != null;
+            return ProvedorDeServicoDeCriptografia != null;
         }
 
         #endregion
