@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Text;
+using Dominio.Base.Configuracoes;
 using Dominio.Base.Logs;
+using Ionic.Zip;
 using StructureMap;
 using Testes.Comum;
 using Xunit;
@@ -34,6 +37,39 @@ namespace Testes.Nucleo
             Assert.Equal(1, linha.Count);
             Assert.Equal("Falha ao enviar o lote.", linha[0][0]);
             Assert.Contains("sem resposta", (string)linha[0][1]);
+        }
+
+        [Fact]
+        public void LogComprimidoGuardaTodasAsExecucoesDoDia()
+        {
+            var log = ObjectFactory.GetInstance<IAgenteDeLogHtml>();
+            var configuracao = ObjectFactory.GetInstance<ConfiguracaoDaAplicacao>();
+            string arquivo = Path.Combine(AmbienteDeTeste.DiretorioDeLogs, "LogSRHeSocial " + DateTime.Now.ToString("yyyy-MM-dd"));
+            log.Encerrar();
+            File.Delete(arquivo + ".html");
+            File.Delete(arquivo + ".zip");
+            configuracao.AppSettings.ComprimirLogsAntigos = true;
+            try
+            {
+                log.Escrever("Primeira execução.");
+                log.Encerrar();
+                log.Escrever("Aplicação encerrada.");
+                log.Escrever("Segunda execução.");
+                log.Encerrar();
+            }
+            finally
+            {
+                configuracao.AppSettings.ComprimirLogsAntigos = false;
+            }
+
+            Assert.False(File.Exists(arquivo + ".html"));
+            var html = new MemoryStream();
+            using (var zip = ZipFile.Read(arquivo + ".zip"))
+                zip[Path.GetFileName(arquivo) + ".html"].Extract(html);
+            string texto = Encoding.UTF8.GetString(html.ToArray());
+            Assert.Contains("Primeira execução.", texto);
+            Assert.Contains("Aplicação encerrada.", texto);
+            Assert.Contains("Segunda execução.", texto);
         }
     }
 }

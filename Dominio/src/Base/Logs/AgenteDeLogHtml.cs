@@ -95,9 +95,16 @@ namespace Dominio.Base.Logs {
         }
 
         private void ComprimirArquivo(string NomeCompletoArquivo) {
-            using (var zip = new ZipFile()) {
-                zip.AddFile(NomeCompletoArquivo, "");
-                zip.Save(NomeCompletoArquivo.Replace(".html", ".zip"));
+            var nomeDoZip = NomeCompletoArquivo.Replace(".html", ".zip");
+            var nomeDaEntrada = Path.GetFileName(NomeCompletoArquivo);
+            using (var zip = File.Exists(nomeDoZip) ? ZipFile.Read(nomeDoZip) : new ZipFile()) {
+                var conteudo = new MemoryStream();
+                if (zip.ContainsEntry(nomeDaEntrada))
+                    zip[nomeDaEntrada].Extract(conteudo);
+                var html = File.ReadAllBytes(NomeCompletoArquivo);
+                conteudo.Write(html, 0, html.Length);
+                zip.UpdateEntry(nomeDaEntrada, conteudo.ToArray());
+                zip.Save(nomeDoZip);
             }
         }
 
