@@ -65,7 +65,7 @@ namespace Dominio.Base.Xml.Servicos {
                 return;
             else if (Objeto.GetType().IsClass) {
                 foreach (var p in Objeto.GetType().GetProperties()) {
-                    var valorParametro = p.GetValue(Objeto, null);
+                    var valorParametro = p.CanWrite ? p.GetValue(Objeto, null) : null;
                     if (p.CanWrite == false)
                         return;
                     else if (p.PropertyType == typeof(string) || p.PropertyType == typeof(String))
