@@ -65,9 +65,10 @@ namespace Testes.EventosDeTabela
                 Versoes = TodasAsVersoes,
                 Insercoes = new[] {
                     "INSERT INTO RHESOCIALEVENTOS1010 (EVENTOESOCIAL, NOVAVALIDADEINI, INICIOVALIDADE, RUBRICAESOCIAL, IDENTIFICACAOTABRUBRICA, DESCRICAORUBRICA, NATUREZARUBRICA, INDICATIVOTIPORUBRICA, INCIDPREVRUBRICA, INCIDIRRFRUBRICA, INCIDFGTSRUBRICA, INCIDCSRUBRICA, REPERCUTEDSR, REPERCUTE13SALARIO, REPERCUTEFERIAS, REPERCUTERESCISAO) VALUES (@p0, @p1, '2018-01-01', 'R001', 'TAB1', 'Salario', '1000', '1', '11', '11', '11', '00', 'S', 'S', 'S', 'S')",
-                    "INSERT INTO RHESOCIALEVENTOS1010PROCCP (EVENTOESOCIAL, TIPOPROCESSOCP, NRPROCESSOESOCIALCP, EXTENSAODECISAOCP, CODIGOINDICSUSPPROC) VALUES (@p0, '1', '00000000000000000001', '1', '12345678901234')" },
+                    "INSERT INTO RHESOCIALEVENTOS1010PROCCP (EVENTOESOCIAL, TIPOPROCESSOCP, NRPROCESSOESOCIALCP, EXTENSAODECISAOCP, CODIGOINDICSUSPPROC) VALUES (@p0, '1', '00000000000000000001', '1', '12345678901234')",
+                    "INSERT INTO RHESOCIALEVENTOS1010PROCIRRF (EVENTOESOCIAL, NRPROCESSOESOCIALIRRF, CODIGOINDICSUSPPROC) VALUES (@p0, '00000000000000000002', '22345678901234')" },
                 Ide = new[,] { { "ideRubrica/codRubr", "R001" }, { "ideRubrica/ideTabRubr", "TAB1" }, { "ideRubrica/iniValid", "2018-01" } },
-                Dados = new[,] { { "dadosRubrica/dscRubr", "Salario" }, { "dadosRubrica/natRubr", "1000" }, { "dadosRubrica/ideProcessoCP/nrProc", "00000000000000000001" }, { "dadosRubrica/ideProcessoCP/codSusp", "12345678901234" } }
+                Dados = new[,] { { "dadosRubrica/dscRubr", "Salario" }, { "dadosRubrica/natRubr", "1000" }, { "dadosRubrica/ideProcessoCP/nrProc", "00000000000000000001" }, { "dadosRubrica/ideProcessoCP/codSusp", "12345678901234" }, { "dadosRubrica/ideProcessoIRRF/codSusp", "22345678901234" } }
             },
             ["S-1020"] = new EventoDeTabela
             {
