@@ -65,10 +65,10 @@ namespace Dominio.Base.Xml.Servicos {
                 return;
             else if (Objeto.GetType().IsClass) {
                 foreach (var p in Objeto.GetType().GetProperties()) {
-                    var valorParametro = p.CanWrite ? p.GetValue(Objeto, null) : null;
                     if (p.CanWrite == false)
                         return;
-                    else if (p.PropertyType == typeof(string) || p.PropertyType == typeof(String))
+                    var valorParametro = p.GetValue(Objeto, null);
+                    if (p.PropertyType == typeof(string) || p.PropertyType == typeof(String))
                         p.SetValue(Objeto, this.Formatar(valorParametro), null);
 
                     //Se for uma lista genérica
