@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 using Alledor.Utils.Gerenciador.Servicos;
@@ -10,7 +11,7 @@ namespace Testes.Ferramentas
     public class FrameworkDotNetTestes
     {
         [Fact]
-        public void SecaoDeConexoesECriptografadaNaPastaDaAplicacaoMesmoComEspacos()
+        public void SecaoDeConexoesECriptografadaNaPastaDaAplicacaoMesmoComEspacosEAFalhaDoUtilitarioLanca()
         {
             string framework = Pasta.Nova();
             string argumentos = Path.Combine(framework, "argumentos.txt");
@@ -21,6 +22,10 @@ namespace Testes.Ferramentas
             new FrameworkDotNet(framework, "aspnet_regiis.exe").CriptografarConnectionString(@"/srv/Program Files (x86)/Alledor\", "RsaProtectedConfigurationProvider");
 
             Assert.Equal(new[] { "-pef", "connectionStrings", "/srv/Program Files (x86)/Alledor", "-prov", "RsaProtectedConfigurationProvider" }, File.ReadAllLines(argumentos));
+
+            // An exit code other than 0 (a missing section or provider, say) is a failure, not an encrypted section.
+            File.WriteAllText(exe, "#!/bin/sh\nexit 1\n");
+            Assert.Throws<Exception>(() => new FrameworkDotNet(framework, "aspnet_regiis.exe").CriptografarConnectionString("/srv/Alledor", null));
         }
     }
 }

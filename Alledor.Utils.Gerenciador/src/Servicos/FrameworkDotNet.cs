@@ -3,7 +3,8 @@
  * and decrypt configuration sections. Every public operation builds an argument string and hands
  * it to ExecutarComando, which starts the process and blocks until it exits. Section names come
  * from SecoesGerais, so the connection-string and SMTP methods differ only in which name they
- * pass. Any failure to launch is wrapped in an exception that names the operation.
+ * pass. A failure to launch, or an exit code other than 0, is wrapped in an exception that names
+ * the operation.
  */
 using System;
 using System.Web.Configuration;
@@ -60,9 +61,10 @@ namespace Alledor.Utils.Gerenciador.Servicos
 
             using (System.Diagnostics.Process prc = System.Diagnostics.Process.Start(psiForumlar))
             {
-                // The call blocks until the utility ends. Completion means the process ended,
-                // whatever exit code it returned, because the code never reads the exit code.
+                // The call blocks until the utility ends; an exit code other than 0 is a failure.
                 prc.WaitForExit(); // Aguarda o término do processo
+                if (prc.ExitCode != 0)
+                    throw new Exception(string.Format("{0} terminou com o código {1}", this.Executavel, prc.ExitCode));
             }
         }
 
