@@ -1027,9 +1027,9 @@ namespace SRHeSocial
         /// Merge handler for authentication.config that acts only when the upper-cased destination
         /// path contains PORTALRH. It loads the file with whitespace kept and no XmlResolver, so
         /// external references are not fetched. It then replaces the first forms element found
-        /// anywhere with a new one whose loginUrl is ~/Account/Login and whose timeout is copied
-        /// from the old element. Other attributes and children of the old element are not carried
-        /// over, and the file is saved only when a forms element exists.
+        /// anywhere with a new one whose loginUrl is ~/Account/Login and whose timeout, when the old
+        /// element has one, is copied from it. Other attributes and children of the old element are
+        /// not carried over, and the file is saved only when a forms element exists.
         /// </summary>
         private void EventHandlerMergeAuthentication(FileInfo arquivo, string destino)
         {
@@ -1048,7 +1048,8 @@ namespace SRHeSocial
                 {
                     XmlElement forms2 = xmlDoc.CreateElement("forms");
                     forms2.SetAttribute("loginUrl", "~/Account/Login");
-                    forms2.SetAttribute("timeout", forms.Attributes["timeout"].Value);
+                    if (forms.Attributes["timeout"] != null)
+                        forms2.SetAttribute("timeout", forms.Attributes["timeout"].Value);
 
                     root.ReplaceChild(forms2, forms);
                     xmlDoc.Save(destino);

@@ -30,7 +30,7 @@ namespace Testes.Programas
         public SRHeSocialTestes(Ambiente ambiente)
         {
             Ambiente = ambiente;
-            Ambiente.Configurar("Alledor", "Insub-1", "ServicoeSocialWindows.exe.config", "Insub-2", "web.config", "Insub-3", "userSettings.config");
+            Ambiente.Configurar("Alledor", "Insub-1", "ServicoeSocialWindows.exe.config", "Insub-2", "web.config", "Insub-3", "userSettings.config", "Insub-4", "authentication.config");
             Pacote = Ambiente.Pacote("ServicoeSocialWindows");
             Ambiente.Criar(Pacote, "ServicoeSocialWindows.exe", "versão 2", "ServicoeSocialWindows.exe.config", ConfigDoServico);
         }
@@ -43,8 +43,8 @@ namespace Testes.Programas
 
         /// <summary>
         /// The target folder and the file holding the connection for that kind of service. For IIS,
-        /// the stand-in's file gets the site with the application, and the build's package is
-        /// copied to where the program looks for it.
+        /// the stand-in's file gets the site with the application, in the Portal RH's folder, and the
+        /// build's package is copied to where the program looks for it.
         /// </summary>
         private string Preparar(TipoDeServicoDoeSocial tipo, out string configuracao)
         {
@@ -52,9 +52,9 @@ namespace Testes.Programas
             if (tipo != TipoDeServicoDoeSocial.ServicoDoIIS)
                 return Destino;
             configuracao = "web.config";
-            string aplicacao = Path.Combine(Ambiente.Pasta, "ServicoeSocial");
+            string aplicacao = Path.Combine(Ambiente.Pasta, "PortalRH", "ServicoeSocial");
             Directory.CreateDirectory(aplicacao);
-            Ambiente.Iis(Site, "eSocial", Ambiente.Pasta, "", "ServicoeSocial");
+            Ambiente.Iis(Site, "eSocial", Path.GetDirectoryName(aplicacao), "", "ServicoeSocial");
             string construido = AppDomain.CurrentDomain.BaseDirectory.Replace("tests/Programas", "SRHeSocial") + "/ServicoeSocialWeb";
             Process.Start("cp", "-r " + construido + " " + Ambiente.Pacote("ServicoeSocialWeb")).WaitForExit();
             return aplicacao;
@@ -123,6 +123,12 @@ namespace Testes.Programas
             Ambiente.Criar(Destino, "ServicoeSocialWindows.exe", "versão 1");
             Ambiente.Criar(destino, "userSettings.config", "preferências gravadas", configuracao, ConfigDoServico.Replace("connectionString=\"\"", "connectionString=\"Data Source=srv-rh\""));
             Ambiente.Criar(Pacote, "userSettings.config", "preferências do pacote");
+            // Under the Portal RH, an update merges authentication.config; this one's forms has no timeout.
+            if (tipo == TipoDeServicoDoeSocial.ServicoDoIIS)
+            {
+                Ambiente.Criar(Ambiente.Pacote("ServicoeSocialWeb"), "authentication.config", "<authentication><forms /></authentication>");
+                Ambiente.Criar(destino, "authentication.config", "<authentication><forms loginUrl=\"Entrar\" /></authentication>");
+            }
 
             var tela = new Tela(Program.Main, "/Atualiza");
             var form = tela.Janela<FormSRHeSocial>();
@@ -135,6 +141,8 @@ namespace Testes.Programas
             PacoteCopiado(tipo, destino);
             Assert.Equal("preferências gravadas", File.ReadAllText(Path.Combine(destino, "userSettings.config")));
             Assert.Contains("Data Source=srv-rh", File.ReadAllText(Path.Combine(destino, configuracao)));
+            if (tipo == TipoDeServicoDoeSocial.ServicoDoIIS)
+                Assert.Equal("~/Account/Login", (string)XDocument.Load(Path.Combine(destino, "authentication.config")).Root.Element("forms").Attribute("loginUrl"));
         }
 
         [Fact]
