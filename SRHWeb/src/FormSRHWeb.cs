@@ -1158,12 +1158,12 @@ namespace SRHWeb {
         }
         /// <summary>
         /// Applies the one configuration from ctlAutPortalQuiosque to the Portal and then to the
-        /// kiosk. The result starts false, so it is true only when the Portal save ran and
-        /// succeeded, plus the kiosk save when the kiosk is used. The kiosk is attempted only after
-        /// a successful Portal save.
+        /// kiosk. The result starts true, so it is false only when the Portal save or, when the
+        /// kiosk is used, the kiosk save fails. The kiosk is attempted only when the Portal is not
+        /// used or its save succeeded.
         /// </summary>
         private bool SalvarAutenticacaoPortalQuiosque() {
-            bool rtn = false;
+            bool rtn = true;
             if(UsaPortal) {
                 rtn = SalvarAutenticacao(ctlAutPortalQuiosque.ConfigugaracaoDeAutenticacao(),
                                           AppsSrhWeb.Portal,
