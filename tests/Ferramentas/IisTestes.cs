@@ -36,6 +36,9 @@ namespace Testes.Ferramentas
             Assert.Equal(new[] { "PortalRh", "ServicoeSocialWeb" }, iis.Aplicacoes("Default Web Site"));
             Assert.Equal(new[] { "PortalRh", "ServicoeSocialWeb" }, portal.Aplicacaoes("Default Web Site"));
             Assert.Equal("/srv/www/ServicoeSocialWeb", iis.DirVirtualDaAplicacao("Default Web Site", "ServicoeSocialWeb").PhysicalPath);
+            // The default site's root holds a variable, as IIS writes it.
+            Environment.SetEnvironmentVariable("SystemDrive", "/srv");
+            Assert.Equal("/srv/inetpub", iis.DiretorioFisicoDoSite("Default Web Site").FullName);
             // An application with two virtual directories makes the whole listing fail.
             Assert.Throws<Exception>(() => portal.Aplicacaoes("Intranet"));
         }

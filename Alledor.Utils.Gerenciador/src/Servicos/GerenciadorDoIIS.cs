@@ -139,8 +139,9 @@ namespace Alledor.Utils.Gerenciador.Servicos
 
         /// <summary>
         /// Returns the parent folder of the first virtual directory of the site's first
-        /// application, which is normally the root. For example, a root physical path ending in
-        /// \sites\loja gives the folder \sites. It returns null when the site has no applications.
+        /// application, which is normally the root, with variables such as %SystemDrive% expanded.
+        /// For example, a root physical path ending in \sites\loja gives the folder \sites. It
+        /// returns null when the site has no applications.
         /// </summary>
         public DirectoryInfo DiretorioFisicoDoSite(String NomeDoSite)
         {
@@ -151,7 +152,7 @@ namespace Alledor.Utils.Gerenciador.Servicos
                     if (srvMan.Sites[NomeDoSite].Applications.Count > 0)
                     {
                         return
-                            System.IO.Directory.GetParent(srvMan.Sites[NomeDoSite].Applications[0].VirtualDirectories.First().PhysicalPath);
+                            System.IO.Directory.GetParent(Environment.ExpandEnvironmentVariables(srvMan.Sites[NomeDoSite].Applications[0].VirtualDirectories.First().PhysicalPath));
                     }
                     
                 }
