@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
@@ -60,6 +62,29 @@ namespace Testes.Nucleo
             string lotexml = ObjectFactory.GetInstance<IServicoDeXml>().Serializar(envio);
             Assert.Contains("xmlns=\"http://www.esocial.gov.br/schema/lote/eventos/envio/v1_1_1\"", lotexml);
             Assert.Contains("<nrInsc>12345678</nrInsc>", lotexml);
+        }
+
+        [Fact]
+        public void CertificadoDeCurvaElipticaNoRepositorioFicaDeForaDaAtualizacao()
+        {
+            var curvaEliptica = new X509Certificate2(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CurvaEliptica.pem"));
+            using (var store = new X509Store(StoreLocation.CurrentUser))
+            {
+                store.Open(OpenFlags.ReadWrite);
+                store.Add(curvaEliptica);
+                try
+                {
+                    ObjectFactory.GetInstance<IServicoDeCertificadoDigital>().Atualizar();
+                }
+                finally
+                {
+                    store.Remove(curvaEliptica);
+                }
+            }
+
+            const string consulta = "SELECT COUNT(*) FROM RHESOCIALCERTIFICADOSDIGITAIS WHERE EMITIDOPARACERTIFICADO LIKE ";
+            Assert.Equal(1, Convert.ToInt32(AmbienteDeTeste.Consultar(consulta + "'%Empresa de Teste do eSocial%'").Rows[0][0]));
+            Assert.Equal(0, Convert.ToInt32(AmbienteDeTeste.Consultar(consulta + "'%Curva Eliptica%'").Rows[0][0]));
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Alledor.Utils.Controles;
@@ -33,6 +34,17 @@ namespace Testes.Programas
             Ambiente.Configurar("Alledor", "Insub-1", "ServicoeSocialWindows.exe.config", "Insub-2", "web.config", "Insub-3", "userSettings.config", "Insub-4", "authentication.config");
             Pacote = Ambiente.Pacote("ServicoeSocialWindows");
             Ambiente.Criar(Pacote, "ServicoeSocialWindows.exe", "versão 2", "ServicoeSocialWindows.exe.config", ConfigDoServico);
+        }
+
+        private static readonly X509Certificate2 CurvaEliptica = new X509Certificate2(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CurvaEliptica.pem"));
+
+        private static void NoRepositorioDaMaquina(Action<X509Store> acao)
+        {
+            using (var store = new X509Store(StoreLocation.LocalMachine))
+            {
+                store.Open(OpenFlags.ReadWrite);
+                acao(store);
+            }
         }
 
         private static void Gravar(TipoDeServicoDoeSocial tipo)
@@ -75,6 +87,8 @@ namespace Testes.Programas
         {
             string configuracao;
             string destino = Preparar(tipo, out configuracao);
+            // The machine's store also holds an elliptic-curve certificate, which the certificate step leaves out.
+            NoRepositorioDaMaquina(store => store.Add(CurvaEliptica));
             var tela = new Tela(Program.Main, "/Instala");
             var form = tela.Janela<FormSRHeSocial>();
             if (tipo == TipoDeServicoDoeSocial.ServicoDoIIS)
@@ -193,7 +207,8 @@ namespace Testes.Programas
             try { Directory.Delete(Destino, true); } catch { }
             try { Directory.Delete(Pacote, true); } catch { }
             try { Directory.Delete(Ambiente.Pacote("ServicoeSocialWeb"), true); } catch { }
-            try { Directory.Delete(Path.Combine(Ambiente.Pasta, "ServicoeSocial"), true); } catch { }
+            try { Directory.Delete(Path.Combine(Ambiente.Pasta, "PortalRH"), true); } catch { }
+            try { NoRepositorioDaMaquina(store => store.Remove(CurvaEliptica)); } catch { }
         }
     }
 }

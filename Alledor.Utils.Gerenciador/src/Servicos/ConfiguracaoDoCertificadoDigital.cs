@@ -68,11 +68,14 @@ namespace Alledor.Utils.Gerenciador.Servicos
         /// <summary>
         /// Reads the fields straight from the certificate. Versao gets a "V" prefix and the key
         /// size gets a " bits" suffix, and the filters in ObterCertificados compare against exactly
-        /// these strings.
+        /// these strings. A certificate whose public key the framework cannot read, such as an
+        /// elliptic-curve one, gives null, which the callers leave out.
         /// </summary>
         private static ConfiguracaoDoCertificadoDigital ObterInformacoes(X509Certificate2 Certificado, string Localizacao)
         {
-            return new ConfiguracaoDoCertificadoDigital
+            try
+            {
+                return new ConfiguracaoDoCertificadoDigital
                             {
                                 Localizacao = Localizacao,
                                 ImpressaoDigital = Certificado.Thumbprint,
@@ -88,6 +91,11 @@ namespace Alledor.Utils.Gerenciador.Servicos
                                 DataDeExpiracaoTexto = Certificado.GetExpirationDateString(),
                                 TamanhoDaChaveCriptografica = Certificado.PublicKey.Key.KeySize + " bits"
                             };
+            }
+            catch (NotSupportedException)
+            {
+                return null;
+            }
         }
 
         /// <summary>

@@ -122,8 +122,16 @@ namespace Dominio.Base.Assinatura.Servicos
                     Validacoes.AppendLine(string.Format("A Versão do Certificado deve ser 'V3', e está com o valor 'V{0}'.", Certificado.Version));
                 if (Certificado.SignatureAlgorithm.FriendlyName.ToUpper() != "SHA256RSA")
                     Validacoes.AppendLine(string.Format("O Algoritmo de Assinatura (SignatureAlgorithm.FriendlyName) deve ser 'SHA256RSA', e está com o valor '{0}'.", Certificado.SignatureAlgorithm.FriendlyName));
-                if (Certificado.PublicKey.Key.KeySize != 2048)
-                    Validacoes.AppendLine(string.Format("O Tamanho da Chave Criptográfica (PublicKey.Key.KeySize) deve ser de '2048' bits, está com o valor '{0}'.", Certificado.PublicKey.Key.KeySize));
+                try
+                {
+                    if (Certificado.PublicKey.Key.KeySize != 2048)
+                        Validacoes.AppendLine(string.Format("O Tamanho da Chave Criptográfica (PublicKey.Key.KeySize) deve ser de '2048' bits, está com o valor '{0}'.", Certificado.PublicKey.Key.KeySize));
+                }
+                catch (NotSupportedException ex)
+                {
+                    // A key that the framework cannot read (an elliptic-curve one, say) makes the certificate invalid.
+                    Validacoes.AppendLine(ex.Message);
+                }
                 if (Certificado.NotBefore > DateTime.Now || Certificado.NotAfter < DateTime.Now)
                     Validacoes.AppendLine("O certificado ainda não entrou em vigor ou está expirado.");
                 if (!this.IsBrasilA1Certificate(Certificado) && !this.IsBrasilA3Certificate(Certificado))
